@@ -1,0 +1,68 @@
+using SDKTYPELIBLib;
+
+namespace ConfigurationWizard
+{
+	public class AsyncStatus : SDKTYPELIBLib.ISDKAsyncStatus
+	{
+        private ConfigurationWizard _parent = null;
+        private object _result = null;
+        private object _workerData = null;
+        private object _ownerData = null;
+        private string _strErrorInformation = "";
+        private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.Pending;
+		public AsyncStatus(ConfigurationWizard parent)
+		{
+            _parent = parent;
+		}
+
+        public object WorkerData
+        {
+            get { return _workerData; }
+            set { _workerData = value; }
+        }
+        public object Result
+        {
+            get { return _result; }
+            set { _result = value; }
+        }
+        public object OwnerData
+        {
+            get { return _ownerData; }
+            set { _ownerData = value; }
+        }
+
+        public string ErrorInformation
+        {
+            get { return _strErrorInformation; }
+            set { _strErrorInformation = value; }
+        }
+        public enumSDKAsyncStatus Status
+        {
+            get { return _Status; }
+            // Assigning Completed notifies the wizard every time, even if Status was already
+            // Completed.
+            set { _Status = value; 
+
+            if (_Status == enumSDKAsyncStatus.Completed)
+			    {
+                // Only an owner whose exact runtime type is SDKFFFmsReadIndexRequestObject is
+                // reported; a subclass fails this check and is ignored.
+                if ((object) _parent != null && _ownerData != null && _ownerData.GetType() == typeof(SDKFFFmsReadIndexRequestObject))
+                    {
+                        // Any exception thrown while the wizard handles the update is swallowed,
+                        // so setting Status never throws.
+                        try
+                        {                  
+                            // WorkerData is passed as the new value, so it must be set before
+                            // Status.
+                            _parent.updatedVariable((SDKFFFmsReadIndexRequestObject)_ownerData, _workerData);  
+                        }
+                        catch
+                        {
+                        }
+                    }
+                }
+            }
+        }
+	}
+}
