@@ -197,4 +197,12 @@ namespace DeviceDriverAccess
             int attr, Types.eOnOfflineIdx onOffline,
             Types.tObserverCallBack observer );
    }
+
+    /// <summary>
+    /// The device driver as a whole, as the DTM loads it from its DT folder and the SDK manager
+    /// uses it.
+    /// </summary>
+    public interface IDeviceDriver : IDeviceType, IDriverManagement, IAttributeIDTable, IControlManagement
+    {
+    }
 }

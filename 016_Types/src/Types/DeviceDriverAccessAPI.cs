@@ -7,6 +7,13 @@ using System;
 namespace Types
 {
     /// <summary>
+    /// Root of every attribute value that the device driver hands out.
+    /// </summary>
+    public interface IAttributeValueBase
+    {
+    }
+
+    /// <summary>
     /// Root of every attribute value that holds exactly one value; each typed sub-interface adds a
     /// GetValue with the concrete .NET type.
     /// </summary>
