@@ -248,6 +248,53 @@ namespace AxiPlotLibrary {
             }
         }
         
+        private global::AxiPlotLibrary.IiPlotXEvents_OnBeforePrintPageEventHandler onBeforePrintPage;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAnnotationResizeUserEventHandler onAnnotationResizeUser;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAnnotationMoveUserEventHandler onAnnotationMoveUser;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseUpDataPointEventHandler onMouseUpDataPoint;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveDataPointEventHandler onMouseMoveDataPoint;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseDownDataPointEventHandler onMouseDownDataPoint;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnDataPointCustomizeHintEventHandler onDataPointCustomizeHint;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelAnnotationEventHandler onMouseWheelAnnotation;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelDataCursorEventHandler onMouseWheelDataCursor;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelLimitEventHandler onMouseWheelLimit;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelChannelEventHandler onMouseWheelChannel;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelLegendEventHandler onMouseWheelLegend;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelDataViewEventHandler onMouseWheelDataView;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelYAxisEventHandler onMouseWheelYAxis;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseWheelXAxisEventHandler onMouseWheelXAxis;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnDataPointMovedEventHandler onDataPointMoved;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveAnnotationEventHandler onRemoveAnnotation;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveTableEventHandler onRemoveTable;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveLimitEventHandler onRemoveLimit;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveLegendEventHandler onRemoveLegend;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveDataViewEventHandler onRemoveDataView;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveDataCursorEventHandler onRemoveDataCursor;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveYAxisEventHandler onRemoveYAxis;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveXAxisEventHandler onRemoveXAxis;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnRemoveChannelEventHandler onRemoveChannel;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddAnnotationEventHandler onAddAnnotation;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddTableEventHandler onAddTable;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddLimitEventHandler onAddLimit;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddLegendEventHandler onAddLegend;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddDataViewEventHandler onAddDataView;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddDataCursorEventHandler onAddDataCursor;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddYAxisEventHandler onAddYAxis;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddXAxisEventHandler onAddXAxis;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnAddChannelEventHandler onAddChannel;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnBeforeToolBarButtonClickEventHandler onBeforeToolBarButtonClick;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnYAxisMinSpanChangeFinishedEventHandler onYAxisMinSpanChangeFinished;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnXAxisMinSpanChangeFinishedEventHandler onXAxisMinSpanChangeFinished;
+        private global::System.EventHandler onAfterPaint;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveAnnotationEventHandler onMouseMoveAnnotation;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveDataCursorEventHandler onMouseMoveDataCursor;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveLimitEventHandler onMouseMoveLimit;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveChannelEventHandler onMouseMoveChannel;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveLegendEventHandler onMouseMoveLegend;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveDataViewEventHandler onMouseMoveDataView;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveYAxisEventHandler onMouseMoveYAxis;
+        private global::AxiPlotLibrary.IiPlotXEvents_OnMouseMoveXAxisEventHandler onMouseMoveXAxis;
+        
         /// <summary>
         /// The event accessors are marked Synchronized, so add and remove lock on this instance.
         /// Two threads subscribing at once cannot lose a handler through the non-atomic delegate

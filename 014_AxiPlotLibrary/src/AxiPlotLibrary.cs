@@ -13,129 +13,129 @@ namespace AxiPlotLibrary
         /// NullReferenceException. The sender and argument object are passed on unchanged, so every
         /// handler gets the same instance.
         /// </summary>
-        internal void RaiseOnOnDblClickLegend(object sender, IiPlotXEvents_OnDblClickLegendEvent e)        {            if(OnOnDblClickLegend != null) OnOnDblClickLegend(sender, e);        }
-        internal void RaiseOnOnDblClickDataView(object sender, IiPlotXEvents_OnDblClickDataViewEvent e)        {            if(OnOnDblClickDataView != null) OnOnDblClickDataView(sender, e);        }
-        internal void RaiseOnOnDblClickYAxis(object sender, IiPlotXEvents_OnDblClickYAxisEvent e)        {            if(OnOnDblClickYAxis != null) OnOnDblClickYAxis(sender, e);        }
-        internal void RaiseOnOnDblClickXAxis(object sender, IiPlotXEvents_OnDblClickXAxisEvent e)        {            if(OnOnDblClickXAxis != null) OnOnDblClickXAxis(sender, e);        }
+        internal void RaiseOnOnDblClickLegend(object sender, IiPlotXEvents_OnDblClickLegendEvent e)        {            if(OnDblClickLegend != null) OnDblClickLegend(sender, e);        }
+        internal void RaiseOnOnDblClickDataView(object sender, IiPlotXEvents_OnDblClickDataViewEvent e)        {            if(OnDblClickDataView != null) OnDblClickDataView(sender, e);        }
+        internal void RaiseOnOnDblClickYAxis(object sender, IiPlotXEvents_OnDblClickYAxisEvent e)        {            if(OnDblClickYAxis != null) OnDblClickYAxis(sender, e);        }
+        internal void RaiseOnOnDblClickXAxis(object sender, IiPlotXEvents_OnDblClickXAxisEvent e)        {            if(OnDblClickXAxis != null) OnDblClickXAxis(sender, e);        }
         /// <summary>
         /// The click methods match the double-click methods above, with one method and one argument
         /// type per chart part. A handler attached to one part's event is never called for another
         /// part.
         /// </summary>
-        internal void RaiseOnOnClickDataCursor(object sender, IiPlotXEvents_OnClickDataCursorEvent e)        {            if(OnOnClickDataCursor != null) OnOnClickDataCursor(sender, e);        }
-        internal void RaiseOnOnClickLimit(object sender, IiPlotXEvents_OnClickLimitEvent e)        {            if(OnOnClickLimit != null) OnOnClickLimit(sender, e);        }
-        internal void RaiseOnOnClickChannel(object sender, IiPlotXEvents_OnClickChannelEvent e)        {            if(OnOnClickChannel != null) OnOnClickChannel(sender, e);        }
-        internal void RaiseOnOnClickLegend(object sender, IiPlotXEvents_OnClickLegendEvent e)        {            if(OnOnClickLegend != null) OnOnClickLegend(sender, e);        }
-        internal void RaiseOnOnClickDataView(object sender, IiPlotXEvents_OnClickDataViewEvent e)        {            if(OnOnClickDataView != null) OnOnClickDataView(sender, e);        }
-        internal void RaiseOnOnClickYAxis(object sender, IiPlotXEvents_OnClickYAxisEvent e)        {            if(OnOnClickYAxis != null) OnOnClickYAxis(sender, e);        }
-        internal void RaiseOnOnClickXAxis(object sender, IiPlotXEvents_OnClickXAxisEvent e)        {            if(OnOnClickXAxis != null) OnOnClickXAxis(sender, e);        }
+        internal void RaiseOnOnClickDataCursor(object sender, IiPlotXEvents_OnClickDataCursorEvent e)        {            if(OnClickDataCursor != null) OnClickDataCursor(sender, e);        }
+        internal void RaiseOnOnClickLimit(object sender, IiPlotXEvents_OnClickLimitEvent e)        {            if(OnClickLimit != null) OnClickLimit(sender, e);        }
+        internal void RaiseOnOnClickChannel(object sender, IiPlotXEvents_OnClickChannelEvent e)        {            if(OnClickChannel != null) OnClickChannel(sender, e);        }
+        internal void RaiseOnOnClickLegend(object sender, IiPlotXEvents_OnClickLegendEvent e)        {            if(OnClickLegend != null) OnClickLegend(sender, e);        }
+        internal void RaiseOnOnClickDataView(object sender, IiPlotXEvents_OnClickDataViewEvent e)        {            if(OnClickDataView != null) OnClickDataView(sender, e);        }
+        internal void RaiseOnOnClickYAxis(object sender, IiPlotXEvents_OnClickYAxisEvent e)        {            if(OnClickYAxis != null) OnClickYAxis(sender, e);        }
+        internal void RaiseOnOnClickXAxis(object sender, IiPlotXEvents_OnClickXAxisEvent e)        {            if(OnClickXAxis != null) OnClickXAxis(sender, e);        }
         /// <summary>
         /// The argument is a class, so all handlers share one instance, and they run in the order
         /// they were attached. A field written by an earlier handler is what later handlers read.
         /// </summary>
         internal void RaiseOnOnDataCursorCustomizeHint(object sender,
-                            IiPlotXEvents_OnDataCursorCustomizeHintEvent e)        {            if(OnOnDataCursorCustomizeHint != null) OnOnDataCursorCustomizeHint(sender, e);        }
+                            IiPlotXEvents_OnDataCursorCustomizeHintEvent e)        {            if(OnDataCursorCustomizeHint != null) OnDataCursorCustomizeHint(sender, e);        }
         /// <summary>
         /// Popup-menu events are forwarded per chart part, like the click events. The wrapper adds
         /// no menu handling of its own.
         /// </summary>
-        internal void RaiseOnOnPopupMenuLimit(object sender, IiPlotXEvents_OnPopupMenuLimitEvent e)        {            if(OnOnPopupMenuLimit != null) OnOnPopupMenuLimit(sender, e);        }
-        internal void RaiseOnOnPopupMenuAnnotation(object sender, IiPlotXEvents_OnPopupMenuAnnotationEvent e)        {            if(OnOnPopupMenuAnnotation != null) OnOnPopupMenuAnnotation(sender, e);        }
-        internal void RaiseOnOnPopupMenuLegend(object sender, IiPlotXEvents_OnPopupMenuLegendEvent e)        {            if(OnOnPopupMenuLegend != null) OnOnPopupMenuLegend(sender, e);        }
-        internal void RaiseOnOnPopupMenuDataView(object sender, IiPlotXEvents_OnPopupMenuDataViewEvent e)        {            if(OnOnPopupMenuDataView != null) OnOnPopupMenuDataView(sender, e);        }
-        internal void RaiseOnOnPopupMenuDataCursor(object sender, IiPlotXEvents_OnPopupMenuDataCursorEvent e)        {            if(OnOnPopupMenuDataCursor != null) OnOnPopupMenuDataCursor(sender, e);        }
-        internal void RaiseOnOnPopupMenuYAxis(object sender, IiPlotXEvents_OnPopupMenuYAxisEvent e)        {            if(OnOnPopupMenuYAxis != null) OnOnPopupMenuYAxis(sender, e);        }
-        internal void RaiseOnOnPopupMenuXAxis(object sender, IiPlotXEvents_OnPopupMenuXAxisEvent e)        {            if(OnOnPopupMenuXAxis != null) OnOnPopupMenuXAxis(sender, e);        }
-        internal void RaiseOnOnPopupMenuChannel(object sender, IiPlotXEvents_OnPopupMenuChannelEvent e)        {            if(OnOnPopupMenuChannel != null) OnOnPopupMenuChannel(sender, e);        }
+        internal void RaiseOnOnPopupMenuLimit(object sender, IiPlotXEvents_OnPopupMenuLimitEvent e)        {            if(OnPopupMenuLimit != null) OnPopupMenuLimit(sender, e);        }
+        internal void RaiseOnOnPopupMenuAnnotation(object sender, IiPlotXEvents_OnPopupMenuAnnotationEvent e)        {            if(OnPopupMenuAnnotation != null) OnPopupMenuAnnotation(sender, e);        }
+        internal void RaiseOnOnPopupMenuLegend(object sender, IiPlotXEvents_OnPopupMenuLegendEvent e)        {            if(OnPopupMenuLegend != null) OnPopupMenuLegend(sender, e);        }
+        internal void RaiseOnOnPopupMenuDataView(object sender, IiPlotXEvents_OnPopupMenuDataViewEvent e)        {            if(OnPopupMenuDataView != null) OnPopupMenuDataView(sender, e);        }
+        internal void RaiseOnOnPopupMenuDataCursor(object sender, IiPlotXEvents_OnPopupMenuDataCursorEvent e)        {            if(OnPopupMenuDataCursor != null) OnPopupMenuDataCursor(sender, e);        }
+        internal void RaiseOnOnPopupMenuYAxis(object sender, IiPlotXEvents_OnPopupMenuYAxisEvent e)        {            if(OnPopupMenuYAxis != null) OnPopupMenuYAxis(sender, e);        }
+        internal void RaiseOnOnPopupMenuXAxis(object sender, IiPlotXEvents_OnPopupMenuXAxisEvent e)        {            if(OnPopupMenuXAxis != null) OnPopupMenuXAxis(sender, e);        }
+        internal void RaiseOnOnPopupMenuChannel(object sender, IiPlotXEvents_OnPopupMenuChannelEvent e)        {            if(OnPopupMenuChannel != null) OnPopupMenuChannel(sender, e);        }
         /// <summary>
         /// Focus changes for annotations are reported as separate lost and got events. No method
         /// here pairs them, so a handler that tracks the focused annotation must attach to both.
         /// </summary>
-        internal void RaiseOnOnLostFocusAnnotation(object sender, IiPlotXEvents_OnLostFocusAnnotationEvent e)        {            if(OnOnLostFocusAnnotation != null) OnOnLostFocusAnnotation(sender, e);        }
-        internal void RaiseOnOnGotFocusAnnotation(object sender, IiPlotXEvents_OnGotFocusAnnotationEvent e)        {            if(OnOnGotFocusAnnotation != null) OnOnGotFocusAnnotation(sender, e);        }
+        internal void RaiseOnOnLostFocusAnnotation(object sender, IiPlotXEvents_OnLostFocusAnnotationEvent e)        {            if(OnLostFocusAnnotation != null) OnLostFocusAnnotation(sender, e);        }
+        internal void RaiseOnOnGotFocusAnnotation(object sender, IiPlotXEvents_OnGotFocusAnnotationEvent e)        {            if(OnGotFocusAnnotation != null) OnGotFocusAnnotation(sender, e);        }
         /// <summary>
         /// This finished event and the plain change event further down are independent methods.
         /// Neither calls the other, so a handler attached to one never receives the other.
         /// </summary>
         internal void RaiseOnOnAnnotationCoordinatesChangeFinished(object sender,
-                                IiPlotXEvents_OnAnnotationCoordinatesChangeFinishedEvent e)        {            if(OnOnAnnotationCoordinatesChangeFinished != null)            OnOnAnnotationCoordinatesChangeFinished(sender, e);        }
+                                IiPlotXEvents_OnAnnotationCoordinatesChangeFinishedEvent e)        {            if(OnAnnotationCoordinatesChangeFinished != null)            OnAnnotationCoordinatesChangeFinished(sender, e);        }
         /// <summary>
         /// Key up, down and press are forwarded in whatever order the control raises them. These
         /// methods add no ordering or filtering of their own.
         /// </summary>
-        internal void RaiseOnOnKeyUp(object sender, IiPlotXEvents_OnKeyUpEvent e)        {            if(OnOnKeyUp != null) OnOnKeyUp(sender, e);        }
-        internal void RaiseOnOnKeyDown(object sender, IiPlotXEvents_OnKeyDownEvent e)        {            if(OnOnKeyDown != null) OnOnKeyDown(sender, e);        }
-        internal void RaiseOnOnKeyPress(object sender, IiPlotXEvents_OnKeyPressEvent e)        {            if(OnOnKeyPress != null) OnOnKeyPress(sender, e);        }
+        internal void RaiseOnOnKeyUp(object sender, IiPlotXEvents_OnKeyUpEvent e)        {            if(OnKeyUp != null) OnKeyUp(sender, e);        }
+        internal void RaiseOnOnKeyDown(object sender, IiPlotXEvents_OnKeyDownEvent e)        {            if(OnKeyDown != null) OnKeyDown(sender, e);        }
+        internal void RaiseOnOnKeyPress(object sender, IiPlotXEvents_OnKeyPressEvent e)        {            if(OnKeyPress != null) OnKeyPress(sender, e);        }
         internal void RaiseOnOnAnnotationCoordinatesChange(object sender,
-                                IiPlotXEvents_OnAnnotationCoordinatesChangeEvent e)        {            if(OnOnAnnotationCoordinatesChange != null)            OnOnAnnotationCoordinatesChange(sender, e);        }
+                                IiPlotXEvents_OnAnnotationCoordinatesChangeEvent e)        {            if(OnAnnotationCoordinatesChange != null)            OnAnnotationCoordinatesChange(sender, e);        }
         /// <summary>
         /// The argument object is passed to handlers by reference. Anything a handler writes to it
         /// stays visible to whoever holds the instance after the call returns.
         /// </summary>
-        internal void RaiseOnOnBeforeZoomBox(object sender, IiPlotXEvents_OnBeforeZoomBoxEvent e)        {            if(OnOnBeforeZoomBox != null) OnOnBeforeZoomBox(sender, e);        }
+        internal void RaiseOnOnBeforeZoomBox(object sender, IiPlotXEvents_OnBeforeZoomBoxEvent e)        {            if(OnBeforeZoomBox != null) OnBeforeZoomBox(sender, e);        }
         /// <summary>
         /// The load-property and print notifications carry plain System.EventArgs. Handlers get
         /// nothing but the sender, so any state they need has to be read from the control itself.
         /// </summary>
-        internal void RaiseOnOnAfterLoadProperties(object sender, System.EventArgs e)        {            if(OnOnAfterLoadProperties != null) OnOnAfterLoadProperties(sender, e);        }
-        internal void RaiseOnOnBeforeLoadProperties(object sender, System.EventArgs e)        {            if(OnOnBeforeLoadProperties != null) OnOnBeforeLoadProperties(sender, e);        }
+        internal void RaiseOnOnAfterLoadProperties(object sender, System.EventArgs e)        {            if(OnAfterLoadProperties != null) OnAfterLoadProperties(sender, e);        }
+        internal void RaiseOnOnBeforeLoadProperties(object sender, System.EventArgs e)        {            if(OnBeforeLoadProperties != null) OnBeforeLoadProperties(sender, e);        }
         internal void RaiseOnOnLimitLine2PositionChange(object sender,
-                                IiPlotXEvents_OnLimitLine2PositionChangeEvent e)        {            if(OnOnLimitLine2PositionChange != null)            OnOnLimitLine2PositionChange(sender, e);        }
+                                IiPlotXEvents_OnLimitLine2PositionChangeEvent e)        {            if(OnLimitLine2PositionChange != null)            OnLimitLine2PositionChange(sender, e);        }
         internal void RaiseOnOnLimitLine1PositionChange(object sender,
-                                IiPlotXEvents_OnLimitLine1PositionChangeEvent e)        {            if(OnOnLimitLine1PositionChange != null)            OnOnLimitLine1PositionChange(sender, e);        }
+                                IiPlotXEvents_OnLimitLine1PositionChangeEvent e)        {            if(OnLimitLine1PositionChange != null)            OnLimitLine1PositionChange(sender, e);        }
         /// <summary>
         /// The lost-focus and got-focus methods come in matching sets, one per chart part. If a
         /// part gets one direction, give it the other too, so handlers can keep focus state
         /// balanced.
         /// </summary>
-        internal void RaiseOnOnLostFocusLegend(object sender, IiPlotXEvents_OnLostFocusLegendEvent e)        {            if(OnOnLostFocusLegend != null) OnOnLostFocusLegend(sender, e);        }
-        internal void RaiseOnOnLostFocusDataView(object sender, IiPlotXEvents_OnLostFocusDataViewEvent e)        {            if(OnOnLostFocusDataView != null) OnOnLostFocusDataView(sender, e);        }
-        internal void RaiseOnOnLostFocusDataCursor(object sender, IiPlotXEvents_OnLostFocusDataCursorEvent e)        {            if(OnOnLostFocusDataCursor != null) OnOnLostFocusDataCursor(sender, e);        }
-        internal void RaiseOnOnLostFocusYAxis(object sender, IiPlotXEvents_OnLostFocusYAxisEvent e)        {            if(OnOnLostFocusYAxis != null) OnOnLostFocusYAxis(sender, e);        }
-        internal void RaiseOnOnLostFocusXAxis(object sender, IiPlotXEvents_OnLostFocusXAxisEvent e)        {            if(OnOnLostFocusXAxis != null) OnOnLostFocusXAxis(sender, e);        }
-        internal void RaiseOnOnLostFocusChannel(object sender, IiPlotXEvents_OnLostFocusChannelEvent e)        {            if(OnOnLostFocusChannel != null) OnOnLostFocusChannel(sender, e);        }
-        internal void RaiseOnOnGotFocusLegend(object sender, IiPlotXEvents_OnGotFocusLegendEvent e)        {            if(OnOnGotFocusLegend != null) OnOnGotFocusLegend(sender, e);        }
-        internal void RaiseOnOnGotFocusDataView(object sender, IiPlotXEvents_OnGotFocusDataViewEvent e)        {            if(OnOnGotFocusDataView != null) OnOnGotFocusDataView(sender, e);        }
-        internal void RaiseOnOnGotFocusDataCursor(object sender, IiPlotXEvents_OnGotFocusDataCursorEvent e)        {            if(OnOnGotFocusDataCursor != null) OnOnGotFocusDataCursor(sender, e);        }
-        internal void RaiseOnOnGotFocusYAxis(object sender, IiPlotXEvents_OnGotFocusYAxisEvent e)        {            if(OnOnGotFocusYAxis != null) OnOnGotFocusYAxis(sender, e);        }
-        internal void RaiseOnOnGotFocusXAxis(object sender, IiPlotXEvents_OnGotFocusXAxisEvent e)        {            if(OnOnGotFocusXAxis != null) OnOnGotFocusXAxis(sender, e);        }
-        internal void RaiseOnOnGotFocusChannel(object sender, IiPlotXEvents_OnGotFocusChannelEvent e)        {            if(OnOnGotFocusChannel != null) OnOnGotFocusChannel(sender, e);        }
-        internal void RaiseOnOnClickAnnotation(object sender, IiPlotXEvents_OnClickAnnotationEvent e)        {            if(OnOnClickAnnotation != null) OnOnClickAnnotation(sender, e);        }
-        internal void RaiseOnOnClickDataPoint(object sender, IiPlotXEvents_OnClickDataPointEvent e)        {            if(OnOnClickDataPoint != null) OnOnClickDataPoint(sender, e);        }
+        internal void RaiseOnOnLostFocusLegend(object sender, IiPlotXEvents_OnLostFocusLegendEvent e)        {            if(OnLostFocusLegend != null) OnLostFocusLegend(sender, e);        }
+        internal void RaiseOnOnLostFocusDataView(object sender, IiPlotXEvents_OnLostFocusDataViewEvent e)        {            if(OnLostFocusDataView != null) OnLostFocusDataView(sender, e);        }
+        internal void RaiseOnOnLostFocusDataCursor(object sender, IiPlotXEvents_OnLostFocusDataCursorEvent e)        {            if(OnLostFocusDataCursor != null) OnLostFocusDataCursor(sender, e);        }
+        internal void RaiseOnOnLostFocusYAxis(object sender, IiPlotXEvents_OnLostFocusYAxisEvent e)        {            if(OnLostFocusYAxis != null) OnLostFocusYAxis(sender, e);        }
+        internal void RaiseOnOnLostFocusXAxis(object sender, IiPlotXEvents_OnLostFocusXAxisEvent e)        {            if(OnLostFocusXAxis != null) OnLostFocusXAxis(sender, e);        }
+        internal void RaiseOnOnLostFocusChannel(object sender, IiPlotXEvents_OnLostFocusChannelEvent e)        {            if(OnLostFocusChannel != null) OnLostFocusChannel(sender, e);        }
+        internal void RaiseOnOnGotFocusLegend(object sender, IiPlotXEvents_OnGotFocusLegendEvent e)        {            if(OnGotFocusLegend != null) OnGotFocusLegend(sender, e);        }
+        internal void RaiseOnOnGotFocusDataView(object sender, IiPlotXEvents_OnGotFocusDataViewEvent e)        {            if(du != null) du(sender, e);        }
+        internal void RaiseOnOnGotFocusDataCursor(object sender, IiPlotXEvents_OnGotFocusDataCursorEvent e)        {            if(dv != null) dv(sender, e);        }
+        internal void RaiseOnOnGotFocusYAxis(object sender, IiPlotXEvents_OnGotFocusYAxisEvent e)        {            if(dw != null) dw(sender, e);        }
+        internal void RaiseOnOnGotFocusXAxis(object sender, IiPlotXEvents_OnGotFocusXAxisEvent e)        {            if(dx != null) dx(sender, e);        }
+        internal void RaiseOnOnGotFocusChannel(object sender, IiPlotXEvents_OnGotFocusChannelEvent e)        {            if(dy != null) dy(sender, e);        }
+        internal void RaiseOnOnClickAnnotation(object sender, IiPlotXEvents_OnClickAnnotationEvent e)        {            if(dz != null) dz(sender, e);        }
+        internal void RaiseOnOnClickDataPoint(object sender, IiPlotXEvents_OnClickDataPointEvent e)        {            if(ea != null) ea(sender, e);        }
         /// <summary>
         /// The order of these methods in the file has no effect on when they run. AfterPrint is
         /// listed before BeforePrint here, but each runs only when the control raises that event.
         /// </summary>
-        internal void RaiseOnOnAfterPrint(object sender, System.EventArgs e)        {            if(OnOnAfterPrint != null) OnOnAfterPrint(sender, e);        }
-        internal void RaiseOnOnBeforePrint(object sender, System.EventArgs e)        {            if(OnOnBeforePrint != null) OnOnBeforePrint(sender, e);        }
+        internal void RaiseOnOnAfterPrint(object sender, System.EventArgs e)        {            if(eb != null) eb(sender, e);        }
+        internal void RaiseOnOnBeforePrint(object sender, System.EventArgs e)        {            if(ec != null) ec(sender, e);        }
         /// <summary>
         /// The argument object is shared with every handler. Text a handler writes to it is visible
         /// to handlers attached after it.
         /// </summary>
-        internal void RaiseOnOnYAxisCustomizeLabel(object sender, IiPlotXEvents_OnYAxisCustomizeLabelEvent e)        {            if(OnOnYAxisCustomizeLabel != null) OnOnYAxisCustomizeLabel(sender, e);        }
-        internal void RaiseOnOnXAxisCustomizeLabel(object sender, IiPlotXEvents_OnXAxisCustomizeLabelEvent e)        {            if(OnOnXAxisCustomizeLabel != null) OnOnXAxisCustomizeLabel(sender, e);        }
+        internal void RaiseOnOnYAxisCustomizeLabel(object sender, IiPlotXEvents_OnYAxisCustomizeLabelEvent e)        {            if(ed != null) ed(sender, e);        }
+        internal void RaiseOnOnXAxisCustomizeLabel(object sender, IiPlotXEvents_OnXAxisCustomizeLabelEvent e)        {            if(ee != null) ee(sender, e);        }
         /// <summary>
         /// Min and span are reported by separate methods for each axis. A handler that needs both
         /// values must attach to both events.
         /// </summary>
-        internal void RaiseOnOnYAxisMinChange(object sender, IiPlotXEvents_OnYAxisMinChangeEvent e)        {            if(OnOnYAxisMinChange != null) OnOnYAxisMinChange(sender, e);        }
-        internal void RaiseOnOnYAxisSpanChange(object sender, IiPlotXEvents_OnYAxisSpanChangeEvent e)        {            if(OnOnYAxisSpanChange != null) OnOnYAxisSpanChange(sender, e);        }
-        internal void RaiseOnOnXAxisMinChange(object sender, IiPlotXEvents_OnXAxisMinChangeEvent e)        {            if(OnOnXAxisMinChange != null) OnOnXAxisMinChange(sender, e);        }
-        internal void RaiseOnOnXAxisSpanChange(object sender, IiPlotXEvents_OnXAxisSpanChangeEvent e)        {            if(OnOnXAxisSpanChange != null) OnOnXAxisSpanChange(sender, e);        }
-        internal void RaiseOnOnDataCursorChange(object sender, IiPlotXEvents_OnDataCursorChangeEvent e)        {            if(OnOnDataCursorChange != null) OnOnDataCursorChange(sender, e);        }
+        internal void RaiseOnOnYAxisMinChange(object sender, IiPlotXEvents_OnYAxisMinChangeEvent e)        {            if(ef != null) ef(sender, e);        }
+        internal void RaiseOnOnYAxisSpanChange(object sender, IiPlotXEvents_OnYAxisSpanChangeEvent e)        {            if(eg != null) eg(sender, e);        }
+        internal void RaiseOnOnXAxisMinChange(object sender, IiPlotXEvents_OnXAxisMinChangeEvent e)        {            if(eh != null) eh(sender, e);        }
+        internal void RaiseOnOnXAxisSpanChange(object sender, IiPlotXEvents_OnXAxisSpanChangeEvent e)        {            if(ei != null) ei(sender, e);        }
+        internal void RaiseOnOnDataCursorChange(object sender, IiPlotXEvents_OnDataCursorChangeEvent e)        {            if(ej != null) ej(sender, e);        }
         /// <summary>
         /// The plain mouse events cover the whole control. The per-part mouse events use the
         /// argument classes defined below.
         /// </summary>
-        internal void RaiseOnOnMouseUp(object sender, IiPlotXEvents_OnMouseUpEvent e)        {            if(OnOnMouseUp != null) OnOnMouseUp(sender, e);        }
-        internal void RaiseOnOnMouseMove(object sender, IiPlotXEvents_OnMouseMoveEvent e)        {            if(OnOnMouseMove != null) OnOnMouseMove(sender, e);        }
-        internal void RaiseOnOnMouseDown(object sender, IiPlotXEvents_OnMouseDownEvent e)        {            if(OnOnMouseDown != null) OnOnMouseDown(sender, e);        }
+        internal void RaiseOnOnMouseUp(object sender, IiPlotXEvents_OnMouseUpEvent e)        {            if(ek != null) ek(sender, e);        }
+        internal void RaiseOnOnMouseMove(object sender, IiPlotXEvents_OnMouseMoveEvent e)        {            if(el != null) el(sender, e);        }
+        internal void RaiseOnOnMouseDown(object sender, IiPlotXEvents_OnMouseDownEvent e)        {            if(em != null) em(sender, e);        }
         /// <summary>
         /// Click and double-click carry plain System.EventArgs, with no position or button. Use the
         /// mouse up and down events when those are needed.
         /// </summary>
-        internal void RaiseOnOnDblClick(object sender, System.EventArgs e)        {            if(OnOnDblClick != null) OnOnDblClick(sender, e);        }
-        internal void RaiseOnOnClick(object sender, System.EventArgs e)        {            if(OnOnClick != null) OnOnClick(sender, e);        }
+        internal void RaiseOnOnDblClick(object sender, System.EventArgs e)        {            if(en != null) en(sender, e);        }
+        internal void RaiseOnOnClick(object sender, System.EventArgs e)        {            if(eo != null) eo(sender, e);        }
         #endregion
     }
 
@@ -1063,6 +1063,822 @@ namespace AxiPlotLibrary
 
         public IiPlotXEvents_OnMouseDownYAxisEvent(int index, short button, short shift, int x, int y)        {
             this.index = index;
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+
+    public class IiPlotXEvents_OnMouseDownXAxisEvent
+    {
+        public int index;
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+
+        public IiPlotXEvents_OnMouseDownXAxisEvent(int index, short button, short shift, int x, int y)
+        {
+            this.index = index;
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+
+    public class IiPlotXEvents_OnToolBarButtonClickEvent
+    {
+        public int index;
+        public iPlotLibrary.TxiPlotToolBarButtonType buttonType;
+
+        public IiPlotXEvents_OnToolBarButtonClickEvent(int index, iPlotLibrary.TxiPlotToolBarButtonType buttonType)
+        {
+            this.index = index;
+            this.buttonType = buttonType;
+        }
+    }
+
+    public class IiPlotXEvents_OnToolBarCustomizeHintEvent
+    {
+        public int index;
+        public string aText;
+
+        public IiPlotXEvents_OnToolBarCustomizeHintEvent(int index, string aText)
+        {
+            this.index = index;
+            this.aText = aText;
+        }
+    }
+
+    public class IiPlotXEvents_OnYAxisCustomizeHintEvent
+    {
+        public int index;
+        public string aText;
+
+        public IiPlotXEvents_OnYAxisCustomizeHintEvent(int index, string aText)
+        {
+            this.index = index;
+            this.aText = aText;
+        }
+    }
+
+    public class IiPlotXEvents_OnXAxisCustomizeHintEvent
+    {
+        public int index;
+        public string aText;
+
+        public IiPlotXEvents_OnXAxisCustomizeHintEvent(int index, string aText)
+        {
+            this.index = index;
+            this.aText = aText;
+        }
+    }
+
+    public class IiPlotXEvents_OnBeforeDataCursorUpdateEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnBeforeDataCursorUpdateEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnYAxisMinSpanChangeEvent
+    {
+        public int index;
+        public double oldMin;
+        public double oldSpan;
+        public double newMin;
+        public double newSpan;
+
+        public IiPlotXEvents_OnYAxisMinSpanChangeEvent(int index, double oldMin, double oldSpan, double newMin, double newSpan)
+        {
+            this.index = index;
+            this.oldMin = oldMin;
+            this.oldSpan = oldSpan;
+            this.newMin = newMin;
+            this.newSpan = newSpan;
+        }
+    }
+
+    public class IiPlotXEvents_OnXAxisMinSpanChangeEvent
+    {
+        public int index;
+        public double oldMin;
+        public double oldSpan;
+        public double newMin;
+        public double newSpan;
+
+        public IiPlotXEvents_OnXAxisMinSpanChangeEvent(int index, double oldMin, double oldSpan, double newMin, double newSpan)
+        {
+            this.index = index;
+            this.oldMin = oldMin;
+            this.oldSpan = oldSpan;
+            this.newMin = newMin;
+            this.newSpan = newSpan;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickAnnotationEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickAnnotationEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickDataPointEvent
+    {
+        public int channelIndex;
+        public int dataIndex;
+
+        public IiPlotXEvents_OnDblClickDataPointEvent(int channelIndex, int dataIndex)
+        {
+            this.channelIndex = channelIndex;
+            this.dataIndex = dataIndex;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickDataCursorEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickDataCursorEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickLimitEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickLimitEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickChannelEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickChannelEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickLegendEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickLegendEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickDataViewEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickDataViewEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickYAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickYAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDblClickXAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDblClickXAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickDataCursorEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickDataCursorEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickLimitEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickLimitEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickChannelEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickChannelEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickLegendEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickLegendEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickDataViewEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickDataViewEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickYAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickYAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickXAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickXAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnDataCursorCustomizeHintEvent
+    {
+        public int index;
+        public string aText;
+
+        public IiPlotXEvents_OnDataCursorCustomizeHintEvent(int index, string aText)
+        {
+            this.index = index;
+            this.aText = aText;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuLimitEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuLimitEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuAnnotationEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuAnnotationEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuLegendEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuLegendEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuDataViewEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuDataViewEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuDataCursorEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuDataCursorEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuYAxisEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuYAxisEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuXAxisEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuXAxisEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnPopupMenuChannelEvent
+    {
+        public int index;
+        public bool cancel;
+        public int screenX;
+        public int screenY;
+
+        public IiPlotXEvents_OnPopupMenuChannelEvent(int index, bool cancel, int screenX, int screenY)
+        {
+            this.index = index;
+            this.cancel = cancel;
+            this.screenX = screenX;
+            this.screenY = screenY;
+        }
+    }
+
+    public class IiPlotXEvents_OnLostFocusAnnotationEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnLostFocusAnnotationEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnGotFocusAnnotationEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnGotFocusAnnotationEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnAnnotationCoordinatesChangeFinishedEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnAnnotationCoordinatesChangeFinishedEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnKeyUpEvent
+    {
+        public short key;
+        public short shift;
+
+        public IiPlotXEvents_OnKeyUpEvent(short key, short shift)
+        {
+            this.key = key;
+            this.shift = shift;
+        }
+    }
+
+    public class IiPlotXEvents_OnKeyDownEvent
+    {
+        public short key;
+        public short shift;
+
+        public IiPlotXEvents_OnKeyDownEvent(short key, short shift)
+        {
+            this.key = key;
+            this.shift = shift;
+        }
+    }
+
+    public class IiPlotXEvents_OnKeyPressEvent
+    {
+        public short key;
+
+        public IiPlotXEvents_OnKeyPressEvent(short key)
+        {
+            this.key = key;
+        }
+    }
+
+    public class IiPlotXEvents_OnAnnotationCoordinatesChangeEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnAnnotationCoordinatesChangeEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnBeforeZoomBoxEvent
+    {
+        public int left;
+        public int top;
+        public int right;
+        public int bottom;
+        public bool cancel;
+
+        public IiPlotXEvents_OnBeforeZoomBoxEvent(int left, int top, int right, int bottom, bool cancel)
+        {
+            this.left = left;
+            this.top = top;
+            this.right = right;
+            this.bottom = bottom;
+            this.cancel = cancel;
+        }
+    }
+
+    public class IiPlotXEvents_OnLimitLine2PositionChangeEvent
+    {
+        public int index;
+        public double oldValue;
+        public double newValue;
+
+        public IiPlotXEvents_OnLimitLine2PositionChangeEvent(int index, double oldValue, double newValue)
+        {
+            this.index = index;
+            this.oldValue = oldValue;
+            this.newValue = newValue;
+        }
+    }
+
+    public class IiPlotXEvents_OnLimitLine1PositionChangeEvent
+    {
+        public int index;
+        public double oldValue;
+        public double newValue;
+
+        public IiPlotXEvents_OnLimitLine1PositionChangeEvent(int index, double oldValue, double newValue)
+        {
+            this.index = index;
+            this.oldValue = oldValue;
+            this.newValue = newValue;
+        }
+    }
+
+    public class IiPlotXEvents_OnLostFocusLegendEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnLostFocusLegendEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnLostFocusDataViewEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnLostFocusDataViewEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnLostFocusDataCursorEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnLostFocusDataCursorEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnLostFocusYAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnLostFocusYAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnLostFocusXAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnLostFocusXAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnLostFocusChannelEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnLostFocusChannelEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnGotFocusLegendEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnGotFocusLegendEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnGotFocusDataViewEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnGotFocusDataViewEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnGotFocusDataCursorEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnGotFocusDataCursorEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnGotFocusYAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnGotFocusYAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnGotFocusXAxisEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnGotFocusXAxisEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnGotFocusChannelEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnGotFocusChannelEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickAnnotationEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnClickAnnotationEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnClickDataPointEvent
+    {
+        public int channelIndex;
+        public int dataIndex;
+
+        public IiPlotXEvents_OnClickDataPointEvent(int channelIndex, int dataIndex)
+        {
+            this.channelIndex = channelIndex;
+            this.dataIndex = dataIndex;
+        }
+    }
+
+    public class IiPlotXEvents_OnYAxisCustomizeLabelEvent
+    {
+        public int index;
+        public double value;
+        public string aLabel;
+
+        public IiPlotXEvents_OnYAxisCustomizeLabelEvent(int index, double value, string aLabel)
+        {
+            this.index = index;
+            this.value = value;
+            this.aLabel = aLabel;
+        }
+    }
+
+    public class IiPlotXEvents_OnXAxisCustomizeLabelEvent
+    {
+        public int index;
+        public double value;
+        public string aLabel;
+
+        public IiPlotXEvents_OnXAxisCustomizeLabelEvent(int index, double value, string aLabel)
+        {
+            this.index = index;
+            this.value = value;
+            this.aLabel = aLabel;
+        }
+    }
+
+    public class IiPlotXEvents_OnYAxisMinChangeEvent
+    {
+        public int index;
+        public double oldValue;
+        public double newValue;
+
+        public IiPlotXEvents_OnYAxisMinChangeEvent(int index, double oldValue, double newValue)
+        {
+            this.index = index;
+            this.oldValue = oldValue;
+            this.newValue = newValue;
+        }
+    }
+
+    public class IiPlotXEvents_OnYAxisSpanChangeEvent
+    {
+        public int index;
+        public double oldValue;
+        public double newValue;
+
+        public IiPlotXEvents_OnYAxisSpanChangeEvent(int index, double oldValue, double newValue)
+        {
+            this.index = index;
+            this.oldValue = oldValue;
+            this.newValue = newValue;
+        }
+    }
+
+    public class IiPlotXEvents_OnXAxisMinChangeEvent
+    {
+        public int index;
+        public double oldValue;
+        public double newValue;
+
+        public IiPlotXEvents_OnXAxisMinChangeEvent(int index, double oldValue, double newValue)
+        {
+            this.index = index;
+            this.oldValue = oldValue;
+            this.newValue = newValue;
+        }
+    }
+
+    public class IiPlotXEvents_OnXAxisSpanChangeEvent
+    {
+        public int index;
+        public double oldValue;
+        public double newValue;
+
+        public IiPlotXEvents_OnXAxisSpanChangeEvent(int index, double oldValue, double newValue)
+        {
+            this.index = index;
+            this.oldValue = oldValue;
+            this.newValue = newValue;
+        }
+    }
+
+    public class IiPlotXEvents_OnDataCursorChangeEvent
+    {
+        public int index;
+
+        public IiPlotXEvents_OnDataCursorChangeEvent(int index)
+        {
+            this.index = index;
+        }
+    }
+
+    public class IiPlotXEvents_OnMouseUpEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+
+        public IiPlotXEvents_OnMouseUpEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+
+    public class IiPlotXEvents_OnMouseMoveEvent
+    {
+        public short shift;
+        public int x;
+        public int y;
+
+        public IiPlotXEvents_OnMouseMoveEvent(short shift, int x, int y)
+        {
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+
+    public class IiPlotXEvents_OnMouseDownEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+
+        public IiPlotXEvents_OnMouseDownEvent(short button, short shift, int x, int y)
+        {
             this.button = button;
             this.shift = shift;
             this.x = x;

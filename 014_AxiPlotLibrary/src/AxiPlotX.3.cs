@@ -6,6 +6,28 @@ namespace AxiPlotLibrary
 {
     public partial class AxiPlotX : AxHost
     {
+        private IiPlotXEvents_OnGotFocusDataViewEventHandler du;
+        private IiPlotXEvents_OnGotFocusDataCursorEventHandler dv;
+        private IiPlotXEvents_OnGotFocusYAxisEventHandler dw;
+        private IiPlotXEvents_OnGotFocusXAxisEventHandler dx;
+        private IiPlotXEvents_OnGotFocusChannelEventHandler dy;
+        private IiPlotXEvents_OnClickAnnotationEventHandler dz;
+        private IiPlotXEvents_OnClickDataPointEventHandler ea;
+        private EventHandler eb;
+        private EventHandler ec;
+        private IiPlotXEvents_OnYAxisCustomizeLabelEventHandler ed;
+        private IiPlotXEvents_OnXAxisCustomizeLabelEventHandler ee;
+        private IiPlotXEvents_OnYAxisMinChangeEventHandler ef;
+        private IiPlotXEvents_OnYAxisSpanChangeEventHandler eg;
+        private IiPlotXEvents_OnXAxisMinChangeEventHandler eh;
+        private IiPlotXEvents_OnXAxisSpanChangeEventHandler ei;
+        private IiPlotXEvents_OnDataCursorChangeEventHandler ej;
+        private IiPlotXEvents_OnMouseUpEventHandler ek;
+        private IiPlotXEvents_OnMouseMoveEventHandler el;
+        private IiPlotXEvents_OnMouseDownEventHandler em;
+        private EventHandler en;
+        private EventHandler eo;
+
         #region Events
         /// <summary>
         /// Each event has explicit add and remove accessors marked Synchronized, so handlers

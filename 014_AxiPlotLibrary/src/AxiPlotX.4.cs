@@ -577,25 +577,25 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnBeforePrintPage(object sender, IiPlotXEvents_OnBeforePrintPageEvent e)
         {
-            if (OnOnBeforePrintPage != null)
+            if (onBeforePrintPage != null)
             {
-                OnOnBeforePrintPage(sender, e);
+                onBeforePrintPage(sender, e);
             }
         }
 
         internal void RaiseOnOnAnnotationResizeUser(object sender, IiPlotXEvents_OnAnnotationResizeUserEvent e)
         {
-            if (OnOnAnnotationResizeUser != null)
+            if (onAnnotationResizeUser != null)
             {
-                OnOnAnnotationResizeUser(sender, e);
+                onAnnotationResizeUser(sender, e);
             }
         }
 
         internal void RaiseOnOnAnnotationMoveUser(object sender, IiPlotXEvents_OnAnnotationMoveUserEvent e)
         {
-            if (OnOnAnnotationMoveUser != null)
+            if (onAnnotationMoveUser != null)
             {
-                OnOnAnnotationMoveUser(sender, e);
+                onAnnotationMoveUser(sender, e);
             }
         }
 
@@ -606,25 +606,25 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnMouseUpDataPoint(object sender, IiPlotXEvents_OnMouseUpDataPointEvent e)
         {
-            if (OnOnMouseUpDataPoint != null)
+            if (onMouseUpDataPoint != null)
             {
-                OnOnMouseUpDataPoint(sender, e);
+                onMouseUpDataPoint(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveDataPoint(object sender, IiPlotXEvents_OnMouseMoveDataPointEvent e)
         {
-            if (OnOnMouseMoveDataPoint != null)
+            if (onMouseMoveDataPoint != null)
             {
-                OnOnMouseMoveDataPoint(sender, e);
+                onMouseMoveDataPoint(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownDataPoint(object sender, IiPlotXEvents_OnMouseDownDataPointEvent e)
         {
-            if (OnOnMouseDownDataPoint != null)
+            if (onMouseDownDataPoint != null)
             {
-                OnOnMouseDownDataPoint(sender, e);
+                onMouseDownDataPoint(sender, e);
             }
         }
 
@@ -634,81 +634,81 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnDataPointCustomizeHint(object sender, IiPlotXEvents_OnDataPointCustomizeHintEvent e)
         {
-            if (OnOnDataPointCustomizeHint != null)
+            if (onDataPointCustomizeHint != null)
             {
-                OnOnDataPointCustomizeHint(sender, e);
+                onDataPointCustomizeHint(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelAnnotation(object sender, IiPlotXEvents_OnMouseWheelAnnotationEvent e)
         {
-            if (OnOnMouseWheelAnnotation != null)
+            if (onMouseWheelAnnotation != null)
             {
-                OnOnMouseWheelAnnotation(sender, e);
+                onMouseWheelAnnotation(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelDataCursor(object sender, IiPlotXEvents_OnMouseWheelDataCursorEvent e)
         {
-            if (OnOnMouseWheelDataCursor != null)
+            if (onMouseWheelDataCursor != null)
             {
-                OnOnMouseWheelDataCursor(sender, e);
+                onMouseWheelDataCursor(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelLimit(object sender, IiPlotXEvents_OnMouseWheelLimitEvent e)
         {
-            if (OnOnMouseWheelLimit != null)
+            if (onMouseWheelLimit != null)
             {
-                OnOnMouseWheelLimit(sender, e);
+                onMouseWheelLimit(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelChannel(object sender, IiPlotXEvents_OnMouseWheelChannelEvent e)
         {
-            if (OnOnMouseWheelChannel != null)
+            if (onMouseWheelChannel != null)
             {
-                OnOnMouseWheelChannel(sender, e);
+                onMouseWheelChannel(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelLegend(object sender, IiPlotXEvents_OnMouseWheelLegendEvent e)
         {
-            if (OnOnMouseWheelLegend != null)
+            if (onMouseWheelLegend != null)
             {
-                OnOnMouseWheelLegend(sender, e);
+                onMouseWheelLegend(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelDataView(object sender, IiPlotXEvents_OnMouseWheelDataViewEvent e)
         {
-            if (OnOnMouseWheelDataView != null)
+            if (onMouseWheelDataView != null)
             {
-                OnOnMouseWheelDataView(sender, e);
+                onMouseWheelDataView(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelYAxis(object sender, IiPlotXEvents_OnMouseWheelYAxisEvent e)
         {
-            if (OnOnMouseWheelYAxis != null)
+            if (onMouseWheelYAxis != null)
             {
-                OnOnMouseWheelYAxis(sender, e);
+                onMouseWheelYAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseWheelXAxis(object sender, IiPlotXEvents_OnMouseWheelXAxisEvent e)
         {
-            if (OnOnMouseWheelXAxis != null)
+            if (onMouseWheelXAxis != null)
             {
-                OnOnMouseWheelXAxis(sender, e);
+                onMouseWheelXAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnDataPointMoved(object sender, IiPlotXEvents_OnDataPointMovedEvent e)
         {
-            if (OnOnDataPointMoved != null)
+            if (onDataPointMoved != null)
             {
-                OnOnDataPointMoved(sender, e);
+                onDataPointMoved(sender, e);
             }
         }
 
@@ -719,9 +719,9 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnRemoveAnnotation(object sender, IiPlotXEvents_OnRemoveAnnotationEvent e)
         {
-            if (OnOnRemoveAnnotation != null)
+            if (onRemoveAnnotation != null)
             {
-                OnOnRemoveAnnotation(sender, e);
+                onRemoveAnnotation(sender, e);
             }
         }
 
@@ -732,65 +732,65 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnRemoveTable(object sender, IiPlotXEvents_OnRemoveTableEvent e)
         {
-            if (OnOnRemoveTable != null)
+            if (onRemoveTable != null)
             {
-                OnOnRemoveTable(sender, e);
+                onRemoveTable(sender, e);
             }
         }
 
         internal void RaiseOnOnRemoveLimit(object sender, IiPlotXEvents_OnRemoveLimitEvent e)
         {
-            if (OnOnRemoveLimit != null)
+            if (onRemoveLimit != null)
             {
-                OnOnRemoveLimit(sender, e);
+                onRemoveLimit(sender, e);
             }
         }
 
         internal void RaiseOnOnRemoveLegend(object sender, IiPlotXEvents_OnRemoveLegendEvent e)
         {
-            if (OnOnRemoveLegend != null)
+            if (onRemoveLegend != null)
             {
-                OnOnRemoveLegend(sender, e);
+                onRemoveLegend(sender, e);
             }
         }
 
         internal void RaiseOnOnRemoveDataView(object sender, IiPlotXEvents_OnRemoveDataViewEvent e)
         {
-            if (OnOnRemoveDataView != null)
+            if (onRemoveDataView != null)
             {
-                OnOnRemoveDataView(sender, e);
+                onRemoveDataView(sender, e);
             }
         }
 
         internal void RaiseOnOnRemoveDataCursor(object sender, IiPlotXEvents_OnRemoveDataCursorEvent e)
         {
-            if (OnOnRemoveDataCursor != null)
+            if (onRemoveDataCursor != null)
             {
-                OnOnRemoveDataCursor(sender, e);
+                onRemoveDataCursor(sender, e);
             }
         }
 
         internal void RaiseOnOnRemoveYAxis(object sender, IiPlotXEvents_OnRemoveYAxisEvent e)
         {
-            if (OnOnRemoveYAxis != null)
+            if (onRemoveYAxis != null)
             {
-                OnOnRemoveYAxis(sender, e);
+                onRemoveYAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnRemoveXAxis(object sender, IiPlotXEvents_OnRemoveXAxisEvent e)
         {
-            if (OnOnRemoveXAxis != null)
+            if (onRemoveXAxis != null)
             {
-                OnOnRemoveXAxis(sender, e);
+                onRemoveXAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnRemoveChannel(object sender, IiPlotXEvents_OnRemoveChannelEvent e)
         {
-            if (OnOnRemoveChannel != null)
+            if (onRemoveChannel != null)
             {
-                OnOnRemoveChannel(sender, e);
+                onRemoveChannel(sender, e);
             }
         }
 
@@ -800,73 +800,73 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnAddAnnotation(object sender, IiPlotXEvents_OnAddAnnotationEvent e)
         {
-            if (OnOnAddAnnotation != null)
+            if (onAddAnnotation != null)
             {
-                OnOnAddAnnotation(sender, e);
+                onAddAnnotation(sender, e);
             }
         }
 
         internal void RaiseOnOnAddTable(object sender, IiPlotXEvents_OnAddTableEvent e)
         {
-            if (OnOnAddTable != null)
+            if (onAddTable != null)
             {
-                OnOnAddTable(sender, e);
+                onAddTable(sender, e);
             }
         }
 
         internal void RaiseOnOnAddLimit(object sender, IiPlotXEvents_OnAddLimitEvent e)
         {
-            if (OnOnAddLimit != null)
+            if (onAddLimit != null)
             {
-                OnOnAddLimit(sender, e);
+                onAddLimit(sender, e);
             }
         }
 
         internal void RaiseOnOnAddLegend(object sender, IiPlotXEvents_OnAddLegendEvent e)
         {
-            if (OnOnAddLegend != null)
+            if (onAddLegend != null)
             {
-                OnOnAddLegend(sender, e);
+                onAddLegend(sender, e);
             }
         }
 
         internal void RaiseOnOnAddDataView(object sender, IiPlotXEvents_OnAddDataViewEvent e)
         {
-            if (OnOnAddDataView != null)
+            if (onAddDataView != null)
             {
-                OnOnAddDataView(sender, e);
+                onAddDataView(sender, e);
             }
         }
 
         internal void RaiseOnOnAddDataCursor(object sender, IiPlotXEvents_OnAddDataCursorEvent e)
         {
-            if (OnOnAddDataCursor != null)
+            if (onAddDataCursor != null)
             {
-                OnOnAddDataCursor(sender, e);
+                onAddDataCursor(sender, e);
             }
         }
 
         internal void RaiseOnOnAddYAxis(object sender, IiPlotXEvents_OnAddYAxisEvent e)
         {
-            if (OnOnAddYAxis != null)
+            if (onAddYAxis != null)
             {
-                OnOnAddYAxis(sender, e);
+                onAddYAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnAddXAxis(object sender, IiPlotXEvents_OnAddXAxisEvent e)
         {
-            if (OnOnAddXAxis != null)
+            if (onAddXAxis != null)
             {
-                OnOnAddXAxis(sender, e);
+                onAddXAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnAddChannel(object sender, IiPlotXEvents_OnAddChannelEvent e)
         {
-            if (OnOnAddChannel != null)
+            if (onAddChannel != null)
             {
-                OnOnAddChannel(sender, e);
+                onAddChannel(sender, e);
             }
         }
 
@@ -876,9 +876,9 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnBeforeToolBarButtonClick(object sender, IiPlotXEvents_OnBeforeToolBarButtonClickEvent e)
         {
-            if (OnOnBeforeToolBarButtonClick != null)
+            if (onBeforeToolBarButtonClick != null)
             {
-                OnOnBeforeToolBarButtonClick(sender, e);
+                onBeforeToolBarButtonClick(sender, e);
             }
         }
 
@@ -888,17 +888,17 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnYAxisMinSpanChangeFinished(object sender, IiPlotXEvents_OnYAxisMinSpanChangeFinishedEvent e)
         {
-            if (OnOnYAxisMinSpanChangeFinished != null)
+            if (onYAxisMinSpanChangeFinished != null)
             {
-                OnOnYAxisMinSpanChangeFinished(sender, e);
+                onYAxisMinSpanChangeFinished(sender, e);
             }
         }
 
         internal void RaiseOnOnXAxisMinSpanChangeFinished(object sender, IiPlotXEvents_OnXAxisMinSpanChangeFinishedEvent e)
         {
-            if (OnOnXAxisMinSpanChangeFinished != null)
+            if (onXAxisMinSpanChangeFinished != null)
             {
-                OnOnXAxisMinSpanChangeFinished(sender, e);
+                onXAxisMinSpanChangeFinished(sender, e);
             }
         }
 
@@ -909,201 +909,201 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnAfterPaint(object sender, EventArgs e)
         {
-            if (OnOnAfterPaint != null)
+            if (onAfterPaint != null)
             {
-                OnOnAfterPaint(sender, e);
+                onAfterPaint(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveAnnotation(object sender, IiPlotXEvents_OnMouseMoveAnnotationEvent e)
         {
-            if (OnOnMouseMoveAnnotation != null)
+            if (onMouseMoveAnnotation != null)
             {
-                OnOnMouseMoveAnnotation(sender, e);
+                onMouseMoveAnnotation(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveDataCursor(object sender, IiPlotXEvents_OnMouseMoveDataCursorEvent e)
         {
-            if (OnOnMouseMoveDataCursor != null)
+            if (onMouseMoveDataCursor != null)
             {
-                OnOnMouseMoveDataCursor(sender, e);
+                onMouseMoveDataCursor(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveLimit(object sender, IiPlotXEvents_OnMouseMoveLimitEvent e)
         {
-            if (OnOnMouseMoveLimit != null)
+            if (onMouseMoveLimit != null)
             {
-                OnOnMouseMoveLimit(sender, e);
+                onMouseMoveLimit(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveChannel(object sender, IiPlotXEvents_OnMouseMoveChannelEvent e)
         {
-            if (OnOnMouseMoveChannel != null)
+            if (onMouseMoveChannel != null)
             {
-                OnOnMouseMoveChannel(sender, e);
+                onMouseMoveChannel(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveLegend(object sender, IiPlotXEvents_OnMouseMoveLegendEvent e)
         {
-            if (OnOnMouseMoveLegend != null)
+            if (onMouseMoveLegend != null)
             {
-                OnOnMouseMoveLegend(sender, e);
+                onMouseMoveLegend(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveDataView(object sender, IiPlotXEvents_OnMouseMoveDataViewEvent e)
         {
-            if (OnOnMouseMoveDataView != null)
+            if (onMouseMoveDataView != null)
             {
-                OnOnMouseMoveDataView(sender, e);
+                onMouseMoveDataView(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveYAxis(object sender, IiPlotXEvents_OnMouseMoveYAxisEvent e)
         {
-            if (OnOnMouseMoveYAxis != null)
+            if (onMouseMoveYAxis != null)
             {
-                OnOnMouseMoveYAxis(sender, e);
+                onMouseMoveYAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseMoveXAxis(object sender, IiPlotXEvents_OnMouseMoveXAxisEvent e)
         {
-            if (OnOnMouseMoveXAxis != null)
+            if (onMouseMoveXAxis != null)
             {
-                OnOnMouseMoveXAxis(sender, e);
+                onMouseMoveXAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpAnnotation(object sender, IiPlotXEvents_OnMouseUpAnnotationEvent e)
         {
-            if (OnOnMouseUpAnnotation != null)
+            if (OnMouseUpAnnotation != null)
             {
-                OnOnMouseUpAnnotation(sender, e);
+                OnMouseUpAnnotation(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpDataCursor(object sender, IiPlotXEvents_OnMouseUpDataCursorEvent e)
         {
-            if (OnOnMouseUpDataCursor != null)
+            if (OnMouseUpDataCursor != null)
             {
-                OnOnMouseUpDataCursor(sender, e);
+                OnMouseUpDataCursor(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpLimit(object sender, IiPlotXEvents_OnMouseUpLimitEvent e)
         {
-            if (OnOnMouseUpLimit != null)
+            if (OnMouseUpLimit != null)
             {
-                OnOnMouseUpLimit(sender, e);
+                OnMouseUpLimit(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpChannel(object sender, IiPlotXEvents_OnMouseUpChannelEvent e)
         {
-            if (OnOnMouseUpChannel != null)
+            if (OnMouseUpChannel != null)
             {
-                OnOnMouseUpChannel(sender, e);
+                OnMouseUpChannel(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpLegend(object sender, IiPlotXEvents_OnMouseUpLegendEvent e)
         {
-            if (OnOnMouseUpLegend != null)
+            if (OnMouseUpLegend != null)
             {
-                OnOnMouseUpLegend(sender, e);
+                OnMouseUpLegend(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpDataView(object sender, IiPlotXEvents_OnMouseUpDataViewEvent e)
         {
-            if (OnOnMouseUpDataView != null)
+            if (OnMouseUpDataView != null)
             {
-                OnOnMouseUpDataView(sender, e);
+                OnMouseUpDataView(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpYAxis(object sender, IiPlotXEvents_OnMouseUpYAxisEvent e)
         {
-            if (OnOnMouseUpYAxis != null)
+            if (OnMouseUpYAxis != null)
             {
-                OnOnMouseUpYAxis(sender, e);
+                OnMouseUpYAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseUpXAxis(object sender, IiPlotXEvents_OnMouseUpXAxisEvent e)
         {
-            if (OnOnMouseUpXAxis != null)
+            if (OnMouseUpXAxis != null)
             {
-                OnOnMouseUpXAxis(sender, e);
+                OnMouseUpXAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownAnnotation(object sender, IiPlotXEvents_OnMouseDownAnnotationEvent e)
         {
-            if (OnOnMouseDownAnnotation != null)
+            if (OnMouseDownAnnotation != null)
             {
-                OnOnMouseDownAnnotation(sender, e);
+                OnMouseDownAnnotation(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownDataCursor(object sender, IiPlotXEvents_OnMouseDownDataCursorEvent e)
         {
-            if (OnOnMouseDownDataCursor != null)
+            if (OnMouseDownDataCursor != null)
             {
-                OnOnMouseDownDataCursor(sender, e);
+                OnMouseDownDataCursor(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownLimit(object sender, IiPlotXEvents_OnMouseDownLimitEvent e)
         {
-            if (OnOnMouseDownLimit != null)
+            if (OnMouseDownLimit != null)
             {
-                OnOnMouseDownLimit(sender, e);
+                OnMouseDownLimit(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownChannel(object sender, IiPlotXEvents_OnMouseDownChannelEvent e)
         {
-            if (OnOnMouseDownChannel != null)
+            if (OnMouseDownChannel != null)
             {
-                OnOnMouseDownChannel(sender, e);
+                OnMouseDownChannel(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownLegend(object sender, IiPlotXEvents_OnMouseDownLegendEvent e)
         {
-            if (OnOnMouseDownLegend != null)
+            if (OnMouseDownLegend != null)
             {
-                OnOnMouseDownLegend(sender, e);
+                OnMouseDownLegend(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownDataView(object sender, IiPlotXEvents_OnMouseDownDataViewEvent e)
         {
-            if (OnOnMouseDownDataView != null)
+            if (OnMouseDownDataView != null)
             {
-                OnOnMouseDownDataView(sender, e);
+                OnMouseDownDataView(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownYAxis(object sender, IiPlotXEvents_OnMouseDownYAxisEvent e)
         {
-            if (OnOnMouseDownYAxis != null)
+            if (OnMouseDownYAxis != null)
             {
-                OnOnMouseDownYAxis(sender, e);
+                OnMouseDownYAxis(sender, e);
             }
         }
 
         internal void RaiseOnOnMouseDownXAxis(object sender, IiPlotXEvents_OnMouseDownXAxisEvent e)
         {
-            if (OnOnMouseDownXAxis != null)
+            if (OnMouseDownXAxis != null)
             {
-                OnOnMouseDownXAxis(sender, e);
+                OnMouseDownXAxis(sender, e);
             }
         }
 
@@ -1113,9 +1113,9 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnToolBarButtonClick(object sender, IiPlotXEvents_OnToolBarButtonClickEvent e)
         {
-            if (OnOnToolBarButtonClick != null)
+            if (OnToolBarButtonClick != null)
             {
-                OnOnToolBarButtonClick(sender, e);
+                OnToolBarButtonClick(sender, e);
             }
         }
 
@@ -1125,25 +1125,25 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnToolBarCustomizeHint(object sender, IiPlotXEvents_OnToolBarCustomizeHintEvent e)
         {
-            if (OnOnToolBarCustomizeHint != null)
+            if (OnToolBarCustomizeHint != null)
             {
-                OnOnToolBarCustomizeHint(sender, e);
+                OnToolBarCustomizeHint(sender, e);
             }
         }
 
         internal void RaiseOnOnYAxisCustomizeHint(object sender, IiPlotXEvents_OnYAxisCustomizeHintEvent e)
         {
-            if (OnOnYAxisCustomizeHint != null)
+            if (OnYAxisCustomizeHint != null)
             {
-                OnOnYAxisCustomizeHint(sender, e);
+                OnYAxisCustomizeHint(sender, e);
             }
         }
 
         internal void RaiseOnOnXAxisCustomizeHint(object sender, IiPlotXEvents_OnXAxisCustomizeHintEvent e)
         {
-            if (OnOnXAxisCustomizeHint != null)
+            if (OnXAxisCustomizeHint != null)
             {
-                OnOnXAxisCustomizeHint(sender, e);
+                OnXAxisCustomizeHint(sender, e);
             }
         }
 
@@ -1153,105 +1153,105 @@ namespace AxiPlotLibrary
         /// </summary>
         internal void RaiseOnOnBeforeDataCursorUpdate(object sender, IiPlotXEvents_OnBeforeDataCursorUpdateEvent e)
         {
-            if (OnOnBeforeDataCursorUpdate != null)
+            if (OnBeforeDataCursorUpdate != null)
             {
-                OnOnBeforeDataCursorUpdate(sender, e);
+                OnBeforeDataCursorUpdate(sender, e);
             }
         }
 
         internal void RaiseOnOnAfterCloseEditor(object sender, EventArgs e)
         {
-            if (OnOnAfterCloseEditor != null)
+            if (OnAfterCloseEditor != null)
             {
-                OnOnAfterCloseEditor(sender, e);
+                OnAfterCloseEditor(sender, e);
             }
         }
 
         internal void RaiseOnOnAfterOpenEditor(object sender, EventArgs e)
         {
-            if (OnOnAfterOpenEditor != null)
+            if (OnAfterOpenEditor != null)
             {
-                OnOnAfterOpenEditor(sender, e);
+                OnAfterOpenEditor(sender, e);
             }
         }
 
         internal void RaiseOnOnAfterSaveData(object sender, EventArgs e)
         {
-            if (OnOnAfterSaveData != null)
+            if (OnAfterSaveData != null)
             {
-                OnOnAfterSaveData(sender, e);
+                OnAfterSaveData(sender, e);
             }
         }
 
         internal void RaiseOnOnAfterLoadData(object sender, EventArgs e)
         {
-            if (OnOnAfterLoadData != null)
+            if (OnAfterLoadData != null)
             {
-                OnOnAfterLoadData(sender, e);
+                OnAfterLoadData(sender, e);
             }
         }
 
         internal void RaiseOnOnAfterSaveProperties(object sender, EventArgs e)
         {
-            if (OnOnAfterSaveProperties != null)
+            if (OnAfterSaveProperties != null)
             {
-                OnOnAfterSaveProperties(sender, e);
+                OnAfterSaveProperties(sender, e);
             }
         }
 
         internal void RaiseOnOnYAxisMinSpanChange(object sender, IiPlotXEvents_OnYAxisMinSpanChangeEvent e)
         {
-            if (OnOnYAxisMinSpanChange != null)
+            if (OnYAxisMinSpanChange != null)
             {
-                OnOnYAxisMinSpanChange(sender, e);
+                OnYAxisMinSpanChange(sender, e);
             }
         }
 
         internal void RaiseOnOnXAxisMinSpanChange(object sender, IiPlotXEvents_OnXAxisMinSpanChangeEvent e)
         {
-            if (OnOnXAxisMinSpanChange != null)
+            if (OnXAxisMinSpanChange != null)
             {
-                OnOnXAxisMinSpanChange(sender, e);
+                OnXAxisMinSpanChange(sender, e);
             }
         }
 
         internal void RaiseOnOnDblClickAnnotation(object sender, IiPlotXEvents_OnDblClickAnnotationEvent e)
         {
-            if (OnOnDblClickAnnotation != null)
+            if (OnDblClickAnnotation != null)
             {
-                OnOnDblClickAnnotation(sender, e);
+                OnDblClickAnnotation(sender, e);
             }
         }
 
         internal void RaiseOnOnDblClickDataPoint(object sender, IiPlotXEvents_OnDblClickDataPointEvent e)
         {
-            if (OnOnDblClickDataPoint != null)
+            if (OnDblClickDataPoint != null)
             {
-                OnOnDblClickDataPoint(sender, e);
+                OnDblClickDataPoint(sender, e);
             }
         }
 
         internal void RaiseOnOnDblClickDataCursor(object sender, IiPlotXEvents_OnDblClickDataCursorEvent e)
         {
-            if (OnOnDblClickDataCursor != null)
+            if (OnDblClickDataCursor != null)
             {
-                OnOnDblClickDataCursor(sender, e);
+                OnDblClickDataCursor(sender, e);
             }
         }
 
         internal void RaiseOnOnDblClickLimit(object sender, IiPlotXEvents_OnDblClickLimitEvent e)
         {
-            if (OnOnDblClickLimit != null)
+            if (OnDblClickLimit != null)
             {
-                OnOnDblClickLimit(sender, e);
+                OnDblClickLimit(sender, e);
             }
         }
 
         internal void RaiseOnOnDblClickChannel(object sender, IiPlotXEvents_OnDblClickChannelEvent e)
         {
-            if (OnOnDblClickChannel != null)
+            if (OnDblClickChannel != null)
             {
-                OnOnDblClickChannel(sender, e);
+                OnDblClickChannel(sender, e);
             }
         }
     }

@@ -19,6 +19,10 @@ namespace AxiPlotLibrary
     /// one cannot be attached to the other's event. A method with a matching signature can be
     /// attached to both as a method group only if its parameter types fit both argument classes.
     /// </summary>
+    public delegate void IiPlotXEvents_OnAddAnnotationEventHandler(object sender, IiPlotXEvents_OnAddAnnotationEvent e);
+    public delegate void IiPlotXEvents_OnAddChannelEventHandler(object sender, IiPlotXEvents_OnAddChannelEvent e);
+    public delegate void IiPlotXEvents_OnAddDataCursorEventHandler(object sender, IiPlotXEvents_OnAddDataCursorEvent e);
+    public delegate void IiPlotXEvents_OnAddDataViewEventHandler(object sender, IiPlotXEvents_OnAddDataViewEvent e);
     public delegate void IiPlotXEvents_OnAddLegendEventHandler(object sender, IiPlotXEvents_OnAddLegendEvent e);
     public delegate void IiPlotXEvents_OnAddLimitEventHandler(object sender, IiPlotXEvents_OnAddLimitEvent e);
     public delegate void IiPlotXEvents_OnAddTableEventHandler(object sender, IiPlotXEvents_OnAddTableEvent e);
