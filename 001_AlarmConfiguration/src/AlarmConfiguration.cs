@@ -638,7 +638,7 @@ namespace AlarmConfiguration
 		private object _workerData = null;
 		private object _ownerData = null;
 		private string _strErrorInformation = "";
-		private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.SDKFFCommON_Restarting;
+		private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusIdle;
 
 		public AsyncStatus(AlarmConfiguration parent)
 		{
@@ -688,12 +688,12 @@ namespace AlarmConfiguration
 				return _Status;
 			}
 			// Only replies to read requests are forwarded, once the status becomes
-			// SDKFFCommOFF_WaitingForReply. Write replies are dropped here, so a write result is
+			// enumSDKAsyncStatus_eStatusRunFinishedNormal. Write replies are dropped here, so a write result is
 			// seen only through the read-back that Apply_Click starts.
 			set{
 				_Status = value;
 				// check if enclosed object is a generic SDK FF FMS read index, if so, verify source and inform that read is complete
-				if(_Status == enumSDKAsyncStatus.SDKFFCommOFF_WaitingForReply)
+				if(_Status == enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal)
 				{
 					if(_parent != null &&
 						_ownerData != null &&

@@ -422,21 +422,21 @@ namespace ValveSightModules
             log.Debug("UnlockGUI()");
         }
 
-        private enumSDKConnectionState ConnectionStatus = enumSDKConnectionState.SDKCS_ONLINE;
+        private enumSDKConnectionState ConnectionStatus = enumSDKConnectionState.enumSDKConnectionStateOnline;
         public virtual void OnConnectionStatusChange(string BusID, enumSDKConnectionState iStatus)
         {
             ConnectionStatus = iStatus;
 
             switch (iStatus)
             {
-                case enumSDKConnectionState.SDKCS_ONLINE:
+                case enumSDKConnectionState.enumSDKConnectionStateOnline:
                     break;
-                case enumSDKConnectionState.SDKCS_OFFLINE:
+                case enumSDKConnectionState.enumSDKConnectionStateOffline:
                     Config.bOnline = false;
                     disableObservers();
                     break;
                 
-                case enumSDKConnectionState.SDKCS_TRANSITION:
+                case enumSDKConnectionState.enumSDKConnectionStateDisconnecting:
                     Config.bOnline = false;
                     disableObservers();
                     break;
@@ -451,7 +451,7 @@ namespace ValveSightModules
         public virtual enumSDKQueryDisconnectResult QueryDestroyModule(string moduleID)
         {
             closeObservers();
-            return enumSDKQueryDisconnectResult.SDKDR_IGNORE;
+            return enumSDKQueryDisconnectResult.memoQueryDisconnectOkNotSave;
         }
 
 		public virtual void Disconnect()
@@ -474,7 +474,7 @@ namespace ValveSightModules
         public virtual enumSDKQueryDisconnectResult QueryDisconnect()
         {
             closeObservers();
-            return enumSDKQueryDisconnectResult.SDKDR_IGNORE;
+            return enumSDKQueryDisconnectResult.memoQueryDisconnectOkNotSave;
         }
 
 		public virtual bool OnIdle(int lCount)
@@ -515,7 +515,7 @@ namespace ValveSightModules
                 _SDKCommServer.Attach(this);
             }
 
-            if (ConnectionStatus == enumSDKConnectionState.SDKCS_ONLINE)
+            if (ConnectionStatus == enumSDKConnectionState.enumSDKConnectionStateOnline)
             {
                 Config.bOnline = true;
                 initializeDirectCommunicationConfiguration();
@@ -869,65 +869,65 @@ namespace ValveSightModules
         {
             Observer temp = null;
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarADVANCE_CONFIGURATION, AlarmTemplate.c_hObserverADVANCE_CONFIGURATION, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarADVANCE_CONFIGURATION, AlarmTemplate.c_hObserverADVANCE_CONFIGURATION, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarTag, AlarmTemplate.c_hObserverTag, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarTag, AlarmTemplate.c_hObserverTag, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarActualMode, AlarmTemplate.c_hObserverActualMode, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
-            observers.Add(temp);
-
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarAlarmCodeIndex, AlarmTemplate.c_hObserverAlarmCodeIndex, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarActualMode, AlarmTemplate.c_hObserverActualMode, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONTROLLER_STATUS, AlarmTemplate.c_hObserverCONTROLLER_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarAlarmCodeIndex, AlarmTemplate.c_hObserverAlarmCodeIndex, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPOSITIONER_STATUS, AlarmTemplate.c_hObserverPOSITIONER_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONTROLLER_STATUS, AlarmTemplate.c_hObserverCONTROLLER_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarMECHANICAL_STATUS, AlarmTemplate.c_hObserverMECHANICAL_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPOSITIONER_STATUS, AlarmTemplate.c_hObserverPOSITIONER_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCALIBRATION_STATUS, AlarmTemplate.c_hObserverCALIBRATION_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarMECHANICAL_STATUS, AlarmTemplate.c_hObserverMECHANICAL_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarELECTRONIC_STATUS, AlarmTemplate.c_hObserverELECTRONIC_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCALIBRATION_STATUS, AlarmTemplate.c_hObserverCALIBRATION_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPRESSURE_STATUS, AlarmTemplate.c_hObserverPRESSURE_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarELECTRONIC_STATUS, AlarmTemplate.c_hObserverELECTRONIC_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarINNERLOOP_STATUS, AlarmTemplate.c_hObserverINNERLOOP_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPRESSURE_STATUS, AlarmTemplate.c_hObserverPRESSURE_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarOUTERLOOP_STATUS, AlarmTemplate.c_hObserverOUTERLOOP_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarINNERLOOP_STATUS, AlarmTemplate.c_hObserverINNERLOOP_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONFIGURATION_STATUS, AlarmTemplate.c_hObserverCONFIGURATION_STATUS, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarOUTERLOOP_STATUS, AlarmTemplate.c_hObserverOUTERLOOP_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONTROLLER_MASK, AlarmTemplate.c_hObserverCONTROLLER_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONFIGURATION_STATUS, AlarmTemplate.c_hObserverCONFIGURATION_STATUS, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPOSITIONER_MASK, AlarmTemplate.c_hObserverPOSITIONER_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONTROLLER_MASK, AlarmTemplate.c_hObserverCONTROLLER_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarMECHANICAL_MASK, AlarmTemplate.c_hObserverMECHANICAL_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPOSITIONER_MASK, AlarmTemplate.c_hObserverPOSITIONER_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarELECTRONIC_MASK, AlarmTemplate.c_hObserverELECTRONIC_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarMECHANICAL_MASK, AlarmTemplate.c_hObserverMECHANICAL_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPRESSURE_MASK, AlarmTemplate.c_hObserverPRESSURE_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarELECTRONIC_MASK, AlarmTemplate.c_hObserverELECTRONIC_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarINNERLOOP_MASK, AlarmTemplate.c_hObserverINNERLOOP_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarPRESSURE_MASK, AlarmTemplate.c_hObserverPRESSURE_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarOUTERLOOP_MASK, AlarmTemplate.c_hObserverOUTERLOOP_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarINNERLOOP_MASK, AlarmTemplate.c_hObserverINNERLOOP_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
 
-            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONFIGURATION_MASK, AlarmTemplate.c_hObserverCONFIGURATION_MASK, enumSDKStdAttributeObserver.AS_VALUE, enumSDKAccessType.AT_READ);
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarOUTERLOOP_MASK, AlarmTemplate.c_hObserverOUTERLOOP_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
+            observers.Add(temp);
+
+            temp = new Observer(_SDKWrapper, _SDKManager, AlarmTemplate.c_sVarCONFIGURATION_MASK, AlarmTemplate.c_hObserverCONFIGURATION_MASK, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline);
             observers.Add(temp);
         }
 
@@ -970,7 +970,7 @@ namespace ValveSightModules
                     setting = new Config.FreeSetting();
                     setting = Utility.License.ReadFreeVersionFromRegistry();
                     if (setting.Days > 0)
-                        FDTUserMessage("You have " + (setting.Days-1).ToString() + " days remaining of your ValveSight Professional 90 day free trial period.", enumSDKMessageBoxTypes.SDKMSG_INFORM, enumSDKMessageBoxButtonGroup.SDKG_OK, enumSDKMessageBoxButton.SDKB_OK1);
+                        FDTUserMessage("You have " + (setting.Days-1).ToString() + " days remaining of your ValveSight Professional 90 day free trial period.", enumSDKMessageBoxTypes.enumSDKMsgBox_Information, enumSDKMessageBoxButtonGroup.enumBtnOk, enumSDKMessageBoxButton.enumBtnOk);
                 }
                 
 

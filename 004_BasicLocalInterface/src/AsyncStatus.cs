@@ -22,7 +22,7 @@ namespace BasicLocalInterface
         /// <summary>
         /// A new status starts as scheduled, so no update fires until the SDK sets WorkerComplete.
         /// </summary>
-        private SDKTYPELIBLib.enumSDKAsyncStatus _Status = SDKTYPELIBLib.enumSDKAsyncStatus.eSDKAsyncStatus_OperationScheduled;
+        private SDKTYPELIBLib.enumSDKAsyncStatus _Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusIdle;
 
         public Object WorkerData
         {
@@ -81,7 +81,7 @@ namespace BasicLocalInterface
             {
                 _Status = value;
 
-                if (_Status == SDKTYPELIBLib.enumSDKAsyncStatus.eSDKAsyncStatus_WorkerComplete)
+                if (_Status == SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal)
                 {
                     // The exact type check skips subclasses and any other owner data, so only
                     // index-read requests reach updatedVariable.

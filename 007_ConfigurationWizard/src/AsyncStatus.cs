@@ -9,7 +9,7 @@ namespace ConfigurationWizard
         private object _workerData = null;
         private object _ownerData = null;
         private string _strErrorInformation = "";
-        private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.Pending;
+        private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusIdle;
 		public AsyncStatus(ConfigurationWizard parent)
 		{
             _parent = parent;
@@ -39,11 +39,11 @@ namespace ConfigurationWizard
         public enumSDKAsyncStatus Status
         {
             get { return _Status; }
-            // Assigning Completed notifies the wizard every time, even if Status was already
-            // Completed.
+            // Assigning enumSDKAsyncStatus_eStatusRunFinishedNormal notifies the wizard every time, even
+            // if Status already had that value.
             set { _Status = value; 
 
-            if (_Status == enumSDKAsyncStatus.Completed)
+            if (_Status == enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal)
 			    {
                 // Only an owner whose exact runtime type is SDKFFFmsReadIndexRequestObject is
                 // reported; a subclass fails this check and is ignored.

@@ -256,11 +256,11 @@ namespace ConfigurationWizard
     private void initializeObservers()
     {
       // Currrent Values
-      observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_INSTANT, (int)eIndex.UserInterfaceInstant, SDKTYPELIBLib.enumSDKStdAttributeObserver.STDATT_INSTANT, SDKTYPELIBLib.enumSDKAccessType.ACCESS_READ));
-      observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_ACTIVE, (int)eIndex.UserInterfaceActive, SDKTYPELIBLib.enumSDKStdAttributeObserver.STDATT_INSTANT, SDKTYPELIBLib.enumSDKAccessType.ACCESS_READ));
-      observers.Add(new Observer(this, _SDKManager, c_sVarCONTROL_CONFIG, (int)eIndex.ControlConfig, SDKTYPELIBLib.enumSDKStdAttributeObserver.STDATT_INSTANT, SDKTYPELIBLib.enumSDKAccessType.ACCESS_READ));
-      observers.Add(new Observer(this, _SDKManager, c_sVarTag, (int)eIndex.Tag, SDKTYPELIBLib.enumSDKStdAttributeObserver.STDATT_INSTANT, SDKTYPELIBLib.enumSDKAccessType.ACCESS_READ));
-      observers.Add(new Observer(this, _SDKManager, c_sVarACT_AREA, (int)eIndex.ActAreaInstant, SDKTYPELIBLib.enumSDKStdAttributeObserver.STDATT_INSTANT, SDKTYPELIBLib.enumSDKAccessType.ACCESS_READ));
+      observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_INSTANT, (int)eIndex.UserInterfaceInstant, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+      observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_ACTIVE, (int)eIndex.UserInterfaceActive, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+      observers.Add(new Observer(this, _SDKManager, c_sVarCONTROL_CONFIG, (int)eIndex.ControlConfig, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+      observers.Add(new Observer(this, _SDKManager, c_sVarTag, (int)eIndex.Tag, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+      observers.Add(new Observer(this, _SDKManager, c_sVarACT_AREA, (int)eIndex.ActAreaInstant, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
     }
 
 

@@ -99,8 +99,8 @@ namespace ConfigurationWizard
             {
                 ISDKDDObjectID iSDKDDObjectID = null;
                 ISDKDDObjectID itemID = null;
-                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, c_BlockName);
-                itemID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, Address);
+                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+                itemID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, Address);
                 SDKManager.DDProcessing.StartMenu(iSDKDDObjectID, null);
                 SDKManager.DDProcessing.EnterMenuObject(iSDKDDObjectID, itemID, null);
                 SDKManager.DDProcessing.ExecuteMenuObject(iSDKDDObjectID, itemID, newValue, null);
@@ -128,8 +128,8 @@ namespace ConfigurationWizard
             {
                 ISDKDDObjectID iSDKDDObjectID = null;
                 ISDKDDObjectID itemID = null;
-                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, c_BlockName);
-                itemID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, Address);
+                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+                itemID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, Address);
                 SDKManager.DDProcessing.StartMenu(iSDKDDObjectID, null);
                 SDKManager.DDProcessing.EnterMenuObject(iSDKDDObjectID, itemID, null);
                 SDKManager.DDProcessing.ExecuteMenuObject(iSDKDDObjectID, itemID, newValue, null);
@@ -167,8 +167,8 @@ namespace ConfigurationWizard
             {
                 ISDKDDObjectID iSDKDDObjectID = null;
                 ISDKDDObjectID itemID = null;
-                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, c_BlockName);
-                itemID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, Address);
+                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+                itemID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, Address);
                 SDKManager.DDProcessing.StartMenu(iSDKDDObjectID, null);
                 SDKManager.DDProcessing.EnterMenuObject(iSDKDDObjectID, itemID, null);
                 SDKManager.DDProcessing.ExecuteMenuObject(iSDKDDObjectID, itemID, newValue, null);
@@ -196,8 +196,8 @@ namespace ConfigurationWizard
             {
                 ISDKDDObjectID iSDKDDObjectID = null;
                 ISDKDDObjectID itemID = null;
-                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, c_BlockName);
-                itemID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, Address);
+                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+                itemID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, Address);
                 SDKManager.DDProcessing.StartMenu(iSDKDDObjectID, null);
                 SDKManager.DDProcessing.EnterMenuObject(iSDKDDObjectID, itemID, null);
                 SDKManager.DDProcessing.ExecuteMenuObject(iSDKDDObjectID, itemID, newValue, null);
@@ -225,8 +225,8 @@ namespace ConfigurationWizard
             {
                 ISDKDDObjectID iSDKDDObjectID = null;
                 ISDKDDObjectID itemID = null;
-                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, c_BlockName);
-                itemID = SDKManager.GetObjectID(enumSDKAccessType.SDK_ACCESS_DEFAULT, Address);
+                iSDKDDObjectID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+                itemID = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, Address);
                 SDKManager.DDProcessing.StartMenu(iSDKDDObjectID, null);
                 SDKManager.DDProcessing.EnterMenuObject(iSDKDDObjectID, itemID, null);
                 SDKManager.DDProcessing.ExecuteMenuObject(iSDKDDObjectID, itemID, newValue, null);
@@ -589,9 +589,9 @@ namespace ConfigurationWizard
             startReadTransaction(ciRawPort2);
             startReadTransaction(ciPRESSURE_STATUS);
             observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE,
-                3, enumSDKStdAttributeObserver.SDK_STD_ATTR_OBS_VALUE, enumSDKAccessType.SDK_ACCESS_DEFAULT));
+                3, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
             observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE,
-                4, enumSDKStdAttributeObserver.SDK_STD_ATTR_OBS_VALUE, enumSDKAccessType.SDK_ACCESS_DEFAULT));
+                4, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
 
             startReadTransaction(ciCALIBRATE);
         }

@@ -355,8 +355,8 @@ namespace ConfigurationWizard
             startReadTransaction(ciPRESSURE_STATUS);
             // Observers 3 and 4 watch the port 1 and port 2 pressure values, so they update
             // without further reads.
-            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE, 3, enumSDKStdAttributeObserver.SDK_OBSERVER_STD_ATTR_VALUE, enumSDKAccessType.SDK_ACCESS_UNKNOWN));
-            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE, 4, enumSDKStdAttributeObserver.SDK_OBSERVER_STD_ATTR_VALUE, enumSDKAccessType.SDK_ACCESS_UNKNOWN));
+            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE, 3, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
+            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE, 4, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
         }
 
         /// <summary>

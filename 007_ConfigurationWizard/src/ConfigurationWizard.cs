@@ -16,7 +16,7 @@ namespace ConfigurationWizard
 
             // Only the connected state starts the periodic read; every other state stops it so no
             // read runs against a device that is not there.
-            if (iStatus == SDKTYPELIBLib.enumSDKConnectionState.CST_Connected)
+            if (iStatus == SDKTYPELIBLib.enumSDKConnectionState.enumSDKConnectionStateOnline)
             {
                 // First read fires 5 s after connecting and then every 5 s.
                 int iMsec = 5000;
@@ -40,7 +40,7 @@ namespace ConfigurationWizard
             base.QueryDestroyModule(moduleID);
             base.closeObservers();
             ReadGenericParamsTimer.Change(-1, -1);
-            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.QDR_DISCONNECT;
+            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.memoQueryDisconnectOkNotSave;
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace ConfigurationWizard
             base.QueryDisconnect();
             base.closeObservers();
             ReadGenericParamsTimer.Change(-1, -1);
-            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.QDR_DISCONNECT;
+            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.memoQueryDisconnectOkNotSave;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace ControlHealth
         private object _workerData = null;
         private object _ownerData = null;
         private string _strErrorInformation = "";
-        private SDKTYPELIBLib.enumSDKAsyncStatus _Status = SDKTYPELIBLib.enumSDKAsyncStatus.SDKFFAsyncStatus_INVALID;
+        private SDKTYPELIBLib.enumSDKAsyncStatus _Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusIdle;
 
 		public object WorkerData
 		{
@@ -51,7 +51,7 @@ namespace ControlHealth
                 // Exact type match, so subclasses of SDKFFFmsReadIndexRequestObject are not
                 // forwarded; any other Status value, a missing parent or no owner data only stores
                 // the status.
-                if (_Status == SDKTYPELIBLib.enumSDKAsyncStatus.SDKFFAsyncStatus_COMPLETED && _parent != null && _ownerData != null && (object)_ownerData.GetType() == typeof(SDKFFFmsReadIndexRequestObject))
+                if (_Status == SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal && _parent != null && _ownerData != null && (object)_ownerData.GetType() == typeof(SDKFFFmsReadIndexRequestObject))
                 {
                     // Exceptions from the parent's update are swallowed so they never propagate
                     // back into the caller of this setter.

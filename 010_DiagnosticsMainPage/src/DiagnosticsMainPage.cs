@@ -453,8 +453,8 @@ namespace DiagnosticsMainPage
 			ISDKDDObjectID varModeTB = null;
 
 			// Get Variable handle for transducer mode and xducer menu Root
-			menuBlk = SDKManager.GetObjectID(enumSDKAccessType.SDKATTR_VSTD, c_sMenuRootTB); 
-			varModeTB = SDKManager.GetObjectID(enumSDKAccessType.SDKATTR_VSTD, c_sVarTargetModeTB);	
+			menuBlk = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, c_sMenuRootTB); 
+			varModeTB = SDKManager.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, c_sVarTargetModeTB);	
 
 			// Setup command to change device mode
 			SDKManager.DDProcessing.StartMenu( menuBlk, null);
@@ -472,11 +472,11 @@ namespace DiagnosticsMainPage
 		/// </summary>
 		private void initializeObservers()
 		{
-			observers.Add(new Observer(this, _SDKManager, c_sVarActualMode, c_hObserverActualMode, enumSDKStdAttributeObserver.STD_SEL_LOCAL, enumSDKAccessType.SDKATTR_VSTD));
-			observers.Add(new Observer(this, _SDKManager, c_sVarUserMode, c_hObserverUserMode, enumSDKStdAttributeObserver.STD_SEL_LOCAL, enumSDKAccessType.SDKATTR_VSTD));
-			observers.Add(new Observer(this, _SDKManager, c_sVarNVRAM, c_hObserverNVRAM, enumSDKStdAttributeObserver.STD_SEL_LOCAL, enumSDKAccessType.SDKATTR_VSTD));
-			observers.Add(new Observer(this, _SDKManager, c_sSoftwareVersionMajor, c_hObserverSoftwareVersionMajor, enumSDKStdAttributeObserver.STD_SEL_LOCAL, enumSDKAccessType.SDKATTR_VSTD));
-			observers.Add(new Observer(this, _SDKManager, c_sSoftwareVersionMinor, c_hObserverSoftwareVersionMinor, enumSDKStdAttributeObserver.STD_SEL_LOCAL, enumSDKAccessType.SDKATTR_VSTD));
+			observers.Add(new Observer(this, _SDKManager, c_sVarActualMode, c_hObserverActualMode, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarUserMode, c_hObserverUserMode, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarNVRAM, c_hObserverNVRAM, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sSoftwareVersionMajor, c_hObserverSoftwareVersionMajor, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sSoftwareVersionMinor, c_hObserverSoftwareVersionMinor, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
 		}
 
 		#region ISTDGUIModuleNavigate Members

@@ -12,7 +12,7 @@ namespace Dashboard {
         /// <summary>
         /// Starts in the not-initiated error state until the toolkit assigns a status.
         /// </summary>
-        private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.enumSDKAsyncStatusErrorNoInitiated;
+        private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusIdle;
 
         public AsyncStatus(Dashboard parent) {
             _parent = parent;
@@ -66,7 +66,7 @@ namespace Dashboard {
             // status.
             set {
                 _Status = value;
-                if (_Status == enumSDKAsyncStatus.enumSDKAsyncStatusFinishedOK) {
+                if (_Status == enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal) {
                     // Only a successful finish with owner data of exactly this request type is
                     // forwarded; a subclass would fail the exact type comparison, and a null
                     // parent or owner skips the callback.

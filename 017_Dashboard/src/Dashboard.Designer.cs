@@ -1677,53 +1677,53 @@ namespace Dashboard
 		private void initializeObservers()
 		{
 			// Observer definitions
-			observers.Add(new Observer(this, _SDKManager, c_sVarActualMode, c_hObserverActualMode, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarUserMode, c_hObserverUserMode, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarActualMode, c_hObserverActualMode, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarUserMode, c_hObserverUserMode, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarSOFTSTOP_HIGH, c_hObserverSOFTSTOP_HIGH, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarSOFTSTOP_LOW, c_hObserverSOFTSTOP_LOW, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarSOFTSTOP_HIGH, c_hObserverSOFTSTOP_HIGH, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarSOFTSTOP_LOW, c_hObserverSOFTSTOP_LOW, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 			
-			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_VALUE_CUTOFF_HI, c_hObserverFINAL_VALUE_CUTOFF_HI, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_VALUE_CUTOFF_LO, c_hObserverFINAL_VALUE_CUTOFF_LO, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_VALUE_VALUE, c_hObserverFINAL_VALUE_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_VALUE_CUTOFF_HI, c_hObserverFINAL_VALUE_CUTOFF_HI, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_VALUE_CUTOFF_LO, c_hObserverFINAL_VALUE_CUTOFF_LO, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_VALUE_VALUE, c_hObserverFINAL_VALUE_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 			
-			observers.Add(new Observer(this, _SDKManager, c_sVarPOSALERT_HIGH, c_hObserverPOSALERT_HIGH, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarPOSALERT_LOW, c_hObserverPOSALERT_LOW, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarPOSALERT_HIGH, c_hObserverPOSALERT_HIGH, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarPOSALERT_LOW, c_hObserverPOSALERT_LOW, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarERROR, c_hObserverERROR, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarERROR, c_hObserverERROR, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarPRESS_UNITS_ENUMS, c_hObserverPRESS_UNITS_ENUMS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValidValues, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarPRESS_UNITS_VALUE, c_hObserverPRESS_UNITS_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarPRESS_UNITS_ENUMS, c_hObserverPRESS_UNITS_ENUMS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValidValues, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarPRESS_UNITS_VALUE, c_hObserverPRESS_UNITS_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 			
-			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLY_PRESSURE, c_hObserverSUPPLY_PRESSURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE, c_hObserverPORT_1_PRESSURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE, c_hObserverPORT_2_PRESSURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLY_PRESSURE, c_hObserverSUPPLY_PRESSURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE, c_hObserverPORT_1_PRESSURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE, c_hObserverPORT_2_PRESSURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarTEMP_UNITS_ENUMS, c_hObserverTEMP_UNITS_ENUMS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValidValues, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarTEMP_UNITS_VALUE, c_hObserverTEMP_UNITS_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarTEMPERATURE, c_hObserverTEMPERATURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_POSITION_VALUE, c_hObserverFINAL_POSITION_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarAO_BLK_MODE, c_hObserverAO_BLK_MODE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarNODE_ADDRESS, c_hObserverNODE_ADDRESS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarPOSDEV_DEADBAND, c_hObserverPOSDEV_DEADBAND, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarTEMP_UNITS_ENUMS, c_hObserverTEMP_UNITS_ENUMS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValidValues, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarTEMP_UNITS_VALUE, c_hObserverTEMP_UNITS_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarTEMPERATURE, c_hObserverTEMPERATURE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarFINAL_POSITION_VALUE, c_hObserverFINAL_POSITION_VALUE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarAO_BLK_MODE, c_hObserverAO_BLK_MODE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarNODE_ADDRESS, c_hObserverNODE_ADDRESS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarPOSDEV_DEADBAND, c_hObserverPOSDEV_DEADBAND, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarWorstValve, c_hObserverWorstValue, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarWorstActuatorHealth, c_hObserverWorstActuatorHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarWorstPositionerHealth, c_hObserverWorstPositionerHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarWorstCTRLHealth, c_hObserverWorstCTRLHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarADVANCE_CONFIGURATION, c_hObserverADVANCE_CONFIGURATION, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarWorstValve, c_hObserverWorstValue, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarWorstActuatorHealth, c_hObserverWorstActuatorHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarWorstPositionerHealth, c_hObserverWorstPositionerHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarWorstCTRLHealth, c_hObserverWorstCTRLHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarADVANCE_CONFIGURATION, c_hObserverADVANCE_CONFIGURATION, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarCONTROL_CONFIG, c_hObserverCONTROL_CONFIG, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarCONFIGURATION_STATUS, c_hObserverCONFIGURATION_STATUS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarCONTROL_CONFIG, c_hObserverCONTROL_CONFIG, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarCONFIGURATION_STATUS, c_hObserverCONFIGURATION_STATUS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_INSTANT, c_hObserverUSER_INTERFACE_INSTANT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_ACTIVE, c_hObserverUSER_INTERFACE_ACTIVE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_INSTANT, c_hObserverUSER_INTERFACE_INSTANT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarUSER_INTERFACE_ACTIVE, c_hObserverUSER_INTERFACE_ACTIVE, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarWORKING_SETPOINT, c_hObserverWORKING_SETPOINT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarWORKING_SETPOINT, c_hObserverWORKING_SETPOINT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLYPRESSUREHIGHSTARTLIMIT, c_hObserverSUPPLYPRESSUREHIGHSTARTLIMIT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLYPRESSURELOWSTARTLIMIT, c_hObserverSUPPLYPRESSURELOWSTARTLIMIT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
-			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLYPRESSURELOWENDLIMIT, c_hObserverSUPPLYPRESSURELOWENDLIMIT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.memoRead));
+			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLYPRESSUREHIGHSTARTLIMIT, c_hObserverSUPPLYPRESSUREHIGHSTARTLIMIT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLYPRESSURELOWSTARTLIMIT, c_hObserverSUPPLYPRESSURELOWSTARTLIMIT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarSUPPLYPRESSURELOWENDLIMIT, c_hObserverSUPPLYPRESSURELOWENDLIMIT, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 		}
 		#endregion
 
@@ -1853,8 +1853,8 @@ namespace Dashboard
 			SDKTYPELIBLib.ISDKDDObjectID varIDOrder = null;
 
 			//Go get the ID's of the order tag and ID var.
-			blockOrderID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.memoRead, c_BlockName);
-			varIDOrder = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.memoRead, c_VarNameTestMode);
+			blockOrderID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+			varIDOrder = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_VarNameTestMode);
 
 			//Start operation.
 			SDKManager.DDProcessing.StartMenu(blockOrderID, null );
@@ -2209,8 +2209,8 @@ namespace Dashboard
 						SDKTYPELIBLib.ISDKDDObjectID blockID = null;
 						SDKTYPELIBLib.ISDKDDObjectID varID = null;
 
-						blockID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.memoRead, c_BlockName);
-						varID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.memoRead, c_sVarFINAL_VALUE_VALUE);
+						blockID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+						varID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_sVarFINAL_VALUE_VALUE);
 						//Start operation.
             SDKManager.DDProcessing.StartMenu(blockID, null);
 
@@ -2262,8 +2262,8 @@ namespace Dashboard
 					SDKTYPELIBLib.ISDKDDObjectID blockID = null;
 					SDKTYPELIBLib.ISDKDDObjectID varID = null;
 
-					blockID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.memoRead, c_BlockName);
-					varID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.memoRead, c_sVarFINAL_VALUE_VALUE);
+					blockID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+					varID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_sVarFINAL_VALUE_VALUE);
 					//Start operation.
           SDKManager.DDProcessing.StartMenu(blockID, null);
 

@@ -14,7 +14,7 @@ namespace FrictionToleranceSettings
         private Object _workerData = null;
         private Object _ownerData = null;
         private String _strErrorInformation = "";
-        private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.SDK_ASYNC_ST_NONEXIST;
+        private enumSDKAsyncStatus _Status = enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusIdle;
 
         public AsyncStatus(FrictionToleranceSettings parent)
         {
@@ -84,7 +84,7 @@ namespace FrictionToleranceSettings
             set
             {
                 _Status = value;
-                if (_Status == enumSDKAsyncStatus.SDK_ASYNC_ST_READCOMPLETE)//异步读操作成功完成
+                if (_Status == enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal)//异步读操作成功完成
                 {
                     // The forward happens only when a parent exists and OwnerData is exactly
                     // SDKFFFmsReadIndexRequestObject; a derived type fails the GetType check and

@@ -1219,8 +1219,8 @@ namespace LicenseUpgrade
 				SDKTYPELIBLib.ISDKDDObjectID MenuObjectId = null;
 
 				// Add the base path to the passed in address
-				MenuId = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.SDK_DD_ACCESS_MTERM, "XDTB_MAIN.0.");
-				MenuObjectId = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.SDK_DD_ACCESS_MTERM, Address);
+				MenuId = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, "XDTB_MAIN.0.");
+				MenuObjectId = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, Address);
 				
 
 				// -> Enter Menu

@@ -27,7 +27,7 @@ namespace ValveHealth
 		/// Starts as ERROR, so a status object that is never updated reads as failed rather than
 		/// done.
 		/// </summary>
-		private SDKTYPELIBLib.enumSDKAsyncStatus _Status = SDKTYPELIBLib.enumSDKAsyncStatus.SDKASYNC_STATUS_ERROR;
+		private SDKTYPELIBLib.enumSDKAsyncStatus _Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal;
 
 		public System.Object WorkerData
 		{
@@ -85,7 +85,7 @@ namespace ValveHealth
 				
 				// Only a transition to DONE forwards anything; every other status is just stored.
 				// Setting DONE again forwards the same request a second time.
-				if(SDKTYPELIBLib.enumSDKAsyncStatus.SDKASYNC_STATUS_DONE == value)
+				if(SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal == value)
 				{
 					// The exact-type test means only read requests reach the parent: write request
 					// objects, subclasses of the read request, a null parent or unset OwnerData

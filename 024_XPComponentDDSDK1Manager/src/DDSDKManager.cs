@@ -82,7 +82,7 @@ namespace XPComponent.DDSDK1Manager
 
         private bool _bFullyInitialized = false;
         private bool _bDeviceDriverStopped = false;
-        private enumSDKConnectionState _enConnectionState = enumSDKConnectionState.enumOffline;
+        private enumSDKConnectionState _enConnectionState = enumSDKConnectionState.enumSDKConnectionStateOffline;
 
         private const int c_lPersistentPrefixSize = 3;
         private const int c_lPersistentHeaderSize = 20;
@@ -464,16 +464,16 @@ namespace XPComponent.DDSDK1Manager
                     }
                     break;
                 case FDT_STATE.FDT_STATE_ONLINE:
-                    _enConnectionState = enumSDKConnectionState.enumOnline;
+                    _enConnectionState = enumSDKConnectionState.enumSDKConnectionStateOnline;
                     break;
                 case FDT_STATE.FDT_STATE_ONLINE_BROKEN:
                     // A broken connection is recorded only when it follows ONLINE. From any other
                     // state the connection state stays unchanged.
                     if (oldState == FDT_STATE.FDT_STATE_ONLINE)
-                        _enConnectionState = enumSDKConnectionState.enumOnlineBroken;
+                        _enConnectionState = enumSDKConnectionState.enumSDKConnectionStateDisconnecting;
                     break;
                 case FDT_STATE.FDT_STATE_OFFLINE:
-                    _enConnectionState = enumSDKConnectionState.enumOffline;
+                    _enConnectionState = enumSDKConnectionState.enumSDKConnectionStateOffline;
                     // The audit trail helper is created only here, on the first OFFLINE that
                     // directly follows REAL_DB_INITIALIZED. The ISDKAuditTrail methods use it
                     // without a null check, so they depend on this transition having happened.
@@ -871,7 +871,7 @@ namespace XPComponent.DDSDK1Manager
                 else
                 {
                     pSDKAsyncObject.ErrorInformation = "It is not allowed to access DeviceDriver";
-                    pSDKAsyncObject.Status = enumSDKAsyncStatus.enumFailure;
+                    pSDKAsyncObject.Status = enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal;
                 }
             }
             else
@@ -927,7 +927,7 @@ namespace XPComponent.DDSDK1Manager
             // Any refusal by the module manager is reported as a denied query, never as an error.
             enumSDKQueryDisconnectResult stop = enumSDKQueryDisconnectResult.enumQueryDeny;
             if (_ModuleManager.RequestStopSDKModule(moduleID))
-                stop = enumSDKQueryDisconnectResult.enumDisconnected;
+                stop = enumSDKQueryDisconnectResult.memoQueryDisconnectOkNotSave;
             return stop;
         }
         #endregion
@@ -946,10 +946,10 @@ namespace XPComponent.DDSDK1Manager
                 case enumSDKMessageBoxTypes.enumMbWarning:
                     type = MSGBOXTYPE.eMB_WARNING;
                     break;
-                case enumSDKMessageBoxTypes.enumMbInfo:
+                case enumSDKMessageBoxTypes.enumSDKMsgBox_Information:
                     type = MSGBOXTYPE.eMB_INFO;
                     break;
-                case enumSDKMessageBoxTypes.enumMbQuestion:
+                case enumSDKMessageBoxTypes.enumSDKMsgBox_Question:
                     type = MSGBOXTYPE.eMB_QUESTION;
                     break;
                 default:
@@ -969,10 +969,10 @@ namespace XPComponent.DDSDK1Manager
                 case enumSDKMessageBoxButtonGroup.enumBtnOkAbort:
                     group = MSGBOXBTNGROUP.eMBBG_OKABORT;
                     break;
-                case enumSDKMessageBoxButtonGroup.enumBtnOkCancel:
+                case enumSDKMessageBoxButtonGroup.enumSDKMsgBoxBtnGroup_OkCancel:
                     group = MSGBOXBTNGROUP.eMBBG_OKCANCEL;
                     break;
-                case enumSDKMessageBoxButtonGroup.enumBtnYesNo:
+                case enumSDKMessageBoxButtonGroup.enumSDKMsgBoxBtnGroup_YesNo:
                     group = MSGBOXBTNGROUP.eMBBG_YESNO;
                     break;
                 case enumSDKMessageBoxButtonGroup.enumBtnYesNoCancel:
@@ -998,13 +998,13 @@ namespace XPComponent.DDSDK1Manager
                 case enumSDKMessageBoxButton.enumBtnAbort:
                     select = MSGBOXBTN.eMBBTN_ABORT;
                     break;
-                case enumSDKMessageBoxButton.enumBtnCancel:
+                case enumSDKMessageBoxButton.enumSDKMsgBoxBtn_Cancel:
                     select = MSGBOXBTN.eMBBTN_CANCEL;
                     break;
                 case enumSDKMessageBoxButton.enumBtnNone:
                     select = MSGBOXBTN.eMBBTN_NONE;
                     break;
-                case enumSDKMessageBoxButton.enumBtnYes:
+                case enumSDKMessageBoxButton.enumSDKMsgBoxBtn_Yes:
                     select = MSGBOXBTN.eMBBTN_YES;
                     break;
                 case enumSDKMessageBoxButton.enumBtnNo:
@@ -1031,13 +1031,13 @@ namespace XPComponent.DDSDK1Manager
                     select = enumSDKMessageBoxButton.enumBtnAbort;
                     break;
                 case MSGBOXBTN.eMBBTN_CANCEL:
-                    select = enumSDKMessageBoxButton.enumBtnCancel;
+                    select = enumSDKMessageBoxButton.enumSDKMsgBoxBtn_Cancel;
                     break;
                 case MSGBOXBTN.eMBBTN_NONE:
                     select = enumSDKMessageBoxButton.enumBtnNone;
                     break;
                 case MSGBOXBTN.eMBBTN_YES:
-                    select = enumSDKMessageBoxButton.enumBtnYes;
+                    select = enumSDKMessageBoxButton.enumSDKMsgBoxBtn_Yes;
                     break;
                 case MSGBOXBTN.eMBBTN_NO:
                     select = enumSDKMessageBoxButton.enumBtnNo;

@@ -296,7 +296,7 @@ namespace XPComponent.DDSDK1Manager
                 else
                 {
                     _Tracer.Trace(TRACE_MODULE.TRC_MOD_COPA_DDC, TRACE_LEVEL.TRC_LEV_TRANSIT, "not process: " + myJob + " " + ddObjState);
-                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                 }
             }
             else if (Job is SDKJobProcessEnterMenuObject)
@@ -314,7 +314,7 @@ namespace XPComponent.DDSDK1Manager
                 else
                 {
                     _Tracer.Trace(TRACE_MODULE.TRC_MOD_COPA_DDC, TRACE_LEVEL.TRC_LEV_TRANSIT, "not process: " + myJob + " " + ddObjState);
-                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                 }
             }
             else if (Job is SDKJobProcessExecuteMenuObject)
@@ -366,7 +366,7 @@ namespace XPComponent.DDSDK1Manager
                 else
                 {
                     _Tracer.Trace(TRACE_MODULE.TRC_MOD_COPA_DDC, TRACE_LEVEL.TRC_LEV_TRANSIT, "not process: " + myJob + " " + ddObjState);
-                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                 }
             }
             else if (Job is SDKJobProcessExitMenu)
@@ -385,7 +385,7 @@ namespace XPComponent.DDSDK1Manager
                 else
                 {
                     _Tracer.Trace(TRACE_MODULE.TRC_MOD_COPA_DDC, TRACE_LEVEL.TRC_LEV_TRANSIT, "not process: " + myJob + " " + ddObjState);
-                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                    myJob.AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                 }
             }
             return true;
@@ -476,7 +476,7 @@ namespace XPComponent.DDSDK1Manager
                 _AsyncStatus = pAsyncAction;
                 if (_AsyncStatus != null)
                 {
-                    _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Started;
+                    _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.ASYNCSTAT_WAIT_FOR_SERVICE;
                 }
             }
 
@@ -496,20 +496,20 @@ namespace XPComponent.DDSDK1Manager
                         {
                             _bIsFinished = true;
                             _AsyncStatus.Result = true;
-                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                         }
                         else if ((flags & Types.tParamFlags.ERRORFLAG_TEST_FAILED) != 0)
                         {
                             _bIsFinished = true;
                             _AsyncStatus.Result = false;
-                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Failed;
+                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal;
                         }
                     }
                     else
                     {
                         _bIsFinished = true;
                         _AsyncStatus.Result = true;
-                        _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                        _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                     }
                 }
             }
@@ -544,7 +544,7 @@ namespace XPComponent.DDSDK1Manager
                 }
                 if (_AsyncStatus != null)
                 {
-                    _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Started;
+                    _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.ASYNCSTAT_WAIT_FOR_SERVICE;
                 }
             }
 
@@ -557,7 +557,7 @@ namespace XPComponent.DDSDK1Manager
                         _bIsFinished = true;
                         if (_AsyncStatus != null)
                         {
-                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                         }
                         if (_ModuleManager != null)
                         {
@@ -569,7 +569,7 @@ namespace XPComponent.DDSDK1Manager
                         _bIsFinished = true;
                         if (_AsyncStatus != null)
                         {
-                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Failed;
+                            _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal;
                         }
                         if (_ModuleManager != null)
                         {
@@ -607,7 +607,7 @@ namespace XPComponent.DDSDK1Manager
                 _AsyncStatus = pAsyncAction;
                 if (_AsyncStatus != null)
                 {
-                    _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Started;
+                    _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.ASYNCSTAT_WAIT_FOR_SERVICE;
                 }
                 if (isEnter)
                 {
@@ -640,11 +640,11 @@ namespace XPComponent.DDSDK1Manager
                         switch (enStatus)
                         {
                             case Types.eChangeScopeStatus.OK:
-                                _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                                _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                                 break;
 
                             case Types.eChangeScopeStatus.FAILD:
-                                _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Failed;
+                                _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal;
                                 break;
 
                         }
@@ -678,7 +678,7 @@ namespace XPComponent.DDSDK1Manager
                 DummyJob me = Job as DummyJob;
                 // A null status would throw here. The only call site passes the signal the queue
                 // returns.
-                me._asyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                me._asyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                 return true;
             }
         }
@@ -708,7 +708,7 @@ namespace XPComponent.DDSDK1Manager
                 SetStateJob me = Job as SetStateJob;
                 me._ddObjectState.Entered = me._setEntered;
                 me._ddObjectState.ActionActive = me._setActionActive;
-                me._asyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsync_Ok;
+                me._asyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                 return true;
             }
         }

@@ -222,7 +222,7 @@ namespace DeviceDriver
             SDKTYPELIBLib.ISDKModule.QueryDestroyModule(
             string moduleID)
         {
-            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.enumSDKQDR_Yes;
+            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.memoQueryDisconnectOkNotSave;
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace DeviceDriver
             m_lFunctionId = -1;
             m_bstrInitialization = null;
 
-            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.enumSDKQDR_Yes;
+            return SDKTYPELIBLib.enumSDKQueryDisconnectResult.memoQueryDisconnectOkNotSave;
         }
 
         /// <summary>

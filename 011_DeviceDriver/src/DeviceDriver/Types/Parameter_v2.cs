@@ -371,8 +371,8 @@ namespace DeviceDriver.Types
                 {
                     var asyncStatus = info.asyncStatus;
                     if (asyncStatus != null
-                        && asyncStatus.Status != enumSDKAsyncStatus.ASYNCSTAT_FINISHED
-                        && asyncStatus.Status != enumSDKAsyncStatus.ASYNCSTAT_FAILED
+                        && asyncStatus.Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal
+                        && asyncStatus.Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal
                         && (int)asyncStatus.Status != -1
                         && asyncStatus.Status != enumSDKAsyncStatus.ASYNCSTAT_WAIT_FOR_SERVICE)
                     {
