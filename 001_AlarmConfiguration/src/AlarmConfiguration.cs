@@ -232,13 +232,13 @@ namespace AlarmConfiguration
 		}
 
 		/// <summary>
-		/// Grid rows are removed from the top until none remain.
+		/// Grid rows below the fixed header row are removed from the top until none remain.
 		/// </summary>
 		private void removeAll()
 		{
-			while (axVSFlexGridAlarmList.Rows - 1 >= 0)
+			while (axVSFlexGridAlarmList.Rows - 1 >= axVSFlexGridAlarmList.FixedRows)
 			{
-				axVSFlexGridAlarmList.RemoveItem(0);
+				axVSFlexGridAlarmList.RemoveItem(axVSFlexGridAlarmList.FixedRows);
 			}
 		}
 
@@ -365,7 +365,7 @@ namespace AlarmConfiguration
 			//Reads Alarm Status
 			AlarmArray = new AlarmStruct[80];//80 Bits
 			//Init AlarmArray
-			for(int i=0; i<ValveSightModules.AlarmTemplate.maxErrorNumber; i++)
+			for(int i=0; i<=ValveSightModules.AlarmTemplate.maxErrorNumber; i++)
 			{
 				// GridIndex -1 marks an entry with no grid row. IsRead stays false until a read
 				// reply fills the block.

@@ -430,6 +430,8 @@ namespace ValveSightModules
             switch (iStatus)
             {
                 case enumSDKConnectionState.enumSDKConnectionStateOnline:
+                    Config.bOnline = true;
+                    enableObservers();
                     break;
                 case enumSDKConnectionState.enumSDKConnectionStateOffline:
                     Config.bOnline = false;
@@ -515,6 +517,9 @@ namespace ValveSightModules
                 _SDKCommServer.Attach(this);
             }
 
+            readErrorText();
+            this.initializeObservers();
+
             if (ConnectionStatus == enumSDKConnectionState.enumSDKConnectionStateOnline)
             {
                 Config.bOnline = true;
@@ -523,13 +528,10 @@ namespace ValveSightModules
 
             }
             
-            this.initializeObservers();
             base.Invalidate(true);
             
             initializeDirectCommunicationConfiguration();
             IsPrivateDialogDisabled = !(_SDKManager as ISDKUserInteraction).PrivateDialogEnabled();
-
-            readErrorText();
 
             ValveSightModules.AlarmTemplate.log.Info("Md = " + Utility.Config.md.ToString() + " | PressBoard = " + Utility.Config.bPressureSensor.ToString() + " | Double Acting = " + Utility.Config.bDoubleActing.ToString() + " | Online = " + Utility.Config.bOnline.ToString());
 

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Configuration;
 using log4net;
-using LogManager;
 using STDGUITYPELIBLib;
 using SDKTYPELIBLib;
 using Utility;

@@ -7,8 +7,8 @@ using System.Security;
 using System.Xml;
 using System.Resources;
 using System.Windows.Forms;
-using ZenbeFen.Tracer;
-using ZenbeFen.BaseDefinitions;
+using CodeWrights.Tracer;
+using CodeWrights.BaseDefinitions;
 
 using CWApplicationHandler;
 using DeviceDriverAccess;

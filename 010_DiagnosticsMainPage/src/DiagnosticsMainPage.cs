@@ -8,7 +8,6 @@ using ValveSightModules;
 using System.Reflection;
 
 using log4net;
-using LogManager;
 
 using STDGUITYPELIBLib;
 using SDKTYPELIBLib;

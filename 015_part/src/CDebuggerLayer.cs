@@ -103,6 +103,6 @@ public class CDebuggerLayer : IDebuggerLayer
     {
         // Writes only txt, at info level under one fixed module. Text gathered by Trace stays
         // buffered until UnlockTrace.
-        m_CWTracer.Trace((TRACE_MODULE)(1 << 17), TRACE_LEVEL.TRACE_INFO, txt);
+        m_CWTracer.Trace((TRACE_MODULE)(1 << 17), TRACE_LEVEL.INFORMATION, txt);
     }
 }

@@ -5,7 +5,7 @@ using System.Threading;
 using SDKTYPELIBLib;
 using CWGenericBase;
 using CWCommunicationBase;
-using ZenbeFen.BaseDefinitions;
+using CodeWrights.BaseDefinitions;
 #endregion
 
 namespace XPComponent.DDSDK1Manager
@@ -97,7 +97,7 @@ namespace XPComponent.DDSDK1Manager
         private IPacResource _SDKStructureResource = null;
         private DeviceDriverAccess.IDeviceDriver _DDCDeviceDriver = null;
         private SDKAuditTrailEventHelper _AuditTrailHelper = null;
-        private ZenbeFen.JobManager.delAsyncJobExecute _JobExecuter;
+        private CodeWrights.JobManager.delAsyncJobExecute _JobExecuter;
 
         /// <summary>
         /// Max number of reconnect tries. -1 refers to default interpretation of value: try reconnect until connection to physical device is back again.
@@ -144,7 +144,7 @@ namespace XPComponent.DDSDK1Manager
         public DDSDKManager()
         {
             // create delegate for jobmanager call
-            _JobExecuter = new ZenbeFen.JobManager.delAsyncJobExecute(ExecuteCall);
+            _JobExecuter = new CodeWrights.JobManager.delAsyncJobExecute(ExecuteCall);
         }
         #endregion
 
@@ -299,7 +299,7 @@ namespace XPComponent.DDSDK1Manager
             }
             catch(System.Exception ex)
             {
-                Tracer.Exception(ZenbeFen.Tracer.TRACE_MODULE.DTM, ex);
+                Tracer.Exception(CodeWrights.Tracer.TRACE_MODULE.DTM, ex);
                 // After a failure the environment counts as not initialized, but the next
                 // dynActivate call sets the flag back to true without rebuilding anything.
                 _bFullyInitialized = false;
@@ -379,14 +379,14 @@ namespace XPComponent.DDSDK1Manager
                     }
                     catch(System.Exception e)
                     {
-                        Tracer.Exception(ZenbeFen.Tracer.TRACE_MODULE.DT_DIALOG, "[StartDeviceDriver failed]", e);
+                        Tracer.Exception(CodeWrights.Tracer.TRACE_MODULE.DT_DIALOG, "[StartDeviceDriver failed]", e);
                         _DDCDeviceDriver = null;
                     }
                 }
             }
             catch(System.Exception ex)
             {
-                Tracer.Exception(ZenbeFen.Tracer.TRACE_MODULE.DTM, ex);
+                Tracer.Exception(CodeWrights.Tracer.TRACE_MODULE.DTM, ex);
             }
         }
         /// <summary>
@@ -457,7 +457,7 @@ namespace XPComponent.DDSDK1Manager
                             // window handle found, module must be created in any case.
                             if (this.Tracer.IsEnabled)
                             {
-                                Tracer.Trace(ZenbeFen.Tracer.TRACE_MODULE.DTM, ZenbeFen.Tracer.TRACE_LEVEL.INFORMATION, "Connecting to CWTestTool...");
+                                Tracer.Trace(CodeWrights.Tracer.TRACE_MODULE.DTM, CodeWrights.Tracer.TRACE_LEVEL.INFORMATION, "Connecting to CWTestTool...");
                             }
                             _ModuleManager.GetSDKModuleInstance(c_strTestToolModuleName, true, null);
                         }
@@ -853,7 +853,7 @@ namespace XPComponent.DDSDK1Manager
             }
             catch(System.Exception e)
             {
-                Tracer.Exception(ZenbeFen.Tracer.TRACE_MODULE.DTM, e);
+                Tracer.Exception(CodeWrights.Tracer.TRACE_MODULE.DTM, e);
             }
             if (atlo != 0) {
                 objectId = new SDKDDObjectID(enAccessType, atlo, bstrVarName);
@@ -1124,7 +1124,7 @@ namespace XPComponent.DDSDK1Manager
         #endregion
 
         #region job manager call members
-        private bool ExecuteCall(ZenbeFen.JobManager.clsAsyncJob Job, bool bSynchronous)
+        private bool ExecuteCall(CodeWrights.JobManager.clsAsyncJob Job, bool bSynchronous)
         {
             SDKJobRequestModule oJob = Job as SDKJobRequestModule;
 
