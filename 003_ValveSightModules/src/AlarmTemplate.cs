@@ -285,7 +285,8 @@ namespace ValveSightModules
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			if (this.serverChannel != null)
+			// Not from the finalizer: at shutdown Mono can no longer stop the channel's listener.
+			if (disposing && this.serverChannel != null)
 			{
 				ChannelServices.UnregisterChannel(this.serverChannel);
 			}

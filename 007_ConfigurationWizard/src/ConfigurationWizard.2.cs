@@ -4,7 +4,7 @@ using SDKFFPROTOCOLLib;
 using SDKTYPELIBLib;
 using STDGUITYPELIBLib;
 using Utility;
-using Timer = System.Windows.Forms.Timer;
+using Timer = System.Threading.Timer;
 
 namespace ConfigurationWizard
 {

@@ -5,7 +5,6 @@ using ValveSightModules;
 using System.Resources;
 using log4net;
 using Utility;
-using LogManager;
 
 
 namespace ConfigurationWizard

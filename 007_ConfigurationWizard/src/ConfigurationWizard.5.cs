@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using SDKTYPELIBLib;
 using STDGUITYPELIBLib;
 using SDKFFPROTOCOLLib;
-using ValveSightConstants;
 using ValveSightModules;
 using Utility;
 using C1.C1Report;
@@ -61,7 +60,7 @@ namespace ConfigurationWizard
 				// Register indexes that match no case are ignored without logging.
 				switch( registerIndex )
 				{
-					case ciStatus:
+					case ciCALIBRATE:
 					{
 						// Every single-byte case reads data[0], so an empty reply throws
 						// IndexOutOfRangeException. That exception is caught and logged.
@@ -74,7 +73,7 @@ namespace ConfigurationWizard
 							this.timerRead.Change( 500, 500 );
 						break;
 					}
-					case ciControl_Configuration:
+					case ciControlConfig:
 					{
 						// The raw byte goes through SetBitOrder before masking, so the ci* masks
 						// test bits in the reordered layout, not the wire layout.
@@ -98,7 +97,7 @@ namespace ConfigurationWizard
 
 						break;
 					}
-					case ciActuatorSize:
+					case ciActArea:
 					{
 						// The reply is multi-byte big-endian while BitConverter reads in machine
 						// order, which is little-endian on Windows, so the bytes are reversed
@@ -115,7 +114,7 @@ namespace ConfigurationWizard
 						this.numericUpDownSize.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciManufacturer:
+					case ciActManuf:
 					{
 						setb = data[0];
 						// The combo box items must stay in the same order as these case indexes.
@@ -170,7 +169,7 @@ namespace ConfigurationWizard
                         Calculate_Act_Area(size);
                         break;
 					}
-					case ciTempUnits:
+					case ciINTERNAL_TEMP_UNITS:
 					{
 						displayUnitsb = data[0];
 						// An unknown temperature code falls back to index 1, the same as degC.
@@ -190,14 +189,14 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciDistanceUnits:
+					case ciTRAVEL_ACCUM_UNITS:
 					{
 						// The reply content is not examined, and travel units are always shown as
 						// index 0.
 						this.comboBoxTravelUnits.SelectedIndex = 0;
 						break;
 					}
-					case ciPressureUnits:
+					case ciPRESSURE_UNITS:
 					{
 						byte pressunit = data[0];
                         // setPresMax receives the raw unit byte before the switch, including codes
@@ -288,7 +287,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciActFailPos:
+					case ciActFailAction:
 					{
 						springDirb = data[0];
 						switch(springDirb)
@@ -348,7 +347,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciLastCalDate:
+					case ciCalDate:
 					{
 						rdatacorrectendian = (byte[])data.Clone();
 						// windows-1252 maps each byte to exactly one character, so the string has
@@ -357,7 +356,7 @@ namespace ConfigurationWizard
 						this.textBoxLastDate.Text =date;
 						break;
 					}
-					case ciLastCalBy:
+					case ciCalWho:
 					{
 
 						rdatacorrectendian = (byte[])data.Clone();
@@ -369,14 +368,14 @@ namespace ConfigurationWizard
                         this.textBoxCaliBy.Text = date.Trim();
 						break;
 					}
-					case ciSupplyPressure:
+					case ciCalPress:
 					{
 						rdatacorrectendian = (byte[])data.Clone();
 						Array.Reverse(rdatacorrectendian);
 						this.numericUpDownSupply.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian,0);
 						break;
 					}
-					case ciSW_MAJOR_VERSION:
+					case ciSOFTWARE_VER_MAJOR:
 					{
 						rdatacorrectendian = (byte[])data.Clone();
 						Array.Reverse(rdatacorrectendian);
@@ -385,7 +384,7 @@ namespace ConfigurationWizard
 						sSOFTWARE_VER_MAJOR = BitConverter.ToInt16(rdatacorrectendian, 0 ).ToString();
 						break;
 					}
-					case ciSW_MINOR_VERSION:
+					case ciSOFTWARE_VER_MINOR:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
@@ -413,14 +412,14 @@ namespace ConfigurationWizard
 							this.axRzNumericEditXRawPort2.Text = "0";
 						break;
 					}
-					case ciCalibrationStateFlags:
+					case ciPRESSURE_STATUS:
 					{
 						byte calibrationFlags = SetBitOrder( data[0] );
 						setCalibrationFlags( calibrationFlags );
 						updateBits();
 						break;
 					}
-					case ciSerialNumbe:
+					case ciValveSN:
 					{
                         rdatacorrectendianSN = (byte[])data.Clone();
                         date = System.Text.Encoding.GetEncoding("windows-1252").GetString(rdatacorrectendianSN);
@@ -429,7 +428,7 @@ namespace ConfigurationWizard
 
 						break;
 					}
-					case ciValveManufacturer:
+					case ciValveManID:
 					{
 						dirVal = data[0];
 						// Any manufacturer code other than the three listed selects index 3.
@@ -566,7 +565,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciBodySize:
+					case ciValveSize:
 					{
 						bodySizeb = data[0];
 						// An unknown body size selects index 24, the same as ciGenericSize.
@@ -707,7 +706,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciRotationDirection:
+					case ciValveDirection:
 					{
 						springDirb = data[0];
 						switch(springDirb)
@@ -738,7 +737,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciConnections:
+					case ciValveConnections:
 					{
 						springDirb = data[0];
 						switch(springDirb)
@@ -772,7 +771,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciCLASS:
+					case ciValveClass:
 					{
 						springDirb = data[0];
 						switch(springDirb)
@@ -873,7 +872,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciMATERIAL:
+					case ciVALVE_TRIMMAT:
 					{
 						materialb = data[0];
                         switch (materialb)
@@ -904,7 +903,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciTRIM_CHARACTERISTIC:
+					case ciVALVE_TRIMCHAR:
 					{
 						trimCharb = data[0];
                         switch (trimCharb)
@@ -932,7 +931,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciTRIM_TYPE:
+					case ciVALVE_TRIMTYPE:
 					{
 						trimTypeb = data[0];
                         switch (trimTypeb)
@@ -990,7 +989,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciTRIM_SIZE:
+					case ciVALVE_TRIMNO:
 					{
 						trimSizeb = data[0];
                         switch (trimSizeb)
@@ -1087,7 +1086,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciPackingMaterial:
+					case ciVALVE_PACKTYPE:
 					{
 						packingb = data[0];
                         switch (packingb)
@@ -1118,7 +1117,7 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					case ciStemDiameter:
+					case ciSTEM_DIAM:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
@@ -1136,84 +1135,84 @@ namespace ConfigurationWizard
 						this.numericLength.Value = (decimal) BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciUpperPCO:
+					case ciFINAL_VALUE_CUTOFF_HI:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpperPCO.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciLowerPCO:
+					case ciFINAL_VALUE_CUTOFF_LO:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericLowerPCO.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciOPEN_ACTUATION_TIME:
+					case ciSTROKE_TIME_OPEN:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpDownStrokeTimeOpen.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciCLOSE_ACTUATION_TIME:
+					case ciSTROKE_TIME_CLOSE:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpDownStrokeTimeClose.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciPartialStrokeDeadBand:
+					case ciCYCLE_CNTR_DEADBAND:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericCycleDeadBand.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciDeadBand:
+					case ciTRAVEL_ACCUM_DEADBAND:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericDeadBand.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciSoftLowLimit :
+					case ciSTOP_HI_POS :
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpDownSoftLimitsHigh.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciSoftHighLimit :
+					case ciSTOP_LO_POS :
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpDownSoftLimitsLow.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciHandSetPoint :
+					case ciPOS_ALERT_HI :
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpDownHighSetpoint.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciHandLowSetPoint :
+					case ciPOS_ALERT_LO :
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpDownLowSetpoint.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciPositionDeviationError:
+					case ciPOS_DEADBAND:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericUpDownDeviationError.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case ciPositionDeviationTime:
+					case ciPOS_DEVIATION_TIME:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
@@ -1255,7 +1254,7 @@ namespace ConfigurationWizard
 						sHALL_OFFSET = ((decimal)BitConverter.ToSingle(HasHallOffset, 0 )).ToString() ; 
 						break;
 					}
-					case ciRogue_P_GAIN:
+					case ciP_GAIN:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
@@ -1263,7 +1262,7 @@ namespace ConfigurationWizard
 						sP_GAIN = ((decimal)BitConverter.ToSingle(Has_P_GAIN, 0 )).ToString() ; 
 						break;
 					}
-					case ciRogue_D_GAIN:
+					case ciD_GAIN:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );

@@ -34,14 +34,14 @@ namespace ConfigurationWizard
                     miTicks = 3;
                     break;
 
-                case (byte)UNITS.urKPA:
+                case (byte)UNITS.urKG_CM2:
                 case (byte)UNITS.urMBAR:
                     range = 10;
                     majTicks = 11;
                     miTicks = 3;
                     break;
 
-                case (byte)UNITS.urKG_CM2:
+                case (byte)UNITS.urKPA:
                     range = 1200;
                     majTicks = 7;
                     miTicks = 3;
@@ -576,8 +576,7 @@ namespace ConfigurationWizard
         }
         /// <summary>
         /// The timer is stopped first so a tick is not re-entered while the reads are outstanding,
-        /// and it is not restarted here. ciPort1 + 1 is read as the item right after port 1. Each
-        /// tick adds two more observers to the list.
+        /// and it is not restarted here. ciPort1 + 1 is read as the item right after port 1.
         /// </summary>
         private void timerRead_Tick(Object sender)
         {
@@ -588,10 +587,6 @@ namespace ConfigurationWizard
             startReadTransaction(ciRawPort1);
             startReadTransaction(ciRawPort2);
             startReadTransaction(ciPRESSURE_STATUS);
-            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE,
-                3, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
-            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE,
-                4, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
 
             startReadTransaction(ciCALIBRATE);
         }

@@ -13,7 +13,7 @@ using SDKTYPELIBLib;
 using STDGUITYPELIBLib;
 using System.Windows.Forms;
 using ValveSightModules;
-using C1.Win.C1Report;
+using C1.C1Report;
 using Utility;
 
 #endregion
@@ -67,11 +67,11 @@ namespace ConfigurationWizard
                         progressBarCalibrationProgress.Value = 27;
                     }
                     // This returns to idle so later 0x00 reports skip the block above. It also
-                    // re-enables start and navigation, turns abort off, and reads the report
-                    // values once.
+                    // re-enables start (where the licence allows it) and navigation, turns abort
+                    // off, and reads the report values once.
                     textBoxCalibrationState.Tag = "0";
                     buttonAbort.Enabled = false;
-                    buttonStart.Enabled = true;
+                    buttonStart.Enabled = Config.isEnabled("ConfigurationWizardCalibration", "Page");
                     btn_BackToActuator.Enabled = true;
                     btn_NextToBody.Enabled = true;
                     ReadReportVariables();

@@ -492,11 +492,11 @@ namespace ConfigurationWizard
             startReadTransaction(ciValveManID);  //Valve Man_ID
             startReadTransaction(ciValveModel); //Valve Model
             startReadTransaction(ciValveSize);	//Body Size
-            startReadTransaction(ciValveMaterial);	//Body Material 
+            startReadTransaction(ciBodyMaterial);	//Body Material 
             startReadTransaction(ciValveDirection);  //Flow Direction
             startReadTransaction(ciValveConnections); //End Connection
             startReadTransaction(ciValveClass); //Class Rating
-            startReadTransaction(ciValveLeak); //Leak Class
+            startReadTransaction(ciLEAKAGECLASS); //Leak Class
         }
         private void readValveTrimPackingInfo()
         {
@@ -819,7 +819,7 @@ namespace ConfigurationWizard
                     BodyMaterial = 99;
                     break;
             }
-            this.WriteInt16Value(ciValveMaterial, BodyMaterial, "XDTB_MAIN.0.VALVE_BODYMAT");
+            this.WriteInt16Value(ciBodyMaterial, BodyMaterial, "XDTB_MAIN.0.VALVE_BODYMAT");
         }
         private void setValveDirection()
         {
@@ -980,7 +980,7 @@ namespace ConfigurationWizard
                     break;
             }
 
-            this.WriteInt16Value(ciValveLeak, Leak, "XDTB_MAIN.0.LEAK_CLASS");
+            this.WriteInt16Value(ciLEAKAGECLASS, Leak, "XDTB_MAIN.0.LEAK_CLASS");
         }
         private void setValveTRIMMAT()
         {

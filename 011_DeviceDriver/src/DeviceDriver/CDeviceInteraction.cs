@@ -21,7 +21,7 @@ namespace DeviceDriver
 
 			private static readonly log4net.ILog log = CDeviceDriver.CreateLogger();
 
-			internal CProducerConsumer m_AttributeComputation = null;
+			internal AttributeComputation.CProducerConsumer m_AttributeComputation = null;
 			CSetParameterValueQueue m_SetParameterValueQueue;
 
 			protected CDI_ComputeThread m_DIComputeThread = null;
@@ -102,9 +102,9 @@ namespace DeviceDriver
 				// The side reported to the listener is chosen from the flags being set, not from
 				// the parameter. Any bit inside NonPersistent_TypeMask reports offline, otherwise
 				// online.
-				eOnOfflineIdx idx = ( ( flags & tParamFlags.NonPersistent_TypeMask ) != 0 )
-					? eOnOfflineIdx.offline
-					: eOnOfflineIdx.online;
+				eOnOfflineIdx idx = ( ( flags & tParamFlags.Mask_OfflineRelated ) != 0 )
+					? eOnOfflineIdx.Offline
+					: eOnOfflineIdx.Online;
 				// The last argument tells the listener the flags were added; DevParameterDelFlags
 				// passes false.
 				m_AttributeComputation.StatusFlagsUpdate ( param, idx, oldflags, flags, true );
@@ -116,9 +116,9 @@ namespace DeviceDriver
 
 				tParamFlags oldflags = DevParameterGetFlags ( param );
 				DevParameters[( int )param].DelFlags ( flags );
-				eOnOfflineIdx idx = ( ( flags & tParamFlags.NonPersistent_TypeMask ) != 0 )
-					? eOnOfflineIdx.offline
-					: eOnOfflineIdx.online;
+				eOnOfflineIdx idx = ( ( flags & tParamFlags.Mask_OfflineRelated ) != 0 )
+					? eOnOfflineIdx.Offline
+					: eOnOfflineIdx.Online;
 				m_AttributeComputation.StatusFlagsUpdate ( param, idx, oldflags, flags, false );
             }
 			internal DateTime DevParameterGetReadTimeStamp ( eParamIdx param ) => DevParameters[( int )param].GetReadTimeStamp ();
@@ -221,17 +221,17 @@ namespace DeviceDriver
 			internal static readonly tBlockConst[] BlockListConst = InitBlockListConst();
 			/// <summary>
 			/// Each instance starts with its own array filled from the shared constant table. The
-			/// loop bound 1174 must match the array length.
+			/// loop bound PN must match the array length.
 			/// </summary>
 			protected CDeviceInteraction ()
 			{
 				m_DIComputeThread = new CDI_ComputeThread ();
 				// The value queue is bound to the compute thread it will be drained on.
 				m_SetParameterValueQueue = new CSetParameterValueQueue ( m_DIComputeThread );
-				DevParameters = new tParameter[1174];
-				DevParamRequiredList = new ArrayList ( 1174 );
+				DevParameters = new tParameter[(int)eParamIdx.PN];
+				DevParamRequiredList = new ArrayList ( (int)eParamIdx.PN );
 				for ( eParamIdx param = eParamIdx.idxParam___resource_block_2_0_PARAM1_ST_REV;
-					( int )param < 1174;
+					param < eParamIdx.PN;
 					param++
 				)
 				{
@@ -245,7 +245,7 @@ namespace DeviceDriver
 			/// Runs once; a non-null computation object marks a started instance. Fields are
 			/// assigned before the thread starts because the thread receives them.
 			/// </summary>
-			internal void StartCDeviceInteraction ( CProducerConsumer pAttribComp, IDebuggerLayer pDebuggerLayer, CSDKModule pSDKModule )
+			internal void StartCDeviceInteraction ( AttributeComputation.CProducerConsumer pAttribComp, IDebuggerLayer pDebuggerLayer, CSDKModule pSDKModule )
 			{
 				if ( m_AttributeComputation != null )
 					throw new SystemException ( "StartCDeviceInteraction called twice" );
@@ -316,7 +316,7 @@ namespace DeviceDriver
 					// takes the else branch below and only clears NonPersistent_Dirty instead of
 					// scheduling a read.
 					bool refreshing = ( ( Flags & ( tParamFlags )0x00080000 ) != 0 );
-					if ( OnOffl == eOnOfflineIdx.online && !refreshing )
+					if ( OnOffl == eOnOfflineIdx.Online && !refreshing )
 					{
 						// local variable:
 						int local_RequiredParamCount;
@@ -347,9 +347,9 @@ namespace DeviceDriver
 					{
 						// Offline clears Persistent_Dirty. Online reaches here only while the test
 						// bit above is set, and clears NonPersistent_Dirty.
-						tParamFlags opFlags = ( OnOffl == eOnOfflineIdx.offline )
-							? tParamFlags.Persistent_Dirty
-							: tParamFlags.NonPersistent_Dirty;
+						tParamFlags opFlags = ( OnOffl == eOnOfflineIdx.Offline )
+							? tParamFlags.is_offline_dirty
+							: tParamFlags.is_online_dirty;
 						DevParameterDelFlags ( param, opFlags );
 						m_AttributeComputation.ValueUpdate ( param, OnOffl );
 					}
@@ -366,7 +366,7 @@ namespace DeviceDriver
 				// Mirrors AddRequired: cleanup happens only when the count drops to 0.
 				if ( DevParameterGetRequiredCount ( param, OnOffl ) == 0 )
 				{
-					if ( OnOffl == eOnOfflineIdx.online )
+					if ( OnOffl == eOnOfflineIdx.Online )
 					{
 						// local variable:
 						int local_RequiredParamCount;
@@ -392,9 +392,9 @@ namespace DeviceDriver
 						// Releasing an offline or non-online requirement marks the value dirty
 						// again rather than removing anything.
 						tParamFlags NewFlags =
-							( OnOffl == eOnOfflineIdx.offline )
-							? tParamFlags.Persistent_Dirty
-							: tParamFlags.NonPersistent_Dirty;
+							( OnOffl == eOnOfflineIdx.Offline )
+							? tParamFlags.is_offline_dirty
+							: tParamFlags.is_online_dirty;
 						DevParameterSetFlags ( param, NewFlags );
 					}
 				}
@@ -420,14 +420,14 @@ namespace DeviceDriver
 			{
 				bool over = false;
 
-				int StaticRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__DYNAMIC_REFRESHTIME, eOnOfflineIdx.offline ) as CAttrValueUnsignedInteger2 ).value;
-				int DynamicRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__STATIC_REFRESHTIME, eOnOfflineIdx.offline ) as CAttrValueUnsignedInteger2 ).value;
+				int StaticRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__DYNAMIC_REFRESHTIME, eOnOfflineIdx.Offline ) as CAttrValueUnsignedInteger2 ).value;
+				int DynamicRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__STATIC_REFRESHTIME, eOnOfflineIdx.Offline ) as CAttrValueUnsignedInteger2 ).value;
 
 				DateTime now = DateTime.Now;
 				DateTime readStamp = DevParameterGetReadTimeStamp ( param );
 				tParamFlags Flags = DevParameterGetFlags ( param );
 
-				bool dynamic = ( ( Flags & tParamFlags.NonPersistent_Dynamic ) != 0 );
+				bool dynamic = ( ( Flags & tParamFlags.is_online_dynamic ) != 0 );
 
 				TimeSpan delta = now - readStamp;
 				if ( ( dynamic && ( delta.TotalSeconds > StaticRefreshTime ) )
@@ -452,7 +452,7 @@ namespace DeviceDriver
 					// mark over refresh time
 					if ( IsOverRefreshTimeAnyThread ( param ) )
 					{
-						Destroy ( param, eOnOfflineIdx.online );
+						Destroy ( param, eOnOfflineIdx.Online );
 					}
 				}
 			}
@@ -489,18 +489,18 @@ namespace DeviceDriver
 				CDeviceDriver.Assert (
 					m_DIComputeThread.IsMyThread ( Thread.CurrentThread ), "foreign thread", log ); // this operation is performed on computation thread only
 
-				if ( OnOffl == eOnOfflineIdx.online )
+				if ( OnOffl == eOnOfflineIdx.Online )
 				{
 					tParamFlags Flags = DevParameterGetFlags ( param );
-					bool overRefreshTime = ( ( Flags & tParamFlags.NonPersistent_OverRefreshTime ) != 0 );
-					bool reading = ( ( Flags & tParamFlags.NonPersistent_ActiveReadCmd ) != 0 );
+					bool overRefreshTime = ( ( Flags & tParamFlags.is_over_refreshtime ) != 0 );
+					bool reading = ( ( Flags & tParamFlags.is_read_cmd_active ) != 0 );
 					// A parameter already marked, or with a read in progress, is skipped, so the
 					// refresh request count is raised once per stale period and not on every
 					// check.
 					if ( !overRefreshTime && !reading )
 					{
 						// mark parameter as over refresh time
-						DevParameterSetFlags ( param, tParamFlags.NonPersistent_OverRefreshTime | tParamFlags.NonPersistent_Dirty );
+						DevParameterSetFlags ( param, tParamFlags.is_over_refreshtime | tParamFlags.is_online_dirty );
 						DevParameterIncRefreshRequestCountInAllPossibleReadTransactions ( param );
 						m_DIComputeThread.SignalComputeThread ();
 					}
@@ -511,7 +511,7 @@ namespace DeviceDriver
 			/// Value changes are queued rather than applied here; the compute thread is given the
 			/// queue when it starts.
 			/// </summary>
-			internal void SetValue ( eParamIdx param, eOnOfflineIdx idx, object value, tSetValueCallBack callback )
+			internal void SetValue ( eParamIdx param, eOnOfflineIdx idx, object value, tSetValueCallBack callback = null )
 			=> m_SetParameterValueQueue.Enqueue ( param, idx, value, callback );
 
 			/// <summary>
@@ -540,7 +540,7 @@ namespace DeviceDriver
 					text.Append ( " ParamStatus: Param: " );
 					text.Append ( Convert.ToString ( param ) );
 					text.Append ( "(" );
-					text.Append ( idx == eOnOfflineIdx.offline ? "Offl" : "Onl" );
+					text.Append ( idx == eOnOfflineIdx.Offline ? "Offl" : "Onl" );
 					text.Append ( "), RequiredCount: " );
 					text.Append ( Convert.ToString ( DevParameterGetRequiredCount ( param, idx ) ) );
 					text.Append ( ", Flags:{" );
@@ -557,29 +557,29 @@ namespace DeviceDriver
 			internal void TraceOut_ParamFlags ( tParamFlags Flags, eOnOfflineIdx OnOffl, ref StringBuilder text )
 			{
 				// calculate bitwise and with a mask that only contains the non-persistent or persistent flags
-				if ( OnOffl == eOnOfflineIdx.online )
-					Flags = ( Flags & ~( tParamFlags.NonPersistent_TypeMask ) );
+				if ( OnOffl == eOnOfflineIdx.Online )
+					Flags = ( Flags & ~( tParamFlags.Mask_OfflineRelated ) );
 				else
-					Flags = ( Flags & ( tParamFlags.NonPersistent_TypeMask ) );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_Dirty ) != 0 ) ? "onl_Dirty " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_Valid ) != 0 ) ? "onl_Valid " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_KnowWriteCmd ) != 0 ) ? "know_writeCmd " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_KnowReadCmd ) != 0 ) ? "know_readCmd " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_ReqParamsReady ) != 0 ) ? "reqParamsReady " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_ActiveWriteCmd ) != 0 ) ? "active_writeCmd " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_ActiveReadCmd ) != 0 ) ? "active_readCmd " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_OverRefreshTime ) != 0 ) ? "over_refreshTime " : "" );
-				text.Append ( ( ( Flags & tParamFlags.Persistent_Dirty ) != 0 ) ? "offl_dirty " : "" );
-				text.Append ( ( ( Flags & tParamFlags.Persistent_Valid ) != 0 ) ? "offl_valid " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_FromDevice ) != 0 ) ? "fromDevice " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_Initial ) != 0 ) ? "onl_Initial " : "" );
-				text.Append ( ( ( Flags & tParamFlags.Persistent_Initial ) != 0 ) ? "offl_Initial " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_Edited ) != 0 ) ? "onl_Edited " : "" );
-				text.Append ( ( ( Flags & tParamFlags.Persistent_Edited ) != 0 ) ? "offl_Edited " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_CommError ) != 0 ) ? "CommError " : "" );
-				text.Append ( ( ( Flags & tParamFlags.NonPersistent_Dynamic ) != 0 ) ? "Dynamic " : "" );
-				text.Append ( ( ( Flags & tParamFlags.Persistent_FromPersistence ) != 0 ) ? "fromPersistence " : "" );
-				text.Append ( ( ( Flags & tParamFlags.Persistent_WrittenToDevice ) != 0 ) ? "writtenToDevice " : "" );
+					Flags = ( Flags & ( tParamFlags.Mask_OfflineRelated ) );
+				text.Append ( ( ( Flags & tParamFlags.is_online_dirty ) != 0 ) ? "onl_Dirty " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_online_valid ) != 0 ) ? "onl_Valid " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_write_cmd_known ) != 0 ) ? "know_writeCmd " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_read_cmd_known ) != 0 ) ? "know_readCmd " : "" );
+				text.Append ( ( ( Flags & tParamFlags.req_params_ready ) != 0 ) ? "reqParamsReady " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_write_cmd_active ) != 0 ) ? "active_writeCmd " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_read_cmd_active ) != 0 ) ? "active_readCmd " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_over_refreshtime ) != 0 ) ? "over_refreshTime " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_offline_dirty ) != 0 ) ? "offl_dirty " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_offline_valid ) != 0 ) ? "offl_valid " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_from_device ) != 0 ) ? "fromDevice " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_online_initial_value ) != 0 ) ? "onl_Initial " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_offline_initial_value ) != 0 ) ? "offl_Initial " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_online_edited ) != 0 ) ? "onl_Edited " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_offline_edited ) != 0 ) ? "offl_Edited " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_CommErrorOccured ) != 0 ) ? "CommError " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_online_dynamic ) != 0 ) ? "Dynamic " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_from_persistency ) != 0 ) ? "fromPersistence " : "" );
+				text.Append ( ( ( Flags & tParamFlags.is_written_to_device ) != 0 ) ? "writtenToDevice " : "" );
 			}
 			internal void EmitError ( string errText )
 			{
@@ -596,18 +596,18 @@ namespace DeviceDriver
 				if ( CAttributeIdx.IsValueAttrIdx ( CommAttr ) )
 				{
 					eParamIdx param = CAttributeIdx.ValueAttrIdx2ParamIdx ( CommAttr );
-					DevParameterSetFlags ( param, tParamFlags.NonPersistent_ActiveReadCmd );
+					DevParameterSetFlags ( param, tParamFlags.is_read_cmd_active );
 				}
 				else
 				{
-					CAttrValueMembers member_s = ( CAttrValueMembers ) m_AttributeComputation.AttributeGetValue ( CommAttr, eOnOfflineIdx.online );
+					CAttrValueMembers member_s = ( CAttrValueMembers ) m_AttributeComputation.AttributeGetValue ( CommAttr, eOnOfflineIdx.Online );
 					ushort count = member_s.GetItemCount ();
 					ushort i;
 					for ( i = 0; i < count; i++ )
 					{
 						eAttributeIdx attr_n = ( eAttributeIdx ) member_s.GetItem_Reference ( i );
 						eParamIdx param = CAttributeIdx.ValueAttrIdx2ParamIdx ( attr_n );
-						DevParameterSetFlags ( param, tParamFlags.NonPersistent_ActiveReadCmd );
+						DevParameterSetFlags ( param, tParamFlags.is_read_cmd_active );
 						CTransactionInfo TInfo = DevParameterGetInfo ( param );
 						// Each member's own transaction is moved to the zero score set as well,
 						// not just the one being started.
@@ -647,7 +647,7 @@ namespace DeviceDriver
 						else
 						{
 							CAttrValueMembers member_s =
-								( CAttrValueMembers ) m_AttributeComputation.AttributeGetValue ( TInfo.score.thisAttributeIdx, eOnOfflineIdx.online );
+								( CAttrValueMembers ) m_AttributeComputation.AttributeGetValue ( TInfo.score.thisAttributeIdx, eOnOfflineIdx.Online );
 							ushort count = member_s.GetItemCount ();
 							ushort i;
 							for ( i = 0; i < count; i++ )
@@ -673,6 +673,13 @@ namespace DeviceDriver
 				// Same locking and tracing pattern as ExecuteReadTransaction, for the write side.
 				lock (TInfo)
 				{
+					// a local parameter is held by the driver alone: its write ends here
+					if ( TInfo.address.IsLocal )
+					{
+						TInfo.status = CTransactionInfo.eTransactionResultStatus.eTRS_normal;
+						TInfo.FinishTransaction ();
+						return;
+					}
 					// trace: transaction execution start
 					if ( log.IsInfoEnabled )
 					{
@@ -696,7 +703,7 @@ namespace DeviceDriver
 						else
 						{
 							CAttrValueMembers member_s =
-								( CAttrValueMembers ) m_AttributeComputation.AttributeGetValue ( TInfo.score.thisAttributeIdx, eOnOfflineIdx.online );
+								( CAttrValueMembers ) m_AttributeComputation.AttributeGetValue ( TInfo.score.thisAttributeIdx, eOnOfflineIdx.Online );
 							ushort count = member_s.GetItemCount ();
 							ushort i;
 							for ( i = 0; i < count; i++ )

@@ -272,7 +272,7 @@ new bool[4] { true, false, false, false },
             StateChange(eOnOffStates.OnlineKnownDevice);
             // The refresh must finish before the next queued trigger runs, so the thread blocks
             // here with the lock held.
-            _AttributeComputation.enqueue.RefreshDataset(eOnOfflineIdx.eUseRealValues, MethodExecutionCallback);
+            _AttributeComputation.enqueue.RefreshDataset(eOnOfflineIdx.Online, MethodExecutionCallback);
             // Waits with no timeout; if the refresh callback never fires, this thread and all
             // later triggers stay blocked.
             m_FinishedEvent.WaitOne();
@@ -331,11 +331,11 @@ new bool[4] { true, false, false, false },
       tAttributeFlags flags;
       tParamFlags pflags;
       //Store the old TimerInterval and set a new small Timer Interval
-      IAttributeValueBase iOldTimerInterval = _AttributeComputation.TriggerObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_GUITimerIntervall, eOnOfflineIdx.eUseOffline, out flags, out pflags);
+      IAttributeValueBase iOldTimerInterval = _AttributeComputation.TriggerObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_GUITimerIntervall, eOnOfflineIdx.Offline, out flags, out pflags);
       // Assumes the timer attribute holds a signed 4-byte integer; any other type makes the cast
       // give null and this line throw.
       _iDefaultTimerInterval = (iOldTimerInterval as IAttrValueSignedInteger4).GetValue();
-      _AttributeComputation.SetValue(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_GUITimerIntervall, eOnOfflineIdx.eUseOffline, _ciTimerInterval, null);
+      _AttributeComputation.SetValue(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_GUITimerIntervall, eOnOfflineIdx.Offline, _ciTimerInterval, null);
 
       // Starts the identity check; its result arrives in IdentCheckDDMethodCallback, which posts
       // the matching trigger.
@@ -349,23 +349,23 @@ new bool[4] { true, false, false, false },
     private void IdentCheckDDMethodCallback(eMethodExecStatus status)
     {
       //Reset the Timer back to the default value
-      _AttributeComputation.SetValue(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_GUITimerIntervall, eOnOfflineIdx.eUseOffline, _iDefaultTimerInterval, null);
+      _AttributeComputation.SetValue(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_GUITimerIntervall, eOnOfflineIdx.Offline, _iDefaultTimerInterval, null);
 
       switch (status)
       {
-        case eMethodExecStatus.eMES_FinishedNormal:
+        case eMethodExecStatus.TerminateNormal:
           {
             tAttributeFlags flags;
             tParamFlags pflags;
 
             DeviceDriver.Types.eAttributeIdx result = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetParameterValueAttribute("__DDC_ADDONS.0.__DDC__IDENTCHECKRESULT");
-            IAttributeValueBase res = _AttributeComputation.TriggerObserve(result, eOnOfflineIdx.eUseOffline ,out flags, out pflags);
+            IAttributeValueBase res = _AttributeComputation.TriggerObserve(result, eOnOfflineIdx.Offline ,out flags, out pflags);
             IAttrValueEnum1 res1 = res as IAttrValueEnum1;
             // The result value is written back to the offline value so it stays readable after
             // this callback.
             byte resVal = res1.GetValue();
 
-            _AttributeComputation.SetValue(result, eOnOfflineIdx.eUseOffline, resVal, null);
+            _AttributeComputation.SetValue(result, eOnOfflineIdx.Offline, resVal, null);
 
             // Only 1 counts as success; 0 and every other value are treated as a wrong device.
             switch (resVal)
@@ -405,7 +405,7 @@ new bool[4] { true, false, false, false },
       DeviceDriver.Types.eAttributeIdx result = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetParameterValueAttribute("__DDC_ADDONS.0.__DDC__IDENTCHECKRESULT");
       // Resets the identity result to 0 so a later connection does not read the previous device's
       // result.
-      _AttributeComputation.SetValue(result, eOnOfflineIdx.eUseOffline,0, null);
+      _AttributeComputation.SetValue(result, eOnOfflineIdx.Offline,0, null);
 
       _DeviceDriver.StateChange_OnlineToOffline();
     }
@@ -426,7 +426,7 @@ new bool[4] { true, false, false, false },
     {
       //Reset the Ident Check result
       DeviceDriver.Types.eAttributeIdx result = DeviceDriver.AttributeIdTable.CAttributeIdTable.GetParameterValueAttribute("__DDC_ADDONS.0.__DDC__IDENTCHECKRESULT");
-      _AttributeComputation.SetValue(result, eOnOfflineIdx.eUseOffline, 0, null);
+      _AttributeComputation.SetValue(result, eOnOfflineIdx.Offline, 0, null);
 
       _DeviceDriver.StateChange_OnlineToOffline();
     }

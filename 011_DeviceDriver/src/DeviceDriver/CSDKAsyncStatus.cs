@@ -150,7 +150,7 @@ namespace DeviceDriver
                 CTransactionInfo.eTransactionResultStatus.eTRS_cancelled :
                 (((CSDKFFFmsServiceError)m_CommData).ErrorType != enumSDKFFFmsErrorType.enumSDKFFFmsErrorType_eNoError ?
                   CTransactionInfo.eTransactionResultStatus.eTRS_error :
-                  CTransactionInfo.eTransactionResultStatus.eTRS_ok);
+                  CTransactionInfo.eTransactionResultStatus.eTRS_normal);
               m_ErrorInformation = CreateErrorInformation((CSDKFFFmsServiceError)m_CommData);
               m_TInfo.ErrorMsg = m_ErrorInformation;
               m_TInfo.readTimeStamp = System.DateTime.Now;
@@ -172,7 +172,7 @@ namespace DeviceDriver
                 CTransactionInfo.eTransactionResultStatus.eTRS_cancelled :
                 (((CSDKFFFmsServiceError)m_CommData).ErrorType != enumSDKFFFmsErrorType.enumSDKFFFmsErrorType_eNoError ?
                   CTransactionInfo.eTransactionResultStatus.eTRS_error :
-                  CTransactionInfo.eTransactionResultStatus.eTRS_ok);
+                  CTransactionInfo.eTransactionResultStatus.eTRS_normal);
               m_ErrorInformation = CreateErrorInformation((CSDKFFFmsServiceError)m_CommData);
               m_TInfo.ErrorMsg = m_ErrorInformation;
               m_TInfo.readTimeStamp = System.DateTime.Now;

@@ -151,7 +151,7 @@ namespace DeviceDriver
                   CGetODTransactionInfo.eTransactionResultStatus.eTRS_cancelled :
                   (((CSDKFFFmsServiceError)m_CommData).ErrorType != enumSDKFFFmsErrorType.enumSDKFFFmsErrorType_eNoError ?
                     CGetODTransactionInfo.eTransactionResultStatus.eTRS_error :
-                    CGetODTransactionInfo.eTransactionResultStatus.eTRS_ok);
+                    CGetODTransactionInfo.eTransactionResultStatus.eTRS_normal);
                 m_ErrorInformation = CreateErrorInformation((CSDKFFFmsServiceError)m_CommData);
                 m_TInfo.ErrorMsg = m_ErrorInformation;
                 m_TInfo.readTimeStamp = System.DateTime.Now;

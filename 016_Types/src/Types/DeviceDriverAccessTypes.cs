@@ -104,17 +104,17 @@ namespace Types       // to find this class in C# more easily
         /// The byte base type must stay in this order because the underlying values are implied by
         /// position, from 0 to 10.
         /// </summary>
-        pt_SINT,
-        pt_UINT,
-        pt_ENUM,
-        pt_BITENUM,
-        pt_REAL,
-        pt_STRING,
-        pt_DATE,
-        pt_TIME,
-        pt_DATETIME,
-        pt_DURATION,
-        pt_TIMEVALUE
+        e_Signed,
+        e_Unsigned,
+        e_Index,
+        e_Unsigned_time,
+        e_FloatingPoint,
+        e_VisibleString,
+        e_Date,
+        e_Time,
+        e_DATE_AND_TIME,
+        e_Duration,
+        e_TimeValue
     }
 
 /// <summary>
@@ -173,6 +173,11 @@ namespace Types
         IsValid = 0x08,
         IsValueRelated = 0x10,
         IsAttributeRelated = 0x20,
+        IsQueued = 0x40,
+        IsInWork = 0x80,
+        IsOnlineChanged = 0x100,
+        IsOfflineChanged = 0x200,
+        None = 0x00
     }
 
     public enum eOperation

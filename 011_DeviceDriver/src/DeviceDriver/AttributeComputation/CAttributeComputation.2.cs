@@ -6,8 +6,6 @@ namespace DeviceDriver.AttributeComputation
     using DeviceDriver.Types;
 
     using log4net;
-    using DeviceDriver.TraceFile;
-    using DeviceDriver.Debugger;
 
     /// <summary>
     /// Sammlung von lesenden Zugriffsfunktionen der Attribute, ermöglichen das Erfragen der aktuell über die Messung oder 
@@ -15,26 +13,6 @@ namespace DeviceDriver.AttributeComputation
     /// </summary>
     public partial class CAttributeComputation
     {
-        private static readonly ILog log;
-
-        /// <summary>
-        /// all hardwarerelated params, which are required for computing the required attributes
-        /// </summary>
-        private static readonly eParamIdx[] RequiredForCompute;
-
-        /// <summary>
-        /// all attributes, which should be computet
-        /// </summary>
-        private static readonly eAttributeIdx[] DependendAttributes;
-        /// <summary>
-        /// For every hardware parameter all attributes which are depending of the hardware parameter
-        /// </summary>
-        private static readonly tDependendAttributes[] ParamDependendAttributes;
-        /// <summary>
-        /// many attributes has the same features, here are all not changing attribute-infos stored
-        /// </summary>
-        static internal readonly tAttribute_const[] Attribute_const;
-
         /// <summary>
         /// Collects statistics about the memory consumption of the attribute computation. 
         /// The messages are logged at debug level

@@ -87,7 +87,7 @@ namespace DeviceDriver.AttributeComputation
 					// Offline values are rewritten in the new unit. Online values are only dropped
 					// from the cache so they are read again from the device, which reports them in
 					// its current unit.
-					if( idx == eOnOfflineIdx.offlineIdx )
+					if( idx == eOnOfflineIdx.Offline )
 				{
 					// While an upload or download runs, the offline values are left as they are so
 					// the transfer does not mix converted and unconverted data.
@@ -124,7 +124,7 @@ namespace DeviceDriver.AttributeComputation
 				{
 					// In the default refresh mode the cache is kept; only in other modes are the
 					// five values destroyed to force a fresh read.
-					if(me.m_DeviceInteraction.RefreshMode != DeviceInteraction.eRefreshModeType.REFRESH_MODE_DEFAULT)
+					if(me.m_DeviceInteraction.RefreshMode != (int)eRefreshModeType.REFRESH_MODE_DEFAULT)
 					{
 						me.m_DeviceInteraction.Destroy( eParamIdx.idxParam___analog_output_block_0_PARAM9_OUT2_VALUE, idx );
 						me.m_DeviceInteraction.Destroy( eParamIdx.idxParam___analog_output_block_0_PARAM16_READBACK2_VALUE, idx );
@@ -136,7 +136,7 @@ namespace DeviceDriver.AttributeComputation
 			}
 
 			// Dirty is cleared and observers are informed even when the unit did not change.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.attrFlgDirty);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers (attr, idx);
 		}
 
@@ -190,7 +190,7 @@ namespace DeviceDriver.AttributeComputation
 			// Callers that notify on their own pass false so observers are informed only once.
 			if(informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, tAttributeFlags.attrFlgDirty);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 				me.AttributeInformObservers (attr, idx);
 			}
 		}
@@ -204,7 +204,7 @@ namespace DeviceDriver.AttributeComputation
 			
 			// The limit attribute mirrors the current maximum parameter value; it is recomputed
 			// whenever that parameter changes.
-			me.AttributeDelFlags(attr, idx, tAttributeFlags.attrFlgDirty);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers (attr, idx);
 		}
 
@@ -216,7 +216,7 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartComputeGeneric4ConstValue(CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, eOnOfflineIdx OnOffl)
 		{
 			if(isDebugEnabled) log.Debug("StartComputeGeneric4ConstValue(" + attr + ", " + OnOffl + ")");
-			me.AttributeDelFlags(attr, OnOffl, tAttributeFlags.attrFlgDirty);
+			me.AttributeDelFlags(attr, OnOffl, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers(attr, OnOffl);
 			if(isDebugEnabled) log.Debug("StartComputeGeneric4ConstValue(): return()");
 		}
@@ -258,7 +258,7 @@ namespace DeviceDriver.AttributeComputation
         {
             if (isDebugEnabled) log.Debug("IsObserver(" + attr + ", " + OnOffl + ")");
             // True only when the observed bit is set, whatever other flags are present.
-            bool isObserved = ((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.attrFlgObserved) == tAttributeFlags.attrFlgObserved);
+            bool isObserved = ((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.IsObserved) == tAttributeFlags.IsObserved);
             if (isDebugEnabled) log.Debug("IsObserved(): return(" + isObserved + ")");
             return isObserved;
         }
@@ -266,7 +266,7 @@ namespace DeviceDriver.AttributeComputation
 		private bool IsDirty(eAttributeIdx attr, eOnOfflineIdx OnOffl)
         {
             if (isDebugEnabled) log.Debug("IsDirty(" + attr + ", " + OnOffl + ")");
-            bool isDirty = ((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.attrFlgDirty) == tAttributeFlags.attrFlgDirty);
+            bool isDirty = ((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.IsDirty) == tAttributeFlags.IsDirty);
             if (isDebugEnabled) log.Debug("IsDirty(): return(" + isDirty + ")");
             return isDirty;
         }
@@ -283,7 +283,7 @@ namespace DeviceDriver.AttributeComputation
 			// later observers just join the list.
 			if(AttributeCountObserver(attr, OnOffl) == 1)
 			{
-				AttributeSetFlags(attr, OnOffl, tAttributeFlags.attrFlgObserved);
+				AttributeSetFlags(attr, OnOffl, tAttributeFlags.IsObserved);
 				
 				if(CAttributeIdx.IsValueAttrIdx(attr))
 				{
@@ -307,8 +307,8 @@ namespace DeviceDriver.AttributeComputation
 			}
 
 			bool mAmValueAttr = CAttributeIdx.IsValueAttrIdx(attr);
-			bool mAmDirty     = !((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.attrFlgDirty)    == 0);
-			bool mAmConst     = !((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.attrFlgConst)    == 0);
+			bool mAmDirty     = !((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.IsDirty)    == 0);
+			bool mAmConst     = !((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.IsConstant)    == 0);
 			bool mAmComputable = IsComputable(attr, OnOffl);
 
             // Non-value, non-constant attributes that can be computed now are queued, and
@@ -318,7 +318,7 @@ namespace DeviceDriver.AttributeComputation
             {
 				// Marked queued and in work so it is not queued again before the computation
 				// thread takes it.
-				AttributeSetFlags(attr, OnOffl, tAttributeFlags.attrFlgQueued | tAttributeFlags.attrFlgInWork);
+				AttributeSetFlags(attr, OnOffl, tAttributeFlags.IsQueued | tAttributeFlags.IsInWork);
 
 				m_ComputationQueue.Add(attr, OnOffl);
 			}
@@ -344,7 +344,7 @@ namespace DeviceDriver.AttributeComputation
 			// last observer leaves, so every AddRequired has exactly one matching DelRequired.
 			if(AttributeCountObserver(attr, OnOffl) == 0)
 			{
-				AttributeDelFlags(attr, OnOffl, tAttributeFlags.attrFlgObserved);
+				AttributeDelFlags(attr, OnOffl, tAttributeFlags.IsObserved);
 				
 				if(CAttributeIdx.IsValueAttrIdx(attr))
 				{
@@ -389,9 +389,9 @@ namespace DeviceDriver.AttributeComputation
 				log.Debug("AttributeComputation::HandleRefreshDataset(" + dataset.ToString() + ", " + callback + ")");
 
 			// The lock flag cleared below is the one belonging to the dataset being refreshed.
-			tParamFlags dataset_flg = (dataset == eOnOfflineIdx.onlineIdx)
-				? tParamFlags.paramFlgOnlineLocked 
-				: tParamFlags.paramFlgOfflineLocked;
+			tParamFlags dataset_flg = (dataset == eOnOfflineIdx.Online)
+				? tParamFlags.is_write_cmd_active 
+				: tParamFlags.is_offline_dirty;
 			
 			// for every value attribute
 			for(DeviceDriver.Types.eAttributeIdx attr = DeviceDriver.Types.eAttributeIdx.first_Attribute;
@@ -429,7 +429,7 @@ namespace DeviceDriver.AttributeComputation
 				{
 					eParamIdx param = CAttributeIdx.ValueAttrIdx2ParamIdx(attr);
 					/* if param is NOT Online and locked, then perform clear cache */
-					if((m_DeviceInteraction.DevParameterGetFlags(param) & tParamFlags.paramFlgOnlineLocked) == 0)
+					if((m_DeviceInteraction.DevParameterGetFlags(param) & tParamFlags.is_write_cmd_active) == 0)
 						m_DeviceInteraction.Destroy(param, dataset);
 				}
 			}
@@ -442,7 +442,7 @@ namespace DeviceDriver.AttributeComputation
 			
 			// A null callback is allowed; the status passed is always success.
 			if( callback != null)
-				callback(eMethodExecStatus.valueSuccess);
+				callback(eMethodExecStatus.TerminateNormal);
 
 			if(isDebugEnabled)
 				log.Debug("HandleRefreshDataset()");
@@ -459,18 +459,18 @@ namespace DeviceDriver.AttributeComputation
 			if(isDebugEnabled)
 				log.Debug("HandleCopyDataset(" + frDataset.ToString() + " -> " + toDataset.ToString() + ", " + callback + ")");
 
-			if     (frDataset == eOnOfflineIdx.offlineIdx)
+			if     (frDataset == eOnOfflineIdx.Offline)
 			{
 				HandleCopyDataset_Offline2Online();
 			}
-			else if(frDataset == eOnOfflineIdx.onlineIdx)
+			else if(frDataset == eOnOfflineIdx.Online)
 			{
 				HandleCopyDataset_Online2Offline();
 			}
 
 			// A null callback is allowed; the status passed is always success.
 			if( callback != null)
-				callback(eMethodExecStatus.valueSuccess);
+				callback(eMethodExecStatus.TerminateNormal);
 
 			if(isDebugEnabled)
 				log.Debug("HandleCopyDataset()");
@@ -481,8 +481,8 @@ namespace DeviceDriver.AttributeComputation
 		private void HandleCopyDataset_Offline2Online()
 		{
 			if(isDebugEnabled) log.Debug("HandleCopyDataset_Offline2Online");
-			eOnOfflineIdx src = eOnOfflineIdx.offlineIdx;
-			eOnOfflineIdx trg = eOnOfflineIdx.onlineIdx;
+			eOnOfflineIdx src = eOnOfflineIdx.Offline;
+			eOnOfflineIdx trg = eOnOfflineIdx.Online;
 
 			// for every value attribute
 			for(DeviceDriver.Types.eAttributeIdx attr = DeviceDriver.Types.eAttributeIdx.first_Attribute;
@@ -495,7 +495,7 @@ namespace DeviceDriver.AttributeComputation
 					// differs between source and target.
 					eParamIdx tgt = CAttributeIdx.ValueAttrIdx2ParamIdx(attr);
 					/* if target parameter is NOT Online and locked, then copy */
-					if( (m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.paramFlgOnlineLocked) == 0 )
+					if( (m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.is_write_cmd_active) == 0 )
 					{
 						// SetValueBytes reads from this offset and advances it; it must start at 0
 						// for each parameter.
@@ -504,14 +504,14 @@ namespace DeviceDriver.AttributeComputation
 						byte[] buffer = m_DeviceInteraction.DevParameterGetValue(tgt, src).GetValueBytes();
 						m_DeviceInteraction.DevParameterGetValue(tgt, trg).SetValueBytes(buffer, ref offset);
 						/*------------------------------------------------*/
-						tParamFlags DelFlags = tParamFlags.paramFlgInvalid | tParamFlags.paramFlgCacheable | tParamFlags.paramFlgInWork;
+						tParamFlags DelFlags = tParamFlags.is_CommErrorOccured | tParamFlags.is_over_refreshtime | tParamFlags.req_params_ready;
 						tParamFlags SetFlags = 0;
 
 						/* if necessary copy begin-/end-write cycle not symmetric */
-						if((m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.paramFlgOffBegWrite) != 0)
-							SetFlags = tParamFlags.paramFlgOnBegWrite;
+						if((m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.is_offline_edited) != 0)
+							SetFlags = tParamFlags.is_online_edited;
 						else
-							DelFlags = DelFlags | tParamFlags.paramFlgOnBegWrite;   
+							DelFlags = DelFlags | tParamFlags.is_online_edited;   
 						/*------------------------------------------------*/
 						m_DeviceInteraction.DevParameterDelFlags(tgt, DelFlags);
 						/* if necessary copy begin-/end-write cycle not symmetric */
@@ -540,8 +540,8 @@ namespace DeviceDriver.AttributeComputation
 		private void HandleCopyDataset_Online2Offline()
 		{
 			if(isDebugEnabled) log.Debug("HandleCopyDataset_Online2Offline");
-			eOnOfflineIdx src = eOnOfflineIdx.onlineIdx;
-			eOnOfflineIdx trg = eOnOfflineIdx.offlineIdx;
+			eOnOfflineIdx src = eOnOfflineIdx.Online;
+			eOnOfflineIdx trg = eOnOfflineIdx.Offline;
 
 			// for every value attribute
 			for(DeviceDriver.Types.eAttributeIdx attr = DeviceDriver.Types.eAttributeIdx.first_Attribute;
@@ -552,7 +552,7 @@ namespace DeviceDriver.AttributeComputation
 				{
 					eParamIdx tgt = CAttributeIdx.ValueAttrIdx2ParamIdx(attr);
 					/* if target parameter is NOT Online and locked, then copy */
-					if( (m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.paramFlgOnlineLocked) == 0 )
+					if( (m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.is_write_cmd_active) == 0 )
 					{
 						// SetValueBytes reads from this offset and advances it; it must start at 0
 						// for each parameter.
@@ -564,20 +564,20 @@ namespace DeviceDriver.AttributeComputation
 						tParamFlags SetFlags = 0;
 						// In-work and offline end-write-work states are cleared on the offline
 						// copy.
-						tParamFlags DelFlags = tParamFlags.paramFlgInWork | 
-								tParamFlags.paramFlgOffEndWriteWork;
+						tParamFlags DelFlags = tParamFlags.req_params_ready | 
+								tParamFlags.is_offline_dirty;
 						
 						// A pending online begin-write is carried over to offline; otherwise any
 						// offline begin-write is cleared.
-						if( (m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.paramFlgOnBegWrite) != 0)
-							SetFlags |= tParamFlags.paramFlgOffBegWrite;
+						if( (m_DeviceInteraction.DevParameterGetFlags(tgt) & tParamFlags.is_online_edited) != 0)
+							SetFlags |= tParamFlags.is_offline_edited;
 						else
-							DelFlags |= tParamFlags.paramFlgOffBegWrite;
+							DelFlags |= tParamFlags.is_offline_edited;
 						/*------------------------------------------------*/
 						m_DeviceInteraction.DevParameterDelFlags(tgt, DelFlags);
 						// Offline end-write is always set after copying, in contrast to the other
 						// direction.
-						m_DeviceInteraction.DevParameterSetFlags(tgt, SetFlags | tParamFlags.paramFlgOffEndWrite );
+						m_DeviceInteraction.DevParameterSetFlags(tgt, SetFlags | tParamFlags.is_offline_from_upload );
 						m_DeviceInteraction.DevParameterValueUpdate(tgt,trg);
 					}
 				}
@@ -605,7 +605,7 @@ namespace DeviceDriver.AttributeComputation
 			for(ushort tmp = ParamDependendAttributes[(int)param].Low ; tmp <= ParamDependendAttributes[(int)param].High; tmp++)
 			{
 				DeviceDriver.Types.eAttributeIdx attr = DependendAttributes[(int)tmp];
-				AttributeSetFlags(attr, OnOffl, tAttributeFlags.attrFlgDirty);
+				AttributeSetFlags(attr, OnOffl, tAttributeFlags.IsDirty);
 				EmitAttributeStatus(attr, OnOffl, "mark-dirty   ");
 			}
 			if(isDebugEnabled) log.Debug("MarkDependendDirty(): return()");
@@ -619,17 +619,17 @@ namespace DeviceDriver.AttributeComputation
 		internal void AttributeAddToComputationQueue(DeviceDriver.Types.eAttributeIdx attr, eOnOfflineIdx OnOffl)
 		{
 			// Constant attributes are never computed; they must not reach the queue.
-			CDeviceDriver.Assert(((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.attrFlgConst) == 0),
+			CDeviceDriver.Assert(((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.IsConstant) == 0),
 									"Do not use constant attributes " + attr + " in Function 'AttributeAddToComputationQueue'", log);
 
 			if(IsObserved(attr, OnOffl) && IsComputable(attr, OnOffl))
 			{
-				AttributeSetFlags(attr, OnOffl, tAttributeFlags.attrFlgQueued);
+				AttributeSetFlags(attr, OnOffl, tAttributeFlags.IsQueued);
 				m_ComputationQueue.Add(attr, OnOffl);
 			}
 			else if(!IsObserved(attr, OnOffl) && IsComputable(attr, OnOffl))
 			{
-				AttributeDelFlags(attr, OnOffl, tAttributeFlags.attrFlgDirty);
+				AttributeDelFlags(attr, OnOffl, tAttributeFlags.IsDirty);
 			}
 			/* else (IsObserved(OnOffl, attr) && !IsComputable(OnOffl, attr))...do nothing */
 			/* else (!IsObserved(OnOffl, attr) && !IsComputable(OnOffl, attr))...do nothing */
@@ -641,11 +641,11 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		internal void AttributeAddToComputationQueueWithoutCheck(DeviceDriver.Types.eAttributeIdx attr, eOnOfflineIdx OnOffl)
 		{
-			CDeviceDriver.Assert(((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.attrFlgConst) == 0),
+			CDeviceDriver.Assert(((AttributeGetFlags(attr, OnOffl) & tAttributeFlags.IsConstant) == 0),
 									"Do not use constant attributes " + attr + " in Function 'AttributeAddToComputationQueue'", log);
 
          
-			AttributeSetFlags(attr, OnOffl, tAttributeFlags.attrFlgQueued);
+			AttributeSetFlags(attr, OnOffl, tAttributeFlags.IsQueued);
 			m_ComputationQueue.Add(attr, OnOffl);
         }
 
@@ -705,13 +705,13 @@ namespace DeviceDriver.AttributeComputation
 
 		private static readonly DeviceDriver.Types.eParamIdx[] RequiredForCompute =
 		{
-			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM13_SCALE3_MIN_VALUE,
-			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM13_SCALE3_MAX_VALUE,
-			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM15_SCALE4_MIN_VALUE,
-			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM15_SCALE4_MAX_VALUE,
-			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM17_INPUT_RANGE2_EU_100,
-			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM17_INPUT_RANGE2_EU_0,
+			DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM31_MAX_NOTIFY,
+			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM11_PV_SCALE3_UNITS_INDEX,
 			DeviceDriver.Types.eParamIdx.idxParam___analog_output_block_0_PARAM12_XD_SCALE3_UNITS_INDEX,
+			DeviceDriver.Types.eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE3_UNITS_INDEX,
+			DeviceDriver.Types.eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM41_FF_SCALE3_UNITS_INDEX,
+			DeviceDriver.Types.eParamIdx.idxParam___output_splitter_0_PARAM10_OUT_1_RANGE3_UNITS_INDEX,
+			DeviceDriver.Types.eParamIdx.idxParam___output_splitter_0_PARAM11_OUT_2_RANGE3_UNITS_INDEX,
 		};
 
 		/// <summary>
@@ -720,82 +720,24 @@ namespace DeviceDriver.AttributeComputation
 		/// </summary>
 		private static readonly DeviceDriver.Types.eAttributeIdx[] DependendAttributes =
 		{
-			DeviceDriver.Types.eAttributeIdx.attrIdx___channel_0_PARAM3_LIN_TYPE__stack_value_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_UNIT2___unit_ao_xd_cil_unit_relation_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___channel_0_PARAM6_IOP_IN_VALUE__collect_io_trans_value_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_PARAM9_OUT2_VALUE__Out_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_OUT_SCALE4___out_scale_output_range_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_PARAM16_READBACK2_VALUE__ParamValueAttr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___channel_0_PARAM8_LIN_VALUE__calculate_lin_value_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___channel_0_PARAM7_LIN_IN_VALUE__stack_value_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___channel_0_PARAM2_LIN_TYPE__CHANNEL_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___channel_0_PARAM5_XD_SCALE1_UNITS__xd_scale_channel_adjust_attr,
 			DeviceDriver.Types.eAttributeIdx.attrIdx___resource_block_2_0_PARAM32_LIM_NOTIFY__cil_maximum_value_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___channel_0_PARAM4_XD_SCALE2_UNITS__xd_scale_square_root_attr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_PARAM10_SIMULATE4_TRANSDUCER_VALUE__ParamValueAttr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_PARAM10_SIMULATE2_SIMULATE_VALUE__ParamValueAttr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_PARAM24_FSTATE_VAL__ParamValueAttr,
-			DeviceDriver.Types.eAttributeIdx.attrIdx___resource_block_2_0_PARAM31_MAX_NOTIFY__ParamValueAttr,
+			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_UNIT1___unit_ao_pv_cil_unit_relation_attr,
+			DeviceDriver.Types.eAttributeIdx.attrIdx___analog_output_block_0_UNIT2___unit_ao_xd_cil_unit_relation_attr,
+			DeviceDriver.Types.eAttributeIdx.attrIdx___proportional_integral_derivative_block_0_UNIT3___unit_pid_trk_cil_unit_relation_attr,
+			DeviceDriver.Types.eAttributeIdx.attrIdx___proportional_integral_derivative_block_0_UNIT4___unit_pid_ff_cil_unit_relation_attr,
+			DeviceDriver.Types.eAttributeIdx.attrIdx___output_splitter_0_UNIT1___unit_os_out_1_cil_unit_relation_attr,
+			DeviceDriver.Types.eAttributeIdx.attrIdx___output_splitter_0_UNIT2___unit_os_out_2_cil_unit_relation_attr,
 		};
 
 		/// dependency from a parameter to attributes
-		private static readonly DeviceDriver.Types.tDependendAttributes[] ParamDependendAttributes =
-		{
-			new tDependendAttributes(0x0000 /* low index to DependendAttributes */, 00000 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0001 /* low index to DependendAttributes */, 00001 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0002 /* low index to DependendAttributes */, 00002 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0003 /* low index to DependendAttributes */, 00003 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0004 /* low index to DependendAttributes */, 00004 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0005 /* low index to DependendAttributes */, 00005 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0006 /* low index to DependendAttributes */, 00006 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0007 /* low index to DependendAttributes */, 00007 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0008 /* low index to DependendAttributes */, 00008 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0009 /* low index to DependendAttributes */, 00009 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x000A /* low index to DependendAttributes */, 0x000A /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x000B /* low index to DependendAttributes */, 00011 /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x000B /* low index to DependendAttributes */, 0x000B /* high index to DependendAttributes*/),
-			new tDependendAttributes(  0xFFFF /* no dependend attribute */, 0xFFFF /* no dependend attribute */),
-			new tDependendAttributes(  0xFFFF /* no dependend attribute */, 0xFFFF /* no dependend attribute */),
-			new tDependendAttributes(  0xFFFF /* no dependend attribute */, 0xFFFF /* no dependend attribute */),
-			new tDependendAttributes(  0xFFFF /* no dependend attribute */, 0xFFFF /* no dependend attribute */),
-			new tDependendAttributes(0x000C /* low index to DependendAttributes */, 0x000C  /* high index to DependendAttributes*/),
-			new tDependendAttributes(  0xFFFF /* no dependend attribute */, 0xFFFF /* no dependend attribute */),
-			new tDependendAttributes(  0xFFFF /* no dependend attribute */, 0xFFFF /* no dependend attribute */),
-			new tDependendAttributes(0x000D /* low index to DependendAttributes */, 0x000D  /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x000E /* low index to DependendAttributes */, 0x000E  /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x000F /* low index to DependendAttributes */, 0x000F  /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0010 /* low index to DependendAttributes */, 0x0010  /* high index to DependendAttributes*/),
-			new tDependendAttributes(0x0010 /* low index to DependendAttributes */, 0x0010 /* high index to DependendAttributes*/),
-		};
-
-
+		private static readonly DeviceDriver.Types.tDependendAttributes[] ParamDependendAttributes = InitParamDependendAttributes();
 
 		/// <summary>
-		/// One entry per attribute index in enum order. Each entry holds the compute function, null
-		/// when there is none, and an inclusive range into RequiredForCompute, where 0xFFFF marks
-		/// no requirements.
+		/// One entry per attribute index in enum order (DDTables.cs). Each entry holds the compute
+		/// function, null when there is none, and an inclusive range into RequiredForCompute, where
+		/// -1 marks no requirements.
 		/// </summary>
-		internal static readonly DeviceDriver.Types.tAttribute_const[] Attribute_const =
-		{
-			new tAttribute_const(  RequiredForCompute, StartCompute_attrIdx___analog_output_block_0_UNIT2___unit_ao_xd_cil_unit_relation_attr, new tRequiredForCompute(0x0000 /* low index in RequiredForCompute */, 0x0000 /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(0x0000 /* low index in RequiredForCompute */, 0x0000 /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(0x0001 /* low index in RequiredForCompute */, 0x0001 /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(0x0002 /* low index in RequiredForCompute */, 0x0002  /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(0x0003 /* low index in RequiredForCompute */, 0x0003  /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, StartCompute_attrIdx___resource_block_2_0_PARAM32_LIM_NOTIFY_cil_maximum_value_attr_0, new tRequiredForCompute(0x0004 /* low index in RequiredForCompute */, 0x0004 /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(0x0005 /* low index in RequiredForCompute */, 0x0005 /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(0x0006 /* low index in RequiredForCompute */, 0x0006 /*high index in RequiredForCompute */)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-			new tAttribute_const(  RequiredForCompute, null, new tRequiredForCompute(  0xFFFF /* no attributes */, 0xFFFF /* no attributes*/)),
-		};
+		internal static readonly DeviceDriver.Types.tAttribute_const[] Attribute_const = InitAttribute_const();
 		#endregion
 
 

@@ -1,5 +1,6 @@
 using System;
 using DeviceDriver.AttributeIdTable;
+using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
 using Types;
 
@@ -13,12 +14,6 @@ namespace DeviceDriver.AttributeComputation
     /// </summary>
     public partial class CAttributeComputation
 	{
-		#region Attribute Tables
-
-		internal static readonly tAttribute_const[] Attribute_const;
-
-		#endregion Attribute Tables
-
 		#region Attribute Compute Implementation
 
 		#region Implementation
@@ -48,7 +43,7 @@ namespace DeviceDriver.AttributeComputation
 
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 				me.AttributeInformObservers(attr, idx);
 			}
 		}
@@ -66,7 +61,7 @@ namespace DeviceDriver.AttributeComputation
 			if (   newUnit != oldUnit
 				&& oldUnit != 0)
 			{
-				if (idx == eOnOfflineIdx.idxOnDev)
+				if (idx == eOnOfflineIdx.Offline)
 				{
 					if (!me.m_DeviceInteraction.UpDownloadActive)
 					{
@@ -90,7 +85,7 @@ namespace DeviceDriver.AttributeComputation
 				// Needed part of the attribute compute method !!
 				else
 				{
-					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshMode.EditMode)
+					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshModeType.REFRESH_MODE_DEFAULT)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE1_EU_100, idx);
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE2_EU_0, idx);
@@ -99,7 +94,7 @@ namespace DeviceDriver.AttributeComputation
 				}
 			}
 
-			me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers(attr, idx);
 
 		}	// End of method StartCompute_attrIdx___proportional_integral_derivative_block_0_UNIT3___unit_pid_trk_cil_unit_relation_attr
@@ -129,7 +124,7 @@ namespace DeviceDriver.AttributeComputation
 
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 				me.AttributeInformObservers(attr, idx);
 			}
 		}
@@ -147,7 +142,7 @@ namespace DeviceDriver.AttributeComputation
 			if (   newUnit != oldUnit
 				&& oldUnit != 0)
 			{
-				if (idx == eOnOfflineIdx.idxOnDev)
+				if (idx == eOnOfflineIdx.Offline)
 				{
 					if (!me.m_DeviceInteraction.UpDownloadActive)
 					{
@@ -171,7 +166,7 @@ namespace DeviceDriver.AttributeComputation
 				// Needed part of the attribute compute method !!
 				else
 				{
-					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshMode.EditMode)
+					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshModeType.REFRESH_MODE_DEFAULT)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM40_FF_VAL2_VALUE, idx);
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM41_FF_SCALE1_EU_100, idx);
@@ -180,7 +175,7 @@ namespace DeviceDriver.AttributeComputation
 				}
 			}
 
-			me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers(attr, idx);
 
 		}	// End of method StartCompute_attrIdx___proportional_integral_derivative_block_0_UNIT4___unit_pid_ff_cil_unit_relation_attr
@@ -210,7 +205,7 @@ namespace DeviceDriver.AttributeComputation
 
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 				me.AttributeInformObservers(attr, idx);
 			}
 		}
@@ -228,7 +223,7 @@ namespace DeviceDriver.AttributeComputation
 			if (   newUnit != oldUnit
 				&& oldUnit != 0)
 			{
-				if (idx == eOnOfflineIdx.idxOnDev)
+				if (idx == eOnOfflineIdx.Offline)
 				{
 					if (!me.m_DeviceInteraction.UpDownloadActive)
 					{
@@ -244,14 +239,14 @@ namespace DeviceDriver.AttributeComputation
 				// Needed part of the attribute compute method !!
 				else
 				{
-					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshMode.EditMode)
+					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshModeType.REFRESH_MODE_DEFAULT)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___output_splitter_0_PARAM8_OUT_12_VALUE, idx);
 					}
 				}
 			}
 
-			me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers(attr, idx);
 
 		}	// End of method StartCompute_attrIdx___output_splitter_0_UNIT1___unit_os_out_1_cil_unit_relation_attr
@@ -281,7 +276,7 @@ namespace DeviceDriver.AttributeComputation
 
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 				me.AttributeInformObservers(attr, idx);
 			}
 		}
@@ -299,7 +294,7 @@ namespace DeviceDriver.AttributeComputation
 			if (   newUnit != oldUnit
 				&& oldUnit != 0)
 			{
-				if (idx == eOnOfflineIdx.idxOnDev)
+				if (idx == eOnOfflineIdx.Offline)
 				{
 					if (!me.m_DeviceInteraction.UpDownloadActive)
 					{
@@ -315,14 +310,14 @@ namespace DeviceDriver.AttributeComputation
 				// Needed part of the attribute compute method !!
 				else
 				{
-					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshMode.EditMode)
+					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshModeType.REFRESH_MODE_DEFAULT)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___output_splitter_0_PARAM9_OUT_22_VALUE, idx);
 					}
 				}
 			}
 
-			me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers(attr, idx);
 
 		}	// End of method StartCompute_attrIdx___output_splitter_0_UNIT2___unit_os_out_2_cil_unit_relation_attr
@@ -352,7 +347,7 @@ namespace DeviceDriver.AttributeComputation
 
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 				me.AttributeInformObservers(attr, idx);
 			}
 		}
@@ -370,7 +365,7 @@ namespace DeviceDriver.AttributeComputation
 			if (   newUnit != oldUnit
 				&& oldUnit != 0)
 			{
-				if (idx == eOnOfflineIdx.idxOnDev)
+				if (idx == eOnOfflineIdx.Offline)
 				{
 					if (!me.m_DeviceInteraction.UpDownloadActive)
 					{
@@ -422,7 +417,7 @@ namespace DeviceDriver.AttributeComputation
 				// Needed part of the attribute compute method !!
 				else
 				{
-					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshMode.EditMode)
+					if (me.m_DeviceInteraction.RefreshMode != (int)eRefreshModeType.REFRESH_MODE_DEFAULT)
 					{
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_output_block_0_PARAM7_PV2_VALUE, idx);
 						me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_output_block_0_PARAM8_SP2_VALUE, idx);
@@ -438,7 +433,7 @@ namespace DeviceDriver.AttributeComputation
 				}
 			}
 
-			me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+			me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 			me.AttributeInformObservers(attr, idx);
 
 		}	// End of method StartCompute_attrIdx___analog_output_block_0_UNIT1___unit_ao_pv_cil_unit_relation_attr
@@ -468,7 +463,7 @@ namespace DeviceDriver.AttributeComputation
 
 			if (informObserver)
 			{
-				me.AttributeDelFlags(attr, idx, eAttributeFlags.NeedsCompute);
+				me.AttributeDelFlags(attr, idx, tAttributeFlags.IsDirty);
 				me.AttributeInformObservers(attr, idx);
 			}
 		}

@@ -186,7 +186,7 @@ namespace DeviceDriver.AttributeComputation
     /// Record of four entries. The value is stored as an object and passed through unchanged, null
     /// included.
     /// </summary>
-    public void  SetValue(eAttributeIdx paramvalue_attr, eOnOfflineIdx idx, Object value, tSetValueCallBack callback)
+    public void  SetValue(eAttributeIdx paramvalue_attr, eOnOfflineIdx idx, Object value, tSetValueCallBack callback = null)
     {
       CDeviceDriver.Assert(!m_ComputeThread.IsMyThread(System.Threading.Thread.CurrentThread), "foreign thread required", log);
       

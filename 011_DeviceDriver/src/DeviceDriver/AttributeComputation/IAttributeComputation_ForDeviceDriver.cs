@@ -16,7 +16,7 @@ namespace DeviceDriver.AttributeComputation
         /// Required: DeviceDriver.Module.Instance() must be valid.
         /// </summary>
         /// <param name="pDevInteraction"></param>
-        void StartAttributeComputation(CProducerConsumer pDevInteraction,
+        void StartAttributeComputation(DeviceInteraction.CProducerConsumer pDevInteraction,
             IDebuggerLayer pDebuggerLayer, CSDKModule pSDKModule);
 
         /// <summary>
@@ -108,10 +108,10 @@ namespace DeviceDriver.AttributeComputation
         /// <summary>
         /// Interface with DeviceDriver - asynchronous variant
         /// </summary>
-        /// <param name="toset"></param>
         /// <param name="fromset"></param>
+        /// <param name="toset"></param>
         /// <param name="callback"></param>
-        void CopyDataset(eOnOfflineIdx toset, eOnOfflineIdx fromset,
+        void CopyDataset(eOnOfflineIdx fromset, eOnOfflineIdx toset,
             tMethodExecCallBack callback);
 
         /// <summary>

@@ -2155,7 +2155,7 @@ namespace DeviceDriver.DDMethods {
 												context.m_OnOffl,
 												out attrflags,
 												out paramflags);
-			if ((attrflags & tAttributeFlags.ATTRFLAG_ObserveFinished) == 0) {
+			if ((attrflags & tAttributeFlags.IsValid) == 0) {
 				tObserverCallBack del_callback;
 				del_callback = new tObserverCallBack(
 									((context.myCallBackMethod4GetStatusString)));
@@ -2307,12 +2307,12 @@ namespace DeviceDriver.DDMethods {
 								out index);
 			IParamValue target_item = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(param, context.m_OnOffl);
 			AppendToBackup(context, id, member_id, target_item.GetValueBytes());
-			if (target_item is CParamValueReal4) {
+			if (target_item is CAttrValueReal4) {
 				result = eBIRC.BLTIN_SUCCESS;
-				(target_item as CParamValueReal4).value = System.Convert.ToSingle(value);
-			} else if (target_item is CParamValueReal8) {
+				(target_item as CAttrValueReal4).value = System.Convert.ToSingle(value);
+			} else if (target_item is CAttrValueReal8) {
 				result = eBIRC.BLTIN_SUCCESS;
-				(target_item as CParamValueReal8).value = value;
+				(target_item as CAttrValueReal8).value = value;
 			}
 			return (int)result;
 		}
@@ -2328,12 +2328,12 @@ namespace DeviceDriver.DDMethods {
 								out index);
 			IParamValue target_item = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(param, context.m_OnOffl);
 			AppendToBackup(context, id, member_id, target_item.GetValueBytes());
-			if (target_item is CParamValueReal4) {
+			if (target_item is CAttrValueReal4) {
 				result = eBIRC.BLTIN_SUCCESS;
-				(target_item as CParamValueReal4).value = System.Convert.ToSingle(value);
-			} else if (target_item is CParamValueReal8) {
+				(target_item as CAttrValueReal4).value = System.Convert.ToSingle(value);
+			} else if (target_item is CAttrValueReal8) {
 				result = eBIRC.BLTIN_SUCCESS;
-				(target_item as CParamValueReal8).value = value;
+				(target_item as CAttrValueReal8).value = value;
 			}
 			return (int)result;
 		}
@@ -2437,7 +2437,7 @@ namespace DeviceDriver.DDMethods {
 		private static int read_value(CDDMethodContext context, uint id, uint member_id) {
 			eBIRC result = eBIRC.BLTIN_SUCCESS;
 
-			if (context.m_OnOffl == eOnOfflineIdx.online) {
+			if (context.m_OnOffl == eOnOfflineIdx.Online) {
 				int index;
 				eParamIdx param = mapItemXMember2Param(
 									id,
@@ -2451,7 +2451,7 @@ namespace DeviceDriver.DDMethods {
 				tParamFlags flags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(param);
 				// This is recorded before Destroy, so that a transaction that was already running
 				// does not end the wait loop early.
-				bool transactionWasAlreadyActive = ((flags & tParamFlags.IsTransactionActive) != 0);
+				bool transactionWasAlreadyActive = ((flags & tParamFlags.is_CommErrorOccured) != 0);
 				context.m_AttributeComputation.DeviceInteraction.Destroy(param, context.m_OnOffl);
 				((CProducerConsumer)(context.m_AttributeComputation)).StartObserve(
 					/* AttributeIndex */												attribtueIndex,
@@ -2462,7 +2462,7 @@ namespace DeviceDriver.DDMethods {
 				while (true) {
 					DateTime new_ts = context.m_AttributeComputation.DeviceInteraction.DevParameterGetReadTimeStamp(param);
 					flags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(param);
-					bool transactionIsActive = ((flags & tParamFlags.IsTransactionActive) != 0);
+					bool transactionIsActive = ((flags & tParamFlags.is_CommErrorOccured) != 0);
 
 					if (new_ts != ts) {
 						break;
@@ -2483,11 +2483,11 @@ namespace DeviceDriver.DDMethods {
 				// The checks run in order, so a later flag overrides an earlier one. A finished
 				// read reports success even when an error flag was set too. A response-code error
 				// only counts after more than 5 seconds of waiting.
-				if ((flags & tParamFlags.ErrorCommunication) != 0)
+				if ((flags & tParamFlags.is_CommErrorOccured) != 0)
 					result = eBIRC.BLTIN_FAIL_COMM_ERROR;
-				if ((flags & tParamFlags.ErrorResponseCode) != 0 && waittime > 5000)
+				if ((flags & tParamFlags.is_online_out_of_range) != 0 && waittime > 5000)
 					result = eBIRC.BLTIN_CANNOT_READ_VARIABLE;
-				if ((flags & tParamFlags.ReadWriteFinished) != 0)
+				if ((flags & tParamFlags.is_from_device) != 0)
 					result = eBIRC.BLTIN_SUCCESS;
 			}
 
@@ -2530,14 +2530,14 @@ namespace DeviceDriver.DDMethods {
 			object value = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(param, context.m_OnOffl).GetValueAnyType();
 			context.m_AttributeComputation.DeviceInteraction.SetValue(param, context.m_OnOffl, value);
 
-			if (context.m_OnOffl == eOnOfflineIdx.online) {
+			if (context.m_OnOffl == eOnOfflineIdx.Online) {
 				while (true) {
 					tParamFlags flags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(param);
-					if (((flags & tParamFlags.ModificationCatched) != 0)) {
+					if (((flags & tParamFlags.is_written_to_device) != 0)) {
 						result = eBIRC.BLTIN_SUCCESS;
 						break;
 					}
-					if (((flags & tParamFlags.ErrorCommunication) != 0)) {
+					if (((flags & tParamFlags.is_CommErrorOccured) != 0)) {
 						result = eBIRC.BLTIN_FAIL_COMM_ERROR;
 						break;
 					}
@@ -2793,7 +2793,7 @@ namespace DeviceDriver.DDMethods {
 			/// The event is set only for callbacks that do not carry the ObserveFinished flag.
 			/// </summary>
 			internal void myCallBackMethod4GetStatusString(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int Attr, eOnOfflineIdx Status) {
-				if ((attrflags & tAttributeFlags.ATTRFLAG_ObserveFinished) == 0)
+				if ((attrflags & tAttributeFlags.IsValid) == 0)
 					_eventGetStatusString.Set();
 			}
 			#endregion

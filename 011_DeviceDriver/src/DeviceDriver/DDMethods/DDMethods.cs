@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using Int32 = System.Int32;
 using PEnumStr = System.String;
 
-using SDKModule = SDKFFAPI;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeComputation;
 using Types;
@@ -134,9 +133,9 @@ namespace DeviceDriver.DDMethods
             if (m_callback != null)
             {
                 if (raisedException)
-                    m_callback(eMethodExecStatus.Failed);
+                    m_callback(eMethodExecStatus.TerminateException);
                 else
-                    m_callback(eMethodExecStatus.Success);
+                    m_callback(eMethodExecStatus.TerminateNormal);
             }
         }
         #endregion
@@ -312,7 +311,7 @@ namespace DeviceDriver.DDMethods
         private void myCallBackMethodForGUIStatus(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int Attr, eOnOfflineIdx Status)
         {
             // Invalid values are ignored and the last known status is kept.
-            if ((attrflags & tAttributeFlags.AttrFlag_ValueValid) != 0)
+            if ((attrflags & tAttributeFlags.IsValid) != 0)
                 m_GUIStatus = (eGUIStatus) ((IAttrValueEnum1)value).GetValue();
         }
 
@@ -320,13 +319,13 @@ namespace DeviceDriver.DDMethods
         private void StartObserveGUIStatus()
         {
             tObserverCallBack myCallBack = new tObserverCallBack(myCallBackMethodForGUIStatus);
-            m_AttributeComputation.StartObserve(eMGUIParams.__DDC__MethodGUI_GUIStatus_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, myCallBack);
+            m_AttributeComputation.StartObserve(eMGUIParams.__DDC__MethodGUI_GUIStatus_Enum__ParamValueAttr, eOnOfflineIdx.Online, myCallBack);
             //Trigger observer callback
             tAttributeFlags attrFlags;
             tParamFlags paramFlags;
             // TriggerObserve reads the current value at once, so the status does not stay at its
             // default until the first change. The returned flags are not checked.
-            IAttributeValueBase cbVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodGUI_GUIStatus_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+            IAttributeValueBase cbVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodGUI_GUIStatus_Enum__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             m_GUIStatus = (eGUIStatus)((IAttrValueEnum1)cbVal).GetValue();
         }
 
@@ -335,50 +334,50 @@ namespace DeviceDriver.DDMethods
             // A new delegate is built for the same method and target. Delegates compare equal by
             // target and method, so this one matches the registered delegate.
             tObserverCallBack myCallBack = new tObserverCallBack(myCallBackMethodForGUIStatus);
-            m_AttributeComputation.StopObserve(eMGUIParams.__DDC__MethodGUI_GUIStatus_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, myCallBack);
+            m_AttributeComputation.StopObserve(eMGUIParams.__DDC__MethodGUI_GUIStatus_Enum__ParamValueAttr, eOnOfflineIdx.Online, myCallBack);
         }
         #endregion
 
         void IMethodGUI.SetVisibleDialogElems(eVisibleElems elems)
         {
             ushort b = (ushort)elems;
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__METHODGUI_VisibleDialogElements__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, b);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__METHODGUI_VisibleDialogElements__ParamValueAttr, eOnOfflineIdx.Online, b);
         }
 
         void IMethodGUI.MethodName(string prompt)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_MethodName__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, prompt);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_MethodName__ParamValueAttr, eOnOfflineIdx.Online, prompt);
         }
 
         void IMethodGUI.MethodStatus(eMethodStatus status)
         {
             byte b = (byte)status;
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_MethodStatus_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, b);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_MethodStatus_Enum__ParamValueAttr, eOnOfflineIdx.Online, b);
         }
 
         void IMethodGUI.MethodAccesMode(eOnOfflineIdx OnOffl)
         {
             // The online value file maps to 0; every other access mode maps to 1.
-            byte b = (byte)((OnOffl == eOnOfflineIdx.OnlineValueFile) ? 0 : 1);
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_Method_AccessMode_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, b);
+            byte b = (byte)((OnOffl == eOnOfflineIdx.Online) ? 0 : 1);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_Method_AccessMode_Enum__ParamValueAttr, eOnOfflineIdx.Online, b);
         }
 
         void IMethodGUI.Icon(eIconStatus status)
         {
             byte b = (byte)status;
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_Icon_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, b);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_Icon_Enum__ParamValueAttr, eOnOfflineIdx.Online, b);
         }
 
         void IMethodGUI.ButtonBarAbort(eButtonStatus status)
         {
             byte b = (byte)status;
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, b);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr, eOnOfflineIdx.Online, b);
         }
 
         #region Observe Abort-Button
         private void myCallBackMethodForButtonBarAbort(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int Attr, eOnOfflineIdx Status)
         {
-            if ((attrflags & tAttributeFlags.AttrFlag_ValueValid) != 0)
+            if ((attrflags & tAttributeFlags.IsValid) != 0)
             {
                 eButtonStatus status = (eButtonStatus)((IAttrValueEnum1)value).GetValue();
                 // Thread.Abort raises a ThreadAbortException inside the running DD method. The
@@ -391,13 +390,13 @@ namespace DeviceDriver.DDMethods
         private void StartObserveButtonBarAbort()
         {
             tObserverCallBack myCallBack = new tObserverCallBack(myCallBackMethodForButtonBarAbort);
-            m_AttributeComputation.StartObserve(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, myCallBack);
+            m_AttributeComputation.StartObserve(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr, eOnOfflineIdx.Online, myCallBack);
         }
 
         private void StopObserveButtonBarAbort()
         {
             tObserverCallBack myCallBack = new tObserverCallBack(myCallBackMethodForButtonBarAbort);
-            m_AttributeComputation.StopObserve(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, myCallBack);
+            m_AttributeComputation.StopObserve(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr, eOnOfflineIdx.Online, myCallBack);
         }
         #endregion
 
@@ -408,7 +407,7 @@ namespace DeviceDriver.DDMethods
         /// </summary>
         private void cbDialogButtonMethod(IAttributeValueBase value, tParamFlags paramflags, int attr, eOnOfflineIdx status)
         {
-            if (((paramflags & tParamFlags.NewValue) != 0) || ((paramflags & tParamFlags.ValueInited) != 0))
+            if (((paramflags & tParamFlags.is_online_edited) != 0) || ((paramflags & tParamFlags.is_online_initial_value) != 0))
                 m_SetValueEvent.Set();
         }
         #endregion
@@ -417,7 +416,7 @@ namespace DeviceDriver.DDMethods
         {
             tSetValueCallBack cbMethod = new tSetValueCallBack(cbDialogButtonMethod);
             byte b = (byte)status;
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, b, cbMethod);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.Online, b, cbMethod);
             // This blocks until the set-value callback confirms the write. The AutoResetEvent
             // resets itself after it releases the wait.
             m_SetValueEvent.WaitOne();
@@ -432,7 +431,7 @@ namespace DeviceDriver.DDMethods
         /// </summary>
         private void myCallBackMethod(IAttributeValueBase value, tAttributeFlags attrflags, tParamFlags paramflags, int Attr, eOnOfflineIdx Status)
         {
-            if ((attrflags & tAttributeFlags.AttrFlag_ValueValid) != 0)
+            if ((attrflags & tAttributeFlags.IsValid) != 0)
             {
                 eButtonStatus status = (eButtonStatus)((IAttrValueEnum1)value).GetValue();
                 if ( status == eButtonStatus.Activated)
@@ -447,7 +446,7 @@ namespace DeviceDriver.DDMethods
             {
                 // The observer is registered before waiting, so an activation is only seen after
                 // this point.
-                m_AttributeComputation.StartObserve(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, myCallBack);
+                m_AttributeComputation.StartObserve(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.Online, myCallBack);
                 m_DialogEvent.WaitOne();
             }
             finally
@@ -455,7 +454,7 @@ namespace DeviceDriver.DDMethods
                 // The finally block also runs when the thread is aborted while waiting. It removes
                 // the observer and sets the button back to Display, so the next wait does not see
                 // the old Activated state.
-                m_AttributeComputation.StopObserve(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, myCallBack);
+                m_AttributeComputation.StopObserve(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.Online, myCallBack);
                 // This waits for the write to be confirmed before returning.
                 IMethodGUI.DialogButton1(eButtonStatus.Display);
             }
@@ -464,12 +463,12 @@ namespace DeviceDriver.DDMethods
 
         void IMethodGUI.Prompt(string prompt)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_PromptMessage__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, prompt);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_PromptMessage__ParamValueAttr, eOnOfflineIdx.Online, prompt);
         }
 
         void IMethodGUI.PresentChoices(string prompt)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_Choices__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, prompt);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_Choices__ParamValueAttr, eOnOfflineIdx.Online, prompt);
         }
 
         #region Edit Attributes
@@ -480,12 +479,12 @@ namespace DeviceDriver.DDMethods
         void IMethodGUI.EditVar(string prompt)
         {
             // Var name is set in attribute computation when calling a EditValue() method.
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_EditField_VarName__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, prompt);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodGUI_EditField_VarName__ParamValueAttr, eOnOfflineIdx.Online, prompt);
         }
 
         void IMethodGUI.EditValue(int val)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_SInt4__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, val);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_SInt4__ParamValueAttr, eOnOfflineIdx.Online, val);
             // The value is written before the variable name, so the edit field sees the new value
             // when it is pointed at this parameter.
             IMethodGUI.EditVar("__DDC_ADDONS.0.__DDC__METHODEXEC_CLOCAL_SINT4");
@@ -498,7 +497,7 @@ namespace DeviceDriver.DDMethods
         {
             tAttributeFlags attrFlags;
             tParamFlags paramFlags;
-            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_SInt4__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_SInt4__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueSignedInteger4 returnVal = (CAttrValueSignedInteger4)observeVal;
             int Value = returnVal.GetValue(); 
             return Value;
@@ -506,14 +505,14 @@ namespace DeviceDriver.DDMethods
 
         void IMethodGUI.EditValue(short val)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_SInt2__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, val);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_SInt2__ParamValueAttr, eOnOfflineIdx.Online, val);
             IMethodGUI.EditVar("__DDC_ADDONS.0.__DDC__METHODEXEC_CLOCAL_SINT2");
         }
         short IMethodGUI.GetEditedValue(short val)
         {
             tAttributeFlags attrFlags;
             tParamFlags paramFlags;
-            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_SInt2__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_SInt2__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueSignedInteger2 returnVal = (CAttrValueSignedInteger2)observeVal;
             short Value = returnVal.GetValue();
             return Value;
@@ -521,14 +520,14 @@ namespace DeviceDriver.DDMethods
 
         void IMethodGUI.EditValue(uint val)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_UInt4__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, val);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_UInt4__ParamValueAttr, eOnOfflineIdx.Online, val);
             IMethodGUI.EditVar("__DDC_ADDONS.0.__DDC__METHODEXEC_CLOCAL_UINT4");
         }
         uint IMethodGUI.GetEditedValue(uint val)
         {
             tAttributeFlags attrFlags;
             tParamFlags paramFlags;
-            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_UInt4__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_UInt4__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueUnsignedInteger4 returnVal = (CAttrValueUnsignedInteger4)observeVal;
             uint Value = returnVal.GetValue();
             return Value;
@@ -536,14 +535,14 @@ namespace DeviceDriver.DDMethods
 
         void IMethodGUI.EditValue(ushort val)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_UInt2__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, val);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_UInt2__ParamValueAttr, eOnOfflineIdx.Online, val);
             IMethodGUI.EditVar("__DDC_ADDONS.0.__DDC__METHODEXEC_CLOCAL_UINT2");
         }
         ushort IMethodGUI.GetEditedValue(ushort val)
         {
             tAttributeFlags attrFlags;
             tParamFlags paramFlags;
-            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_UInt2__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_UInt2__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueUnsignedInteger2 returnVal = (CAttrValueUnsignedInteger2)observeVal;
             ushort Value = returnVal.GetValue();
             return Value;
@@ -552,14 +551,14 @@ namespace DeviceDriver.DDMethods
         void IMethodGUI.EditValue(float val)
         {
             // The cast has no effect because val is already a float.
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_Float__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, (float)val);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_Float__ParamValueAttr, eOnOfflineIdx.Online, (float)val);
             IMethodGUI.EditVar("__DDC_ADDONS.0.__DDC__METHODEXEC_CLOCAL_FLOAT");
         }
         float IMethodGUI.GetEditedValue(float val)
         {
             tAttributeFlags attrFlags;
             tParamFlags paramFlags;
-            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_Float__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_Float__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueReal4 returnVal = (CAttrValueReal4)observeVal;
             float Value = returnVal.GetValue();
             return Value;
@@ -567,14 +566,14 @@ namespace DeviceDriver.DDMethods
 
         void IMethodGUI.EditValue(double val)
         {
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_Double__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, val);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_Double__ParamValueAttr, eOnOfflineIdx.Online, val);
             IMethodGUI.EditVar("__DDC_ADDONS.0.__DDC__METHODEXEC_CLOCAL_DOUBLE");
         }
         double IMethodGUI.GetEditedValue(double val)
         {
             tAttributeFlags attrFlags;
             tParamFlags paramFlags;
-            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_Double__ParamValueAttr, eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+            IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_Double__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueReal8 returnVal = (CAttrValueReal8)observeVal;
             double Value = returnVal.GetValue();
             return Value;
@@ -590,7 +589,7 @@ namespace DeviceDriver.DDMethods
             // This reads the current ChoicesResult at call time. The result is only meaningful
             // after the user has chosen, for example after WaitDialogButton1 returns.
             IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodGUI_ChoicesResult__ParamValueAttr,
-                                                                                   eOnOfflineIdx.OnlineValueFile, out attrFlags, out paramFlags);
+                                                                                   eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             // The cast throws InvalidCastException if the parameter does not hold a signed 4-byte
             // value.
             CAttrValueSignedInteger4 returnVal = (CAttrValueSignedInteger4)observeVal;

@@ -1,14 +1,9 @@
 using System;
 using System.Threading;
-using DeviceDriver.DebugSupport;
-using DeviceDriver.Drivers;
-using DeviceDriver.PresentationLayerComm;
 using DeviceDriver.Types;
 using Types;
-using DeviceDriver.DeviceQuery;
 using DeviceDriver.AttributeComputation;
 using System.Text;
-using HandlingOfXmlDeviceModel;
 
 namespace DeviceDriver.DeviceInteraction
 {
@@ -162,7 +157,7 @@ namespace DeviceDriver.DeviceInteraction
             if(actionsAttr != eAttributeIdx.noAttribute)
                 m_ActionsComputation.EnqueueActionsForComputing(actionsAttr, eOnOfflineIdx.Offline, continuation);
             else if(continuation!= null)
-                continuation(eChangeScopeStatus.Start);
+                continuation(eChangeScopeStatus.Success);
         }
 
 #endregion
@@ -242,7 +237,7 @@ namespace DeviceDriver.DeviceInteraction
                 // cancelled.
                 if (TInfo.sendData == null)
                 {
-                    CDeviceDriver.Assert((TInfo.receivedData != null) || (TInfo.status == CTransactionInfo.eTransactionResultStatus.eTRS_error) || (TInfo.status == CTransactionInfo.eTransactionResultStatus.eTRS_canceled), "receivedData!=0 or status!=0 required", log);
+                    CDeviceDriver.Assert((TInfo.receivedData != null) || (TInfo.status == CTransactionInfo.eTransactionResultStatus.eTRS_error) || (TInfo.status == CTransactionInfo.eTransactionResultStatus.eTRS_cancelled), "receivedData!=0 or status!=0 required", log);
                     ReadScoreSets.SetScoreToFinish(TInfo);
                 }
                 else
@@ -295,29 +290,29 @@ namespace DeviceDriver.DeviceInteraction
                 TInfo.score.ScoreComputeData.isWriteActive = false;
 
                 eParamIdx paramIdx = CAttributeIdx.ValueAttrIdx2ParamIdx(TInfo.score.thisAttributeIdx);
-                eOnOfflineIdx eOnOffline = eOnOfflineIdx.Offline;
+                eOnOfflineIdx eOnOffline = eOnOfflineIdx.Online;
 
                 WriteScoreSets.MoveWriteScoreToSet(TInfo, CTransactionScore.eSetKind.zeroScore);
 
                 // The changing and write-requested flags are dropped for both outcomes, before the
                 // result is examined.
-                DevParameterDelFlags(paramIdx, eParamFlags.status_valueIsChanging | eParamFlags.status_phys_write_requested);
+                DevParameterDelFlags(paramIdx, tParamFlags.is_online_dirty | tParamFlags.is_write_cmd_active);
 
                 if (TInfo.status == CTransactionInfo.eTransactionResultStatus.eTRS_error)
                 {
-                    DevParameterSetFlags(paramIdx, eParamFlags.status_valueIsInvalid);
+                    DevParameterSetFlags(paramIdx, tParamFlags.is_CommErrorOccured);
 
                     // On error the callback gets the parameter with its invalid flag already set,
                     // so the caller can see the failure.
                     if(TInfo.userCallback!=null)
-                        TInfo.userCallback((IAttributeValueBase)DevParameterGetValue(paramIdx, eOnOfflineIdx.Offline), DevParameterGetFlags(paramIdx), (int)CAttributeIdx.ParamIdx2ValueAttrIdx(paramIdx), eOnOfflineIdx.Offline);
+                        TInfo.userCallback((IAttributeValueBase)DevParameterGetValue(paramIdx, eOnOfflineIdx.Online), DevParameterGetFlags(paramIdx), (int)CAttributeIdx.ParamIdx2ValueAttrIdx(paramIdx), eOnOfflineIdx.Online);
 
                     Destroy(paramIdx, eOnOffline);
                 }
                 else
                 {
-                    DevParameterDelFlags(paramIdx, eParamFlags.status_valueIsInvalid);
-                    DevParameterSetFlags(paramIdx, eParamFlags.status_ValueAcceptedInDevice);
+                    DevParameterDelFlags(paramIdx, tParamFlags.is_CommErrorOccured);
+                    DevParameterSetFlags(paramIdx, tParamFlags.is_written_to_device);
 
                     // write was ok -> perform post write actions
                     PerformPostWriteActionsOfAllAffectedParams(TInfo, HandleFinishedWriteTransactionContAfterPostWriteActionsFinished);
@@ -339,7 +334,7 @@ namespace DeviceDriver.DeviceInteraction
                 if (TInfo.userCallback!=null)
                 {
                     eParamIdx paramIdx = CAttributeIdx.ValueAttrIdx2ParamIdx(TInfo.score.thisAttributeIdx);
-                    TInfo.userCallback((IAttributeValueBase)DevParameterGetValue(paramIdx, eOnOfflineIdx.Offline), DevParameterGetFlags(paramIdx), (int)CAttributeIdx.ParamIdx2ValueAttrIdx(paramIdx), eOnOfflineIdx.Offline);
+                    TInfo.userCallback((IAttributeValueBase)DevParameterGetValue(paramIdx, eOnOfflineIdx.Online), DevParameterGetFlags(paramIdx), (int)CAttributeIdx.ParamIdx2ValueAttrIdx(paramIdx), eOnOfflineIdx.Online);
                 }
             }
             else
@@ -374,7 +369,7 @@ namespace DeviceDriver.DeviceInteraction
                 {
                     // handle single param transaction
                     eParamIdx paramIdx = CAttributeIdx.ValueAttrIdx2ParamIdx(attr);
-                    DevParameterDelFlags(paramIdx, eParamFlags.status_valueIsChanging | eParamFlags.status_phys_read_requested);
+                    DevParameterDelFlags(paramIdx, tParamFlags.is_online_dirty | tParamFlags.is_over_refreshtime);
                     // The refresh request count is decremented for every outcome, including error
                     // and cancel.
                     DevParameterDecRefreshRequestCountInAllPossibleReadTransactions(paramIdx);
@@ -382,21 +377,21 @@ namespace DeviceDriver.DeviceInteraction
                     switch (TInfo.status)
                     {
                         case CTransactionInfo.eTransactionResultStatus.eTRS_normal:
-                            DevParameterDelFlags(paramIdx, eParamFlags.status_valueIsInvalid);
+                            DevParameterDelFlags(paramIdx, tParamFlags.is_CommErrorOccured);
                             // AssignValue advances consumed_Bytes by the bytes it takes from
                             // receivedData.
-                            m_DIComputeThread.AssignValue(paramIdx, eOnOfflineIdx.Offline, receivedData, ref consumed_Bytes,timeStamp);
+                            m_DIComputeThread.AssignValue(paramIdx, eOnOfflineIdx.Online, receivedData, ref consumed_Bytes,timeStamp);
                             // Dependent attributes are recomputed only after the new value is
                             // stored.
-                            m_AttributeComputation.ValueUpdate(paramIdx, eOnOfflineIdx.Offline);
+                            m_AttributeComputation.ValueUpdate(paramIdx, eOnOfflineIdx.Online);
                             break;
                         case CTransactionInfo.eTransactionResultStatus.eTRS_error:
-                            DevParameterSetFlags(paramIdx, eParamFlags.status_valueIsInvalid);
+                            DevParameterSetFlags(paramIdx, tParamFlags.is_CommErrorOccured);
                             break;
                         // For a single parameter a cancel clears the invalid flag, while for a
                         // variable read it sets it.
-                        case CTransactionInfo.eTransactionResultStatus.eTRS_canceled:
-                            DevParameterDelFlags(paramIdx, eParamFlags.status_valueIsInvalid);
+                        case CTransactionInfo.eTransactionResultStatus.eTRS_cancelled:
+                            DevParameterDelFlags(paramIdx, tParamFlags.is_CommErrorOccured);
                             break;
                         default:
                             CDeviceDriver.Assert(false, "Unknown state in TInfo.status: " + TInfo.status.ToString(), log);
@@ -414,26 +409,26 @@ namespace DeviceDriver.DeviceInteraction
                         eAttributeIdx elementReferenceAttrIdx = (eAttributeIdx)elements.GetItem_Reference(i);
                         eParamIdx paramIdx = CAttributeIdx.ValueAttrIdx2ParamIdx(elementReferenceAttrIdx);
 
-                        DevParameterDelFlags(paramIdx, eParamFlags.status_valueIsChanging | eParamFlags.status_phys_read_requested);
+                        DevParameterDelFlags(paramIdx, tParamFlags.is_online_dirty | tParamFlags.is_over_refreshtime);
                         DevParameterDecRefreshRequestCountInAllPossibleReadTransactions(paramIdx);
 
                         // Cancel takes priority over error for variable members: both leave the
                         // members invalid without assigning data.
-                        if (TInfo.status != CTransactionInfo.eTransactionResultStatus.eTRS_canceled)
+                        if (TInfo.status != CTransactionInfo.eTransactionResultStatus.eTRS_cancelled)
                         {
                             // if not an error, assign value, otherwise set invalid status
                             if (error == false)
                             {
-                                DevParameterDelFlags(paramIdx, eParamFlags.status_valueIsInvalid);
-                                m_DIComputeThread.AssignValue(paramIdx, eOnOfflineIdx.Offline, receivedData, ref consumed_Bytes, timeStamp);
-                                m_AttributeComputation.ValueUpdate(paramIdx, eOnOfflineIdx.Offline);
+                                DevParameterDelFlags(paramIdx, tParamFlags.is_CommErrorOccured);
+                                m_DIComputeThread.AssignValue(paramIdx, eOnOfflineIdx.Online, receivedData, ref consumed_Bytes, timeStamp);
+                                m_AttributeComputation.ValueUpdate(paramIdx, eOnOfflineIdx.Online);
                             }
-                            else DevParameterSetFlags(paramIdx, eParamFlags.status_valueIsInvalid);
+                            else DevParameterSetFlags(paramIdx, tParamFlags.is_CommErrorOccured);
                         }
                         else
                         {
                             // operation was cancelled, just mark the parameters as invalid
-                            DevParameterSetFlags(paramIdx, eParamFlags.status_valueIsInvalid);
+                            DevParameterSetFlags(paramIdx, tParamFlags.is_CommErrorOccured);
                         }
                     }
                 }
@@ -441,7 +436,7 @@ namespace DeviceDriver.DeviceInteraction
                 // check if all received data have been consumed
                 if (consumed_Bytes < received_Bytes)
                 {
-                    if (TInfo.status != CTransactionInfo.eTransactionResultStatus.eTRS_canceled)
+                    if (TInfo.status != CTransactionInfo.eTransactionResultStatus.eTRS_cancelled)
                         EmitError("not all received Bytes consumed at blockindex: " + TInfo.GetBlockAddress() + " index: " + TInfo.address.Index + " subindex: " + TInfo.address.SubIndex + " : received:" + received_Bytes + " consumed:" + consumed_Bytes);
                 }
             }
@@ -471,7 +466,7 @@ namespace DeviceDriver.DeviceInteraction
         internal void GetStatistics()
         {
             log.Debug("DeviceInteraction Statistics ");
-            log.Debug("num Parameters:                " + 1174);
+            log.Debug("num Parameters:                " + (int)eParamIdx.PN);
             log.Debug("const Bytes/Parameter (netto): " + DevParameters_const[0].getSizeNetto());
             log.Debug("+ 2 * size of ValueObjects");
             log.Debug("per Instance Bytes/Parameter:  " + DevParameters[0].getSizeNetto());

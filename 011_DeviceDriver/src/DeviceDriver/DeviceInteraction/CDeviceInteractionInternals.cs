@@ -38,7 +38,7 @@ namespace DeviceDriver.DeviceInteraction
 
             public void IncommingContinuation(eChangeScopeStatus ActionSucceeded)
             {
-                if (ActionSucceeded == eChangeScopeStatus.eFailure)
+                if (ActionSucceeded == eChangeScopeStatus.Fail)
                     _badResponses++;
 
                 _numExpectedIncommingContinuations--;
@@ -468,9 +468,9 @@ namespace DeviceDriver.DeviceInteraction
                 // The local modification flag is cleared only when the compatibility check passed;
                 // on failure the flag stays as it was.
                 m_DeviceInteraction.DevParameterDelFlags(param,
-                    (idx == eOnOfflineIdx.offline)
-                        ? tParamFlags.parmflg_IsBeingModifiedLocalyOffline
-                        : tParamFlags.parmflg_IsBeingModifiedLocalyOnline);
+                    (idx == eOnOfflineIdx.Offline)
+                        ? tParamFlags.is_offline_edited
+                        : tParamFlags.is_online_edited);
             }
         }
 
@@ -497,10 +497,10 @@ namespace DeviceDriver.DeviceInteraction
                 // Timestamp and valid flag are set only when SetValueBytes reports success.
                 m_DeviceInteraction.DevParameterSetReadTimeStamp(param, readTimeStamp);
                 m_DeviceInteraction.DevParameterDelFlags(param,
-                                                    tParamFlags.parmflg_IsBeingModifiedLocalyOnline
+                                                    tParamFlags.is_online_edited
                                             |
-                                            tParamFlags.parmflg_ReadActive);
-                m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.parmflg_ReadValueValid);
+                                            tParamFlags.is_read_cmd_active);
+                m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.is_from_device);
             }
         }
 
@@ -512,11 +512,11 @@ namespace DeviceDriver.DeviceInteraction
             m_DeviceInteraction.EmitParamStatus(param, idx, "pre-SetValue");
             // Offline edits only change the stored value and mark it for a later write; no device
             // transaction is started.
-            if (idx == eOnOfflineIdx.offline) // eEditing
+            if (idx == eOnOfflineIdx.Offline) // eEditing
             {
                 AssignValue(param, idx, value);
-                m_DeviceInteraction.DevParameterDelFlags(param, tParamFlags.parmflg_IsBeingModifiedLocalyOffline);
-                m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.parmflg_WriteRequired);
+                m_DeviceInteraction.DevParameterDelFlags(param, tParamFlags.is_offline_edited);
+                m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.is_offline_edited);
 
                 // if value is egu-value then let the computation do the necessary job
                 m_AttributeComputation.ValueUpdate(param, idx);
@@ -540,9 +540,9 @@ namespace DeviceDriver.DeviceInteraction
                 {
                     AssignValue(param, idx, value);
                     m_DeviceInteraction.DevParameterDelFlags(param,
-                                                             tParamFlags.parmflg_WriteFinished |
-                                                             tParamFlags.parmflg_IsBeingModifiedLocalyOnline);
-                    m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.parmflg_IsBeingModifiedLocaly);
+                                                             tParamFlags.is_written_to_device |
+                                                             tParamFlags.is_online_edited);
+                    m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.is_online_edited);
 
                     // if value is egu-value then let the computation do the necessary job
                     m_AttributeComputation.ValueUpdate(param, idx);
@@ -556,12 +556,12 @@ namespace DeviceDriver.DeviceInteraction
                     // after both.
                     if (0 == ((int)m_DeviceInteraction.DevParameterGetFlags(param)
                                                 &
-                                                         (int)tParamFlags.parmflg_AssignValueFailed))
+                                                         (int)tParamFlags.is_online_out_of_range))
                     {
                         // advance modifying state to written
                         byte[] val = m_DeviceInteraction.DevParameterGetValue(param, idx).GetValueBytes();
-                        m_DeviceInteraction.DevParameterDelFlags(param, tParamFlags.parmflg_WriteFinished);
-                        m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.parmflg_WriteActive);
+                        m_DeviceInteraction.DevParameterDelFlags(param, tParamFlags.is_written_to_device);
+                        m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.is_write_cmd_active);
                         if (callback != null)
                             callback((IAttributeValueBase)m_DeviceInteraction.DevParameterGetValue(param, idx),
                                      m_DeviceInteraction.DevParameterGetFlags(param),
@@ -573,9 +573,9 @@ namespace DeviceDriver.DeviceInteraction
                     else  // couldn't assign so writing is not required anymore
                     {
                         m_DeviceInteraction.DevParameterDelFlags(param,
-                            tParamFlags.parmflg_IsBeingModifiedLocaly |
-                            tParamFlags.parmflg_WriteActive);
-                        m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.parmflg_WriteFinished);
+                            tParamFlags.is_online_edited |
+                            tParamFlags.is_write_cmd_active);
+                        m_DeviceInteraction.DevParameterSetFlags(param, tParamFlags.is_written_to_device);
 
                     }
                 }
@@ -595,8 +595,8 @@ namespace DeviceDriver.DeviceInteraction
             if (param != DATASETMODIFIED)
             {
                 bool writeInProgress
-                    = (0 != (m_DeviceInteraction.DevParameterGetFlags(param) & tParamFlags.parmflg_WriteInProgress));
-                var globalStateObj = m_DeviceInteraction.DevParameterGetValue(DATASETMODIFIED, eOnOfflineIdx.offline)
+                    = (0 != (m_DeviceInteraction.DevParameterGetFlags(param) & tParamFlags.is_write_cmd_active));
+                var globalStateObj = m_DeviceInteraction.DevParameterGetValue(DATASETMODIFIED, eOnOfflineIdx.Offline)
                                         as Types.CAttrValueEnum1;
                 // The data set state is only moved to CHANGED when it is not OFF and no write is
                 // running for the parameter.
@@ -604,7 +604,7 @@ namespace DeviceDriver.DeviceInteraction
                 {
                     // This recurses through HandleSetValue for the modified-state parameter
                     // itself; the check on DATASETMODIFIED above ends the recursion.
-                    HandleSetValue(DATASETMODIFIED, eOnOfflineIdx.offline, (ushort)Types.eMODIFIED_ST.CHANGED, null);
+                    HandleSetValue(DATASETMODIFIED, eOnOfflineIdx.Offline, (ushort)Types.eMODIFIED_ST.CHANGED, null);
                 }
             }
         }
@@ -898,8 +898,8 @@ namespace DeviceDriver.DeviceInteraction
         }
         internal void Enqueue(Types.eParamIdx param, eOnOfflineIdx idx, Object value, tSetValueCallBack callback)
         {
-            // Parameter ids must be below 1174.
-            CDeviceDriver.Assert((int)param < 1174, "Parameter-ID out of range", log);
+            // Parameter ids must be below PN.
+            CDeviceDriver.Assert(param < Types.eParamIdx.PN, "Parameter-ID out of range", log);
             this.QueueLock();
             CSetParameterValueQueue.tQueueElem elem = new CSetParameterValueQueue.tQueueElem();
             elem.param = param;
@@ -971,7 +971,7 @@ namespace DeviceDriver.DeviceInteraction
         {
             eTRS_normal = 0,
             eTRS_error = 1,
-            eTRS_canceled = 2
+            eTRS_cancelled = 2
         }
 
         internal byte[] receivedData = null;

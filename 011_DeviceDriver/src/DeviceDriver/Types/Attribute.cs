@@ -77,7 +77,7 @@ namespace DeviceDriver.Types
             }
 
             //Reset TFlags
-            DelFlags(idx, tAttributeFlags.OfflineChanged | tAttributeFlags.OnlineChanged);
+            DelFlags(idx, tAttributeFlags.IsOfflineChanged | tAttributeFlags.IsOnlineChanged);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace DeviceDriver.Types
             if (callback != null)
             {
                 // Set Calling Parameter
-                var observeaccidx = flags[(int)idx] | tAttributeFlags.OnlineChanged | tAttributeFlags.OfflineChanged;
+                var observeaccidx = flags[(int)idx] | tAttributeFlags.IsOnlineChanged | tAttributeFlags.IsOfflineChanged;
 
                 // Both change bits are forced on in the passed flags so that the single observer
                 // treats the value as new. The stored flags stay as they are.
@@ -163,7 +163,7 @@ namespace DeviceDriver.Types
         }
     }
 
-    internal class tAttribute_const
+    internal partial class tAttribute_const
     {
         internal readonly CAttributeValueBase initvalue;
         internal readonly tRequiredForComputeSet RequiredForCompute;

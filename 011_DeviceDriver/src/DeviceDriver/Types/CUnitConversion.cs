@@ -627,10 +627,10 @@ namespace DeviceDriver.Types
 				bool bRetVal=false;
 				double firstFactor;
 				double firstOffset;
-				double newFactor;
-				double newOffset;
+				double newFactor = 0;
+				double newOffset = 0;
 				string firstBaseUnit;
-				string newBaseUnit;
+				string newBaseUnit = null;
 				
 				// The old unit is looked up first. The new unit is only looked up if the old one
 				// was found.

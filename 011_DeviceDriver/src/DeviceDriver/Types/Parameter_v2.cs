@@ -148,12 +148,12 @@ namespace DeviceDriver.Types
             // Array.Clone is shallow, so each element is cloned as well. Without this, copies of
             // the struct would share one value object per side.
             this.value = (IParamValue[])this.value.Clone();
-            for (int i=0; i < ((int)eOnOfflineIdx.max); ++i)
+            for (int i=0; i < ((int)eOnOfflineIdx.numStati); ++i)
                 this.value[i] = (IParamValue)this.value[i].Clone();
 
             // For FABRIC_IDENTICAL parameters, Online is made to point at the same object as
             // Offline after cloning, so a change on one side shows on both.
-            if ((this.flags & (tParamFlags.FABRIC_IDENTICAL)) != 0)
+            if ((this.flags & (tParamFlags.is_single_storage)) != 0)
                 this.value[(int)eOnOfflineIdx.Online] = this.value[(int)eOnOfflineIdx.Offline];
 
             // The count array and the transaction info are cloned too, so that each
@@ -176,6 +176,8 @@ namespace DeviceDriver.Types
         internal CTransactionInfo GetInfo() { return Info; }
 
         internal ushort GetRequiredCount(eOnOfflineIdx idx) { return RequiredCount[(int)idx]; }
+        internal void IncRequiredCount(eOnOfflineIdx idx) { ++RequiredCount[(int)idx]; }
+        internal void DecRequiredCount(eOnOfflineIdx idx) { if (RequiredCount[(int)idx] > 0) --RequiredCount[(int)idx]; }
 
         internal tParamFlags GetFlags() { return flags; }
         /// <summary>
@@ -201,7 +203,7 @@ namespace DeviceDriver.Types
         internal eAttributeIdx PostWriteActionsIdx { get { return _postWriteActionsIdx; } }
 
         // Observes AllPossible Transactions delivered in this.commObjList
-        internal void StartObserveAllPossibleReadTransactions(CProducerConsumer AttributeComputation,
+        internal void StartObserveAllPossibleReadTransactions(AttributeComputation.CProducerConsumer AttributeComputation,
             tObserverCallBack callback)
         {
             for (int i = 0; i < this.NumCommObjListElm; ++i)
@@ -215,7 +217,7 @@ namespace DeviceDriver.Types
             }
         }
 
-        internal void StopObserveAllPossibleReadTransactions(CProducerConsumer AttributeComputation,
+        internal void StopObserveAllPossibleReadTransactions(AttributeComputation.CProducerConsumer AttributeComputation,
             tObserverCallBack callback)
         {
             for (int i = 0; i < this.NumCommObjListElm; ++i)
@@ -367,7 +369,7 @@ namespace DeviceDriver.Types
             lock (info)
             {
                 // if the parameter is enqueued to read list & the decrement is zero -> Revoke the transaction
-                if (info.score.ScoreComputeData.numElemsReadRequested == 0 && (this.flags & tParamFlags.WaitingForRead) != 0)
+                if (info.score.ScoreComputeData.numElemsReadRequested == 0 && (this.flags & tParamFlags.is_read_cmd_active) != 0)
                 {
                     var asyncStatus = info.asyncStatus;
                     if (asyncStatus != null

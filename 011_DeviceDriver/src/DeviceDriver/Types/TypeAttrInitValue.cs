@@ -8,16 +8,16 @@ namespace DeviceDriver.Types
         /// <summary>
         /// Default values for the attributes of a new variable.
         /// </summary>
-        internal const eAccessType cil_access_type_attr = eAccessType.None;
+        internal const eAccessType cil_access_type_attr = eAccessType.Offline;
 
         /// <remarks>
         /// after upload with FLUID the offline value takes the online value.
         /// </remarks>
-        internal const eVarMetClass cil_class_attr = eVarMetClass.Device_Constant;
+        internal const eVarMetClass cil_class_attr = eVarMetClass.DEVICE;
 
         internal const UInt16 cil_constant_unit_attr = 0;
 
-        internal const eHandling cil_handling_attr = eHandling.ReadOnly_WriteOnly;
+        internal const eHandling cil_handling_attr = eHandling.READ | eHandling.WRITE;
 
         internal const UInt16 cil_help_attr = 0;
 

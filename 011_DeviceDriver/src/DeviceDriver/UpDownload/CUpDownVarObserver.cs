@@ -6,7 +6,6 @@ using DeviceDriver.Types;
 using DeviceDriver.AttributeIdTable;
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.ValueState;
 
 namespace DeviceDriver.UpDownload
 {
@@ -127,7 +126,7 @@ namespace DeviceDriver.UpDownload
 		internal CUpDownVarObserver
 			(
 			CDeviceDriver DevDriver,
-			CProducerConsumer DevIntract,
+			DeviceDriver.DeviceInteraction.CProducerConsumer DevIntract,
 			CAttributeComputation AttributeComputation,
 			CSDKModule SDKModule
 			)
@@ -314,13 +313,13 @@ namespace DeviceDriver.UpDownload
 					tParamFlags paramflags;
 					// Observation starts before the wait, so the completion event can be raised
 					// while this thread is blocked in WaitAny.
-					m_DeviceDriver.ISimpleObserve.StartObserve(m_ActAttribute, eOnOfflineIdx.enOffline, Callback_ObserverValue, out attrflags, out paramflags);
+					m_DeviceDriver.ISimpleObserve.StartObserve(m_ActAttribute, eOnOfflineIdx.Online, Callback_ObserverValue, out attrflags, out paramflags);
 
 					//Wait for action state
 					var nWaitState = (evActArrayActionFinishedIdx)WaitHandle.WaitAny(m_ActActionFinishedEvents, CUpDownload.ACTION_TIMEOUT);
 
 					//Stop observation of variable state
-					m_DeviceDriver.ISimpleObserve.StopObserve(m_ActAttribute, eOnOfflineIdx.enOffline, Callback_ObserverValue);
+					m_DeviceDriver.ISimpleObserve.StopObserve(m_ActAttribute, eOnOfflineIdx.Online, Callback_ObserverValue);
 					// Reset after StopObserve so that late value callbacks no longer match any
 					// attribute.
 					m_ActAttribute = -1;
@@ -376,7 +375,7 @@ namespace DeviceDriver.UpDownload
 					IAttributeValueBase val;
 					object valiObj;
 
-					val = m_AttributeComputation.AttributeGetValue(itemValueAttr, eOnOfflineIdx.enOffline);
+					val = m_AttributeComputation.AttributeGetValue(itemValueAttr, eOnOfflineIdx.Online);
 
 					// String parameters are passed as their string form; every other value must
 					// implement IAttrValueSingleValueBase, or the cast throws.
@@ -386,7 +385,7 @@ namespace DeviceDriver.UpDownload
 						valiObj = ((IAttrValueSingleValueBase)val).GetValueAnyType();
 
 					//Start downloading value as string
-					m_DeviceDriver.IControlManagement.ValueMenuItemSetValue((int)itemValueAttr, eOnOfflineIdx.enOffline, valiObj, Callback_SetValue);
+					m_DeviceDriver.IControlManagement.ValueMenuItemSetValue((int)itemValueAttr, eOnOfflineIdx.Online, valiObj, Callback_SetValue);
 
 					//Wait Event: 'successful', 'aborted' or 'error'
 					bool bStopWaiting = false;
@@ -412,9 +411,9 @@ namespace DeviceDriver.UpDownload
 								// After a confirmed write the read flags are cleared and the
 								// parameter is refreshed online, so it no longer shows as
 								// modified.
-								m_DeviceInteraction.DevParameterDelFlags(itemParamIdx, tParamFlags.Read2ParamFlags);
+								m_DeviceInteraction.DevParameterDelFlags(itemParamIdx, tParamFlags.is_offline_edited);
 								//Update variable to show different color (not modified)
-								m_DeviceInteraction.DevParameterUpdate(itemParamIdx, eOnOfflineIdx.enOnline);
+								m_DeviceInteraction.DevParameterUpdate(itemParamIdx, eOnOfflineIdx.Offline);
 
 								bStopWaiting = true;
 								break;
@@ -453,13 +452,13 @@ namespace DeviceDriver.UpDownload
 			//Start observation of variable validity
 			tAttributeFlags attrflags;
 			tParamFlags paramflags;
-			m_DeviceDriver.ISimpleObserve.StartObserve(nAttr, eOnOfflineIdx.enOffline, Callback_ObserverValidity, out attrflags, out paramflags);
+			m_DeviceDriver.ISimpleObserve.StartObserve(nAttr, eOnOfflineIdx.Online, Callback_ObserverValidity, out attrflags, out paramflags);
 
 			//Wait for validity state
 			var nWaitState = (evActArrayValidityIdx)WaitHandle.WaitAny(m_ActVariableValidityEvents, CUpDownload.ACTION_TIMEOUT);
 
 			//Stop observation of variable validity
-			m_DeviceDriver.ISimpleObserve.StopObserve(nAttr, eOnOfflineIdx.enOffline, Callback_ObserverValidity);
+			m_DeviceDriver.ISimpleObserve.StopObserve(nAttr, eOnOfflineIdx.Online, Callback_ObserverValidity);
 
 			//Inspect waiting return value
 			switch (nWaitState)
@@ -492,13 +491,13 @@ namespace DeviceDriver.UpDownload
 			//Start observation of variable handling
 			tAttributeFlags attrflags;
 			tParamFlags paramflags;
-			m_DeviceDriver.ISimpleObserve.StartObserve(nAttr, eOnOfflineIdx.enOffline, Callback_ObserverHandling, out attrflags, out paramflags);
+			m_DeviceDriver.ISimpleObserve.StartObserve(nAttr, eOnOfflineIdx.Online, Callback_ObserverHandling, out attrflags, out paramflags);
 
 			//Wait for handling state
 			var nWaitState = (evActArrayHandlingIdx)WaitHandle.WaitAny(m_ActVariableHandlingEvents, CUpDownload.ACTION_TIMEOUT);
 
 			//Stop observation of variable handling
-			m_DeviceDriver.ISimpleObserve.StopObserve(nAttr, eOnOfflineIdx.enOffline, Callback_ObserverHandling);
+			m_DeviceDriver.ISimpleObserve.StopObserve(nAttr, eOnOfflineIdx.Online, Callback_ObserverHandling);
 
 			//Inspect waiting return value
 			switch (nWaitState)
@@ -535,13 +534,13 @@ namespace DeviceDriver.UpDownload
 			//Start observation of variable handling
 			tAttributeFlags attrflags;
 			tParamFlags paramflags;
-			m_DeviceDriver.ISimpleObserve.StartObserve(nAttr, eOnOfflineIdx.enOffline, Callback_ObserverHandling, out attrflags, out paramflags);
+			m_DeviceDriver.ISimpleObserve.StartObserve(nAttr, eOnOfflineIdx.Online, Callback_ObserverHandling, out attrflags, out paramflags);
 
 			//Wait for handling state
 			var nWaitState = (evActArrayHandlingIdx)WaitHandle.WaitAny(m_ActVariableHandlingEvents, CUpDownload.ACTION_TIMEOUT);
 
 			//Stop observation of variable handling
-			m_DeviceDriver.ISimpleObserve.StopObserve(nAttr, eOnOfflineIdx.enOffline, Callback_ObserverHandling);
+			m_DeviceDriver.ISimpleObserve.StopObserve(nAttr, eOnOfflineIdx.Online, Callback_ObserverHandling);
 
 			//Inspect waiting return value
 			switch (nWaitState)
@@ -598,7 +597,7 @@ namespace DeviceDriver.UpDownload
 				CAttrValueBoolean attValiVar = (value) as CAttrValueBoolean;
 
 				//Receive updated values, only if not new created without refreshing
-				if (_bDownloadActive || ((attrflags & tAttributeFlags.AttrFlagPresent) == 0))
+				if (_bDownloadActive || ((attrflags & tAttributeFlags.IsDirty) == 0))
 				{
 					// A value that is not a boolean yields null here; the exception is swallowed
 					// and no event is set, so IsItemValid then waits until timeout or abort.
@@ -638,7 +637,7 @@ namespace DeviceDriver.UpDownload
 				CAttrValueHandling attrHandVar = (value) as CAttrValueHandling;
 
 				//Receive updated values, only if not new created without refreshing
-				if (_bDownloadActive || ((attrflags & tAttributeFlags.AttrFlagPresent) == 0))
+				if (_bDownloadActive || ((attrflags & tAttributeFlags.IsDirty) == 0))
 				{
 					eHandling Handling = attrHandVar.GetValue();
 
@@ -689,16 +688,16 @@ namespace DeviceDriver.UpDownload
 				// A success flag wins over everything else. Otherwise an outcome is reported only
 				// once success has been evaluated and the transfer is no longer in progress, so
 				// intermediate updates do not end the wait.
-				if ((paramflags & tParamFlags.ParamFlagSuccess) != 0)
+				if ((paramflags & tParamFlags.is_from_device) != 0)
 				{
 					//Successful download
 					if (m_ActActionFinished_Success != null)
 						m_ActActionFinished_Success.Set();
 				}
 				else
-					if (((paramflags & tParamFlags.ParamFlagSuccessEvaluated) != 0) && ((paramflags & tParamFlags.ParamFlagUpDown) == 0))
+					if (((paramflags & tParamFlags.is_CommErrorOccured) != 0) && ((paramflags & tParamFlags.is_read_cmd_active) == 0))
 				{
-					if ((paramflags & tParamFlags.ParamFlagError) != 0)
+					if ((paramflags & tParamFlags.is_CommErrorOccured) != 0)
 					{
 						//Error at download
 						if (m_ActActionFinished_Error != null)
@@ -737,11 +736,11 @@ namespace DeviceDriver.UpDownload
 
 			// Callbacks carrying neither the sent-to-device nor the error flag are ignored, so the
 			// download keeps waiting.
-			if (((flags & tParamFlags.ParamFlagSentToDevice) != 0) ||
-				((flags & tParamFlags.ParamFlagError) != 0))
+			if (((flags & tParamFlags.is_written_to_device) != 0) ||
+				((flags & tParamFlags.is_CommErrorOccured) != 0))
 			{
 				//Error at download upload
-				if ((flags & tParamFlags.ParamFlagError) != 0)
+				if ((flags & tParamFlags.is_CommErrorOccured) != 0)
 					m_ActActionFinished_Error.Set();
 				else
 				{

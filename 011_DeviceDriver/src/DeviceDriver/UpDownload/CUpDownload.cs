@@ -6,7 +6,6 @@ using DeviceDriver;
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.Types;
 using Types;
-using DeviceDriver.Transmission;
 using DeviceDriver.AttributeIdTable;
 using DeviceDriver.AttributeComputation;
 
@@ -30,7 +29,7 @@ namespace DeviceDriver.UpDownload
 		private static readonly ILog log = LogManager.GetLogger(typeof(CUpDownload));
 
 		private CAttributeComputation m_AttributeComputation;
-		private CProducerConsumer m_DeviceInteraction;
+		private DeviceInteraction.CProducerConsumer m_DeviceInteraction;
 		private CDeviceDriver m_DeviceDriver;
 		private CSDKModule m_SDKModule;
 		private CUpDownloadAction m_UpDownloadAction;
@@ -59,7 +58,7 @@ namespace DeviceDriver.UpDownload
 		/// <param name="SDKModule">reference to SDKModule</param>
 		internal CUpDownload(	CDeviceDriver DevDriver,
 								CAttributeComputation AttrComp,
-								CProducerConsumer DevIntract,
+								DeviceInteraction.CProducerConsumer DevIntract,
 								CSDKModule SDKModule)
 		{
 			m_DeviceDriver = DevDriver;
@@ -137,8 +136,8 @@ namespace DeviceDriver.UpDownload
 
                     //local attributes from device to offline
 
-                    this.m_AttributeComputation.enqueue.CopyDataset(eOnOfflineIdx.On,
-                                                                    eOnOfflineIdx.Off,
+                    this.m_AttributeComputation.enqueue.CopyDataset(eOnOfflineIdx.Online,
+                                                                    eOnOfflineIdx.Offline,
                                                                     new global::Types.tMethodExecCallBack(this.MethodExecutionCallback));
 
                     // This blocks without timeout until MethodExecutionCallback signals that
@@ -157,8 +156,8 @@ namespace DeviceDriver.UpDownload
                 else
                 {
                     // Without the copy, dependent attributes are recomputed online for each value
-                    // attribute from the offset up to but excluding 3947.
-                    for (eAttributeIdx attrIdx = eAttributeIdx.AttributeOffset_Lastcil_variable_type_attr; (int)attrIdx < 3947; attrIdx++)
+                    // attribute from the offset up to the last value attribute.
+                    for (eAttributeIdx attrIdx = eAttributeIdx.AttributeOffset_Lastcil_variable_type_attr; (int)attrIdx < (int)eAttributeIdx.VALUE_IDX + (int)eParamIdx.PN; attrIdx++)
                     {
                         if (attrIdx == __DDC_DATASETMODIFIED_ValueAttr)
                         {
@@ -231,7 +230,7 @@ namespace DeviceDriver.UpDownload
                 tParamFlags paramflags = 0;
 
                 m_AttributeComputation.TriggerObserve(   attr, 
-                                                        bOnline ? eOnOfflineIdx.On : eOnOfflineIdx.Off, 
+                                                        bOnline ? eOnOfflineIdx.Online : eOnOfflineIdx.Offline, 
                                                         out attrflags, out paramflags);
 
                   // The attribute is queued for computation only when flag bit 1 is clear and it
@@ -239,7 +238,7 @@ namespace DeviceDriver.UpDownload
                   if ( (((int)attrflags & 1) == 0)  &&
                         (!CAttributeIdx.IsUnitRelation(attr)) )
                     m_AttributeComputation.AttributeAddToComputationQueueWithoutCheck(  attr,
-                                                                                        bOnline ? eOnOfflineIdx.On : eOnOfflineIdx.Off);
+                                                                                        bOnline ? eOnOfflineIdx.Online : eOnOfflineIdx.Offline);
                  
             }
         }
@@ -250,7 +249,7 @@ namespace DeviceDriver.UpDownload
 		/// all requested attributes have been computed.
 		/// </summary>
 		/// <param name="status">
-		/// Will values other than eMethodExecStatus.Success indicate
+		/// Will values other than eMethodExecStatus.TerminateNormal indicate
 		/// a error while computing the attributes.</param>
 		private void MethodExecutionCallback(eMethodExecStatus status)
 		{
@@ -288,8 +287,8 @@ namespace DeviceDriver.UpDownload
 			while(m_DeviceInteraction.ReadTransactionCounter > 0)
 				Thread.Sleep(100);
 
-			this.m_AttributeComputation.enqueue.CopyDataset(eOnOfflineIdx.Off,
-															eOnOfflineIdx.On,
+			this.m_AttributeComputation.enqueue.CopyDataset(eOnOfflineIdx.Offline,
+															eOnOfflineIdx.Online,
 															new global::Types.tMethodExecCallBack(this.MethodExecutionCallback));
 			// This waits until the offline to online copy is done before the download action
 			// starts.
@@ -303,7 +302,7 @@ namespace DeviceDriver.UpDownload
 
 			tAttributeFlags attrFlags;
 			tParamFlags paramFlags;
-			m_DeviceDriver.ISimpleObserve.StartObserve((int)refreshAttr, eOnOfflineIdx.On, 
+			m_DeviceDriver.ISimpleObserve.StartObserve((int)refreshAttr, eOnOfflineIdx.Online, 
 				this.DownLoad_ObserverValueCallback, out attrFlags, out paramFlags);
 
 			m_UpDownloadAction = new CUpDownloadAction(	m_DeviceDriver,
@@ -312,7 +311,7 @@ namespace DeviceDriver.UpDownload
 														m_SDKModule);
 
 			CUpDownloadAction.enActionFinished eRet = m_UpDownloadAction.StartDownloadAction(STDMENU_NAME_DOWNLOAD);
-			m_DeviceDriver.ISimpleObserve.StopObserve((int)refreshAttr, eOnOfflineIdx.On, 
+			m_DeviceDriver.ISimpleObserve.StopObserve((int)refreshAttr, eOnOfflineIdx.Online, 
 				this.DownLoad_ObserverValueCallback);
 			// The audit trail records cancelled, success or error, and any unknown result counts
 			// as error.
@@ -336,7 +335,7 @@ namespace DeviceDriver.UpDownload
 			// ok, and now compute
 			
 			this.m_FinishedEvent.Reset();
-			this.m_AttributeComputation.enqueue.RefreshDataset(	eOnOfflineIdx.On,
+			this.m_AttributeComputation.enqueue.RefreshDataset(	eOnOfflineIdx.Online,
 																 new global::Types.tMethodExecCallBack(this.MethodExecutionCallback));
 			this.m_FinishedEvent.WaitOne();
 			m_UpDownloadAction.Dispose();

@@ -18,7 +18,7 @@ namespace DeviceDriver.UpDownload
     {
         // data
         private static readonly ILog log = LogManager.GetLogger(typeof(CUpDownloadAction));
-        private CProducerConsumer m_DeviceInteraction;
+        private DeviceInteraction.CProducerConsumer m_DeviceInteraction;
         private CDeviceDriver m_DeviceDriver;
         private CAttributeComputation m_AttributeComputation;
         private CSDKModule m_SDKModule;
@@ -56,7 +56,7 @@ namespace DeviceDriver.UpDownload
         };
 
         internal CUpDownloadAction(CDeviceDriver DevDriver,
-                                   CProducerConsumer DevIntract,
+                                   DeviceInteraction.CProducerConsumer DevIntract,
                                    CAttributeComputation AttributeComputation,
                                    CSDKModule SDKModule)
         {
@@ -276,7 +276,7 @@ namespace DeviceDriver.UpDownload
             Progress(0);
             short ActionOid = CAttributeIdTable.GetTLOId(m_strActionMenuName);
             m_DeviceDriver.IControlManagement.AnyMenuItemEnterScope(ActionOid,
-                                                                    global::Types.eOnOfflineIdx.idxOnline,
+                                                                    global::Types.eOnOfflineIdx.Online,
                                                                     Callback_ExecuteActions);
             // No timeout here, so this waits until the device answers through
             // Callback_ExecuteActions or the user cancels.
@@ -306,7 +306,7 @@ namespace DeviceDriver.UpDownload
             int attrMenuItemList = (int)CAttributeIdTable.GetMenuItemlistAttribute(m_strActionMenuName);
             global::Types.IAttributeValueBase ActionMenuList =
                 m_DeviceDriver.ISimpleObserve.StartObserve(attrMenuItemList,
-                                                           global::Types.eOnOfflineIdx.idxOnline,
+                                                           global::Types.eOnOfflineIdx.Online,
                                                            Callback_ActionMenuList,
                                                            out AttrFlags, out bParamFlags);
             bool bResult = false;
@@ -331,7 +331,7 @@ namespace DeviceDriver.UpDownload
             // Always reached after the loop, so the observe started above is stopped on success
             // and on cancel alike.
             m_DeviceDriver.ISimpleObserve.StopObserve(attrMenuItemList,
-                                                      global::Types.eOnOfflineIdx.idxOnline,
+                                                      global::Types.eOnOfflineIdx.Online,
                                                       Callback_ActionMenuList);
 
             Progress(100);
@@ -400,7 +400,7 @@ namespace DeviceDriver.UpDownload
             bool bSuccessProcessed = false;
             // The method reports back through Callback_MethodExecution; the wait has no timeout.
             m_DeviceDriver.IControlManagement.MethodMenuItemExecute((int)itemValueAttr,
-                                                                    global::Types.eOnOfflineIdx.idxOnline,
+                                                                    global::Types.eOnOfflineIdx.Online,
                                                                     Callback_MethodExecution);
             evActArrayActionFinishedIdx WaitHandleIdx =
                 (evActArrayActionFinishedIdx)WaitHandle.WaitAny(m_ActActionFinishedEvents);
@@ -428,7 +428,7 @@ namespace DeviceDriver.UpDownload
 
                 eAttributeIdx itemValueAttr = 0;
                 if ((m_ActloadMenuItems.myFlags[iAttr] & CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
-                    != CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
+                    == CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
                 {
                     itemValueAttr = (eAttributeIdx)(m_ActloadMenuItems.GetItemAttribute_Value((ushort)iAttr));
                     continue;
@@ -509,7 +509,7 @@ namespace DeviceDriver.UpDownload
         {
             bool bSuccessProcessed = false;
             m_DeviceDriver.IControlManagement.MethodMenuItemExecute((int)itemValueAttr,
-                                                                    global::Types.eOnOfflineIdx.idxOnline,
+                                                                    global::Types.eOnOfflineIdx.Online,
                                                                     Callback_MethodExecution);
             evActArrayActionFinishedIdx WaitHandleIdx =
                 (evActArrayActionFinishedIdx)WaitHandle.WaitAny(m_ActActionFinishedEvents);
@@ -554,7 +554,7 @@ namespace DeviceDriver.UpDownload
                 eAttributeIdx itemValueAttr = 0;
                 string strItemValue;
                 if ((m_ActloadMenuItems.myFlags[iAttr] & CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
-                    != CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
+                    == CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
                 {
                     strItemValue = m_ActloadMenuItems.GetItemAttribute_Name((ushort)iAttr);
                     continue;
@@ -580,7 +580,7 @@ namespace DeviceDriver.UpDownload
                 for (int fillAttr = iAttr + 1; fillAttr < iAttributeCount; fillAttr++)
                 {
                     if ((m_ActloadMenuItems.myFlags[fillAttr] & CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
-                        != CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
+                        == CAttrValueMenuItems.enumAttrValueMenuItems.MenuItemsAttr_Separator)
                         continue;
 
                     eAttributeIdx itemValueAttr = (eAttributeIdx)(m_ActloadMenuItems.GetItemAttribute_Value((ushort)fillAttr));
@@ -603,7 +603,7 @@ namespace DeviceDriver.UpDownload
             Progress(0);
             short ActionOid = CAttributeIdTable.GetTLOId(m_strActionMenuName);
             m_DeviceDriver.IControlManagement.AnyMenuItemExitScope(ActionOid,
-                                                                    global::Types.eOnOfflineIdx.idxOnline,
+                                                                    global::Types.eOnOfflineIdx.Online,
                                                                     Callback_ExecuteActions);
             switch ((evActArrayActionFinishedIdx)WaitHandle.WaitAny(m_ActActionFinishedEvents))
             {
@@ -713,7 +713,7 @@ namespace DeviceDriver.UpDownload
                 return;
             if (m_ActloadMenuItems == null)
             {
-                if ((attrflags & global::Types.tAttributeFlags.ValueInvalid) == 0)
+                if ((attrflags & global::Types.tAttributeFlags.IsDirty) == 0)
                 {
                     if (value is CAttrValueMenuItems)
                     {
@@ -727,7 +727,7 @@ namespace DeviceDriver.UpDownload
         {
             if (m_bActionCanceled)
                 return;
-            if (ActionSucceeded == global::Types.eChangeScopeStatus.enChangeScopeSuccess)
+            if (ActionSucceeded == global::Types.eChangeScopeStatus.Success)
                 ActActionFinished_Success();
             else
                 ActActionFinished_Error();
@@ -737,7 +737,7 @@ namespace DeviceDriver.UpDownload
         {
             if (m_bActionCanceled)
                 return;
-            if (status == global::Types.eMethodExecStatus.enMethodExecSuccess)
+            if (status == global::Types.eMethodExecStatus.TerminateNormal)
                 ActActionFinished_Success();
             else
                 ActActionFinished_Error();
