@@ -279,8 +279,8 @@ namespace DeviceDriver
 			}
 			internal void StopCDeviceInteraction ()
 			{
-				m_AttributeComputation = null;
 				m_DIComputeThread.StopComputeThread ();
+				m_AttributeComputation = null;
 				m_SDKModule = null;
 				m_DebuggerLayer = null;
 			}
