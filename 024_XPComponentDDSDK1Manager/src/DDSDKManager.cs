@@ -53,8 +53,8 @@ namespace XPComponent.DDSDK1Manager
         // guicontainer progId
         private const string GUICONTAINER7_PROGID = "CWGUICONTAINER.GUIContainer7";
 
-        // variable name of the DeviceType variable "__DDC__FDTUserLevel"
-        private const string c_strUserLevelVarName = "__DDC__FDTUserLevel";
+        // variable name of the DeviceType variable "__DDC_ADDONS.0.__DDC__FDTUSERLEVEL"
+        private const string c_strUserLevelVarName = "__DDC_ADDONS.0.__DDC__FDTUSERLEVEL";
 
         // variable name of the DeviceType variable "__DDC_ADDONS.0.__DDC__HOSTLOCALE"
         private const string c_strLocaleVarName = "__DDC_ADDONS.0.__DDC__HOSTLOCALE";
@@ -373,7 +373,7 @@ namespace XPComponent.DDSDK1Manager
                                 // The locale written is the LCID of the calling thread's culture,
                                 // not the DTM language id passed to OnLanguageIDChange above.
                                 int langId = Thread.CurrentThread.CurrentCulture.LCID;
-                                ((DeviceDriverAccess.IControlManagement)GetDeviceDriver()).ValueMenuItemSetValue(tlooffset, DeviceDriverAccessTypeDefinitions.Types.eOnOfflineIdx.eATLO_ONLINE, langId, null);
+                                ((DeviceDriverAccess.IControlManagement)GetDeviceDriver()).ValueMenuItemSetValue(tlooffset, Types.eOnOfflineIdx.Online, langId, null);
                             }
                         }
                     }
@@ -418,7 +418,7 @@ namespace XPComponent.DDSDK1Manager
             // variable being present.
             short atlo = ((DeviceDriverAccess.IAttributeIDTable)_DDCDeviceDriver).GetTLOId(c_strUserLevelVarName);
             int tlooffset = ((DeviceDriverAccess.IAttributeIDTable)_DDCDeviceDriver).GetTLOAttributeId(atlo, 7);
-            ((DeviceDriverAccess.IControlManagement)_DDCDeviceDriver).ValueMenuItemSetValue(tlooffset, DeviceDriverAccessTypeDefinitions.Types.eOnOfflineIdx.eATLO_ONLINE, byLevel, null);
+            ((DeviceDriverAccess.IControlManagement)_DDCDeviceDriver).ValueMenuItemSetValue(tlooffset, Types.eOnOfflineIdx.Online, byLevel, null);
         }
 
         /// <summary>

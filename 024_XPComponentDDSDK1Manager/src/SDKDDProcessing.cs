@@ -5,11 +5,10 @@ namespace XPComponent.DDSDK1Manager
     using CodeWrights.Tracer;
     using DeviceDriverAccess;
     using XPComponent.DDSDK1Manager.SDKDDProcessingSubs;
-    using Types = DeviceDriverAccess.Types;
     /// <summary>
     /// Implements the SDK processing interface over the device driver. Menu and edit-display calls
     /// are queued as jobs on the per-object queue and run later through the job executors.
-    /// Write-as-one calls go straight to the driver with no completion handler.
+    /// Write-as-one calls go straight to the driver and report through their handlers.
     /// </summary>
     public class SDKDDProcessing : SDKTYPELIBLib.ISDKDDProcessing
     {
@@ -107,10 +106,9 @@ namespace XPComponent.DDSDK1Manager
                 // This no-op job sits between the exit and the prioritised re-enter. Its executor
                 // only sets its own status to Ok.
                 state.AsyncJobQueue.Enqueue(new DummyJob(state.AsyncJobQueue.Signal(null)));
-                // This enter job goes through EnqueuePrio2 instead of Enqueue, so the enter that
-                // follows an execute-and-exit carries the caller's status. The three jobs before
-                // it report to fresh signals that no caller watches.
-                state.AsyncJobQueue.EnqueuePrio2(new SDKJobProcessEnterMenuObject(pMenuID, pElementID, state.AsyncJobQueue.Signal(pAsyncStatus), _JobExecuterMenu));
+                // The enter that follows the execute-and-exit carries the caller's status. The
+                // three jobs before it report to fresh signals that no caller watches.
+                state.AsyncJobQueue.Enqueue(new SDKJobProcessEnterMenuObject(pMenuID, pElementID, state.AsyncJobQueue.Signal(pAsyncStatus), _JobExecuterMenu));
             }
             else
             {
@@ -137,15 +135,14 @@ namespace XPComponent.DDSDK1Manager
             // The object ID is narrowed with Convert.ToInt16. IDs above 32767 throw
             // OverflowException instead of wrapping.
             Types.eOnOfflineIdx sdkMode = convert(pWriteAsOneID.AccessMode);
-            // Write-as-one calls pass a null handler and never touch pAsyncStatus, so the caller
-            // is given no completion from these calls.
-            _DDCDeviceDriver.AnyMenuItemEnterScope(Convert.ToInt16(pWriteAsOneID.ID), sdkMode, null);
+            // Write-as-one calls report to pAsyncStatus through their handlers.
+            _DDCDeviceDriver.AnyMenuItemEnterScope(Convert.ToInt16(pWriteAsOneID.ID), sdkMode, new ProcessingObjectScope(pAsyncStatus, _DDObjectStates[pWriteAsOneID], true));
         }
 
         void SDKTYPELIBLib.ISDKDDProcessing.EnterWriteAsOneObject(SDKTYPELIBLib.ISDKDDObjectID pWriteAsOneID, SDKTYPELIBLib.ISDKDDObjectID pElementID, SDKTYPELIBLib.ISDKAsyncStatus pAsyncStatus)
         {
             Types.eOnOfflineIdx sdkMode = convert(pElementID.AccessMode);
-            _DDCDeviceDriver.AnyMenuItemEnterScope(Convert.ToInt16(pElementID.ID), sdkMode, null);
+            _DDCDeviceDriver.AnyMenuItemEnterScope(Convert.ToInt16(pElementID.ID), sdkMode, new ProcessingObjectScope(pAsyncStatus, _DDObjectStates[pWriteAsOneID, pElementID], true));
         }
 
         void SDKTYPELIBLib.ISDKDDProcessing.ExecuteWriteAsOneObject(
@@ -160,26 +157,26 @@ namespace XPComponent.DDSDK1Manager
             // through its MTH_EXEC attribute.
             if (NewValue != null)
             {
-                int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(pElementID.ID), (short)Types.eAttributeID.VALUE);
-                _DDCDeviceDriver.ValueMenuItemSetValue(attrId, sdkMode, NewValue, null);
+                int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(pElementID.ID), Types.eTLOAttributeIdx.attr_Variable_value);
+                _DDCDeviceDriver.ValueMenuItemSetValue(attrId, sdkMode, NewValue, new ProcessingObjectValue(pAsyncStatus));
             }
             else
             {
-                int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(pElementID.ID), (short)Types.eAttributeID.MTH_EXEC);
-                _DDCDeviceDriver.MethodMenuItemExecute(attrId, sdkMode, null);
+                int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(pElementID.ID), Types.eTLOAttributeIdx.attr_Method_exec);
+                _DDCDeviceDriver.MethodMenuItemExecute(attrId, sdkMode, new ProcessingObjectMethod(pAsyncStatus, _SDKManager.ModuleManager));
             }
         }
 
         void SDKTYPELIBLib.ISDKDDProcessing.ExitWriteAsOneObject(SDKTYPELIBLib.ISDKDDObjectID pWriteAsOneID, SDKTYPELIBLib.ISDKDDObjectID pElementID, SDKTYPELIBLib.ISDKAsyncStatus pAsyncStatus)
         {
             Types.eOnOfflineIdx sdkMode = convert(pElementID.AccessMode);
-            _DDCDeviceDriver.AnyMenuItemExitScope(Convert.ToInt16(pElementID.ID), sdkMode, null);
+            _DDCDeviceDriver.AnyMenuItemExitScope(Convert.ToInt16(pElementID.ID), sdkMode, new ProcessingObjectScope(pAsyncStatus, _DDObjectStates[pWriteAsOneID, pElementID], false));
         }
 
         void SDKTYPELIBLib.ISDKDDProcessing.ExitWriteAsOne(SDKTYPELIBLib.ISDKDDObjectID pWriteAsOneID, SDKTYPELIBLib.ISDKAsyncStatus pAsyncStatus)
         {
             Types.eOnOfflineIdx sdkMode = convert(pWriteAsOneID.AccessMode);
-            _DDCDeviceDriver.AnyMenuItemExitScope(Convert.ToInt16(pWriteAsOneID.ID), sdkMode, null);
+            _DDCDeviceDriver.AnyMenuItemExitScope(Convert.ToInt16(pWriteAsOneID.ID), sdkMode, new ProcessingObjectScope(pAsyncStatus, _DDObjectStates[pWriteAsOneID], false));
         }
         void SDKTYPELIBLib.ISDKDDProcessing.StartEditDisplay(SDKTYPELIBLib.ISDKDDObjectID pEditDisplayID, SDKTYPELIBLib.ISDKAsyncStatus pAsyncStatus)
         {
@@ -266,8 +263,8 @@ namespace XPComponent.DDSDK1Manager
         private static Types.eOnOfflineIdx convert(SDKTYPELIBLib.enumSDKAccessType sdkAcces)
         {
             Types.eOnOfflineIdx val = sdkAcces == SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline
-                                   ? Types.eOnOfflineIdx.ONLINE
-                                   : Types.eOnOfflineIdx.OFFLINE;
+                                   ? Types.eOnOfflineIdx.Online
+                                   : Types.eOnOfflineIdx.Offline;
             return val;
         }
 
@@ -332,18 +329,18 @@ namespace XPComponent.DDSDK1Manager
 
                     ProcessingObjectValue valueHandler = new ProcessingObjectValue(myJob.AsyncStatus);
                     int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(myJob.ParamObjectID.ID),
-                                                                    (short)Types.eAttributeID.VALUE);
+                                                                    Types.eTLOAttributeIdx.attr_Variable_value);
 
                     _DDCDeviceDriver.ValueMenuItemSetValue(attrId, sdkMode, myJob.Value, valueHandler);
                 }
                 else
                 {
                     // Building this handler locks all modules. Only its method callback unlocks
-                    // them, on OK, CANCELLED or FAILED.
+                    // them, on TerminateNormal, TerminateAbort or TerminateException.
                     ProcessingObjectMethod methodHandler = new ProcessingObjectMethod(myJob.AsyncStatus, _SDKManager.ModuleManager);
 
                     int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(myJob.ParamObjectID.ID),
-                                                                    (short)Types.eAttributeID.MTH_EXEC);
+                                                                    Types.eTLOAttributeIdx.attr_Method_exec);
                     _DDCDeviceDriver.MethodMenuItemExecute(attrId, sdkMode, methodHandler);
                 }
             }
@@ -429,14 +426,14 @@ namespace XPComponent.DDSDK1Manager
                 {
                     ProcessingObjectValue valueHandler = new ProcessingObjectValue(myJob.AsyncStatus);
                     int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(myJob.ParamObjectID.ID),
-                                                                    (short)Types.eAttributeID.VALUE);
+                                                                    Types.eTLOAttributeIdx.attr_Variable_value);
                     _DDCDeviceDriver.ValueMenuItemSetValue(attrId, sdkMode, myJob.Value, valueHandler);
                 }
                 else
                 {
                     ProcessingObjectMethod methodHandler = new ProcessingObjectMethod(myJob.AsyncStatus, _SDKManager.ModuleManager);
                     int attrId = _DDCDeviceDriver.GetTLOAttributeId(Convert.ToInt16(myJob.ParamObjectID.ID),
-                                                                    (short)Types.eAttributeID.MTH_EXEC);
+                                                                    Types.eTLOAttributeIdx.attr_Method_exec);
                     _DDCDeviceDriver.MethodMenuItemExecute(attrId, sdkMode, methodHandler);
                 }
             }
@@ -487,18 +484,19 @@ namespace XPComponent.DDSDK1Manager
             {
                 if (_AsyncStatus != null && !_bIsFinished)
                 {
-                    // An offline write may call back more than once. Only a test-OK or test-failed
-                    // flag ends the operation, and other flag sets are ignored until one of those
-                    // arrives. Online writes end on the first callback.
-                    if (Status == Types.eOnOfflineIdx.OFFLINE)
+                    // An offline write may call back more than once. Only the flag of an accepted
+                    // offline edit or of an offline range violation ends the operation, and other
+                    // flag sets are ignored until one of those arrives. Online writes end on the
+                    // first callback.
+                    if (Status == Types.eOnOfflineIdx.Offline)
                     {
-                        if ((flags & Types.tParamFlags.INFOFLAG_TEST_OK) != 0)
+                        if ((flags & Types.tParamFlags.is_offline_edited) != 0)
                         {
                             _bIsFinished = true;
                             _AsyncStatus.Result = true;
                             _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                         }
-                        else if ((flags & Types.tParamFlags.ERRORFLAG_TEST_FAILED) != 0)
+                        else if ((flags & Types.tParamFlags.is_offline_out_of_range) != 0)
                         {
                             _bIsFinished = true;
                             _AsyncStatus.Result = false;
@@ -523,9 +521,9 @@ namespace XPComponent.DDSDK1Manager
 
         #region ProcessingObjectMethod
         /// <summary>
-        /// Keeps all modules locked while a driver method runs. The first OK or CANCELLED reports
-        /// Ok, FAILED reports Failed, and either one unlocks once. Any other status leaves the
-        /// modules locked and the operation open.
+        /// Keeps all modules locked while a driver method runs. The first TerminateNormal or
+        /// TerminateAbort reports Ok, TerminateException reports Failed, and either one unlocks
+        /// once. Any other status leaves the modules locked and the operation open.
         /// </summary>
         protected class ProcessingObjectMethod
         {
@@ -552,7 +550,7 @@ namespace XPComponent.DDSDK1Manager
             {
                 if (!_bIsFinished)
                 {
-                    if (enStatus == Types.eMethodExecStatus.OK || enStatus == Types.eMethodExecStatus.CANCELLED)
+                    if (enStatus == Types.eMethodExecStatus.TerminateNormal || enStatus == Types.eMethodExecStatus.TerminateAbort)
                     {
                         _bIsFinished = true;
                         if (_AsyncStatus != null)
@@ -564,7 +562,7 @@ namespace XPComponent.DDSDK1Manager
                             _ModuleManager.UnlockAllModules();
                         }
                     }
-                    else if (enStatus == Types.eMethodExecStatus.FAILED)
+                    else if (enStatus == Types.eMethodExecStatus.TerminateException)
                     {
                         _bIsFinished = true;
                         if (_AsyncStatus != null)
@@ -623,7 +621,7 @@ namespace XPComponent.DDSDK1Manager
                     _bIsFinished = true;
                     // On exit, the state goes to not entered, inactive and not modified. On enter,
                     // it stays entered and becomes inactive. These state jobs are queued whether
-                    // the driver reports OK or FAILD.
+                    // the driver reports Success or Fail.
                     if (!_isEnter)
                     {
                         _DDObjState.AsyncJobQueue.EnqueuePrio2(new SetStateJob(_DDObjState, false, false, _DDObjState.AsyncJobQueue.Signal(null)));
@@ -635,15 +633,15 @@ namespace XPComponent.DDSDK1Manager
                     }
                     if (_AsyncStatus != null)
                     {
-                        // A status other than OK or FAILD leaves the SDK status at Started, even
+                        // A status other than Success or Fail leaves the SDK status at Started, even
                         // though the handler counts as finished.
                         switch (enStatus)
                         {
-                            case Types.eChangeScopeStatus.OK:
+                            case Types.eChangeScopeStatus.Success:
                                 _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal;
                                 break;
 
-                            case Types.eChangeScopeStatus.FAILD:
+                            case Types.eChangeScopeStatus.Fail:
                                 _AsyncStatus.Status = SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal;
                                 break;
 

@@ -18,6 +18,7 @@ namespace CWGenericBase
         public event Action<string, bool> InvokedFunctionFinished;
         public event Action<int> Print;
         public event Action FunctionsChanged;
+        public event Action<string> AuditTrail;
 
         public void OnErrorMessage(string strMessage)
         {
@@ -60,6 +61,13 @@ namespace CWGenericBase
         {
             Action h = FunctionsChanged;
             if (h != null) h();
+        }
+
+        /// <summary>Hands an audit trail entry (XML) to the frame's audit trail.</summary>
+        public void OnAuditTrail(string strXmlEntry)
+        {
+            Action<string> h = AuditTrail;
+            if (h != null) h(strXmlEntry);
         }
     }
 
