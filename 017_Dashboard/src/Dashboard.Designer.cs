@@ -23,7 +23,8 @@ namespace Dashboard
 		
 		public static void SetControlParent(IntPtr iptrWinHandle)
 		{
-			if(iptrWinHandle != IntPtr.Zero)
+			// WS_EX_CONTROLPARENT is a Win32 window style: elsewhere (Mono) there is no user32 to set it in.
+			if(iptrWinHandle != IntPtr.Zero && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				int liVal;
 				liVal = GetWindowLongA(iptrWinHandle, _ciGWL_EXSTYLE);
@@ -1286,16 +1287,17 @@ namespace Dashboard
 		}
 
 		/// <summary>
-		/// Initializes the module: registers the observers, lays out the screen,
-		/// sets up the command gauge and applies the localized texts.
+		/// Initializes the module: sets up the command gauge (its working setpoint pointer
+		/// must exist before the observers report), registers the observers, lays out the
+		/// screen and applies the localized texts.
 		/// </summary>
 		public override void Initialize(System.String moduleID, System.Int32 lFunctionId, System.String bstrInitialization, ISDKManager pSDKManager) 
 		{
 			base.Initialize(moduleID, lFunctionId, bstrInitialization, pSDKManager);
+			initCommandGauge();
 			initializeObservers();
 			redrawScreen();
 			_IsDashboardActive = true;
-			initCommandGauge();
 			this.Invalidate(true);
 			this.SetLanguageText();
 		}
@@ -1570,7 +1572,7 @@ namespace Dashboard
           this.Invalidate(true);
           break;
         case c_hObserverUserMode:
-          if (((int) varNewValue) == 0)
+          if (System.Convert.ToInt32(varNewValue) == 0)
           {
             groupBox2.Enabled = false;
             this.groupBox2.Invalidate();
@@ -1885,7 +1887,7 @@ namespace Dashboard
 
 		private void setXducerBlockMode(byte newMode)
 		{
-
+			this._xducerOOS = false;
 			switch (newMode)
 			{
 				case 1:

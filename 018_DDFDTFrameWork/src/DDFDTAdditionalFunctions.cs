@@ -4,7 +4,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 
 using CWGenericBase;
-using Types = DeviceDriverAccess.Types;
 using CodeWrights.Communication;
 using CodeWrights.Communication.FFH1;
 using CodeWrights.BaseDefinitions;
@@ -91,7 +90,7 @@ namespace DDFDTFrameWork
                                                             GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
 
             int nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).
-                                                            GetTLOAttributeId(id, (short)Types.eTableMapping.eTM_BURSTMS);
+                                                            GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
 
             Types.tAttributeFlags CommFlags;
             Types.tParamFlags     ParamFlags;
@@ -196,13 +195,13 @@ namespace DDFDTFrameWork
 					if (TInfo is CWFFH1SmIdentifyTransaction)
 					{
 						// The identify is accepted only when ReasonCode is OK and CommError is
-						// NORESPONSE; any other combination fails the block.
-						if (((CWFFH1SmIdentifyTransaction)TInfo).ReasonCode == FF_REASON_CODE.OK && TInfo.CommError == COMMUNICATION_ERROR.COMMUNICATION_ERROR_NORESPONSE)
+						// NOERROR; any other combination fails the block.
+						if (((CWFFH1SmIdentifyTransaction)TInfo).ReasonCode == FF_REASON_CODE.OK && TInfo.CommError == COMMUNICATION_ERROR.COMMUNICATION_ERROR_NOERROR)
 						{
                             string strPDTagToConnect;
 
                             short id = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
-                            int nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, (short)Types.eTableMapping.eTM_BURSTMS);
+                            int nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
 
                             Types.tAttributeFlags CommFlags;
                             Types.tParamFlags     ParamFlags;
@@ -237,7 +236,7 @@ namespace DDFDTFrameWork
                                     {
                                         // Waits on SetValueCallback. WaitOne has no timeout, so
                                         // this thread blocks until the driver reports an offline
-                                        // set with Bit15_SetOnline.
+                                        // set with is_offline_edited.
                                         if (Transaction.NodeId == 0 && DeviceInformation.PDTag != string.Empty)
                                         {
                                             strDevId = DeviceInformation.DevId;
@@ -246,12 +245,12 @@ namespace DDFDTFrameWork
                                             id = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
                                             if (id <= 0) break;
                                             nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id,
-                                                            (short)Types.eTableMapping.eTM_BURSTMS);
+                                                            Types.eTLOAttributeIdx.attr_Variable_value);
                                             if (nAttr <= 0) break;
                                             // Set the updated value for PD_Tag
                                             _SetSignal = new System.Threading.AutoResetEvent(false);
                                             ((DeviceDriverAccess.IControlManagement)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).ValueMenuItemSetValue(
-                                                                nAttr, Types.eOnOfflineIdx.eTypeOffline, strPDTagToConnect, new Types.tSetValueCallBack(this.SetValueCallback));
+                                                                nAttr, Types.eOnOfflineIdx.Offline, strPDTagToConnect, new Types.tSetValueCallBack(this.SetValueCallback));
                                             _SetSignal.WaitOne();
                                             _SetSignal = null;
 
@@ -264,12 +263,12 @@ namespace DDFDTFrameWork
 
                                             id = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
                                             if (id <= 0) break;
-                                            nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, (short)Types.eTableMapping.eTM_BURSTMS);
+                                            nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
                                             if (nAttr <= 0) break;
                                             // Set the updated value for PD_Tag
                                             _SetSignal = new System.Threading.AutoResetEvent(false);
                                             ((DeviceDriverAccess.IControlManagement)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).ValueMenuItemSetValue(
-                                                                nAttr, Types.eOnOfflineIdx.eTypeOffline, strPDTagToConnect, new Types.tSetValueCallBack(this.SetValueCallback));
+                                                                nAttr, Types.eOnOfflineIdx.Offline, strPDTagToConnect, new Types.tSetValueCallBack(this.SetValueCallback));
                                             _SetSignal.WaitOne();
                                             _SetSignal = null;
                                             break;
@@ -280,12 +279,12 @@ namespace DDFDTFrameWork
                                 id = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.DEV_ID");
                                 if (id > 0)
                                 {
-                                    nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, (short)Types.eTableMapping.eTM_BURSTMS);
+                                    nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
                                     if (nAttr > 0)
                                     {
                                         // Set the updated value for DEV_ID
                                         ((DeviceDriverAccess.IControlManagement)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).ValueMenuItemSetValue(
-                                                            nAttr, Types.eOnOfflineIdx.eTypeOnline, strDevId, new Types.tSetValueCallBack(this.SetValueCallback));
+                                                            nAttr, Types.eOnOfflineIdx.Online, strDevId, new Types.tSetValueCallBack(this.SetValueCallback));
                                     }
                                 }
 							}
@@ -328,7 +327,7 @@ namespace DDFDTFrameWork
 		private CodeWrights.Communication.BaseTransactionInfo GetInitiateTransaction(string strPDTag)
 		{
             short id = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.VFD_TAG");
-            int nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, (short)Types.eTableMapping.eTM_BURSTMS);
+            int nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
 
             Types.tAttributeFlags CommFlags;
             Types.tParamFlags ParamFlags;
@@ -345,7 +344,7 @@ namespace DDFDTFrameWork
             strVFD_Tag = strVFD_Tag.Trim(new char[] { '\0' });
 
             id = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
-            nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, (short)Types.eTableMapping.eTM_BURSTMS);
+            nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
 
             NodeAddr = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(nAttr, 0, out CommFlags, out ParamFlags);
             NodeAddrValue = (Types.IAttrValueUnsignedInteger2)NodeAddr;
@@ -360,7 +359,7 @@ namespace DDFDTFrameWork
 		{
 			// Only a confirmed offline set releases the waiter; callbacks arriving with no pending
 			// wait are ignored.
-			if (Status == Types.eOnOfflineIdx.eTypeOffline && _SetSignal != null && ((flags & Types.tParamFlags.Bit15_SetOnline) != 0))
+			if (Status == Types.eOnOfflineIdx.Offline && _SetSignal != null && ((flags & Types.tParamFlags.is_offline_edited) != 0))
 			{
 				_SetSignal.Set();
 			}
@@ -444,6 +443,21 @@ namespace DDFDTFrameWork
 		private HostResource _HostResource = null;
 		public readonly DateTime DTM_DATE = new DateTime(2008, 05, 01, 0, 0, 0);
 
+		public DDFDTFrameWorkMain()
+		{
+			_uLicense = new CWGenericBase.License();
+			_delJobExecuter = new delAsyncJobExecute(this.ExecuteJob);
+			_htOpenFunctions = new System.Collections.Hashtable();
+			_HostResource = new HostResource(this);
+
+			// The components: business object over the device driver, communication, SDK manager
+			m_BO = new CWDDBusinessObject(() => base.DeviceDriver);
+			base.AddComponent(m_BO);
+			m_Comm = new DDFDTFrameWorkComm();
+			base.AddComponent(m_Comm);
+			base.AddComponent(new XPComponent.DDSDK1Manager.DDSDKManager());
+		}
+
 		#region DTM event handlers
 
 		/// <summary>
@@ -510,11 +524,11 @@ namespace DDFDTFrameWork
                 // skipped; any exception here is swallowed so configuration still completes.
                 if (id != 0)
                 {
-                    nAttr = ((DeviceDriverAccess.IAttributeIDTable)base.DeviceDriver).GetTLOAttributeId(id, (short)Types.eTableMapping.eTM_BURSTMS);
+                    nAttr = ((DeviceDriverAccess.IAttributeIDTable)base.DeviceDriver).GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
 
                     if (nAttr != 0)
                     {
-                        ((DeviceDriverAccess.IControlManagement)base.DeviceDriver).ValueMenuItemSetValue(nAttr, Types.eOnOfflineIdx.eTypeOffline, value, null);
+                        ((DeviceDriverAccess.IControlManagement)base.DeviceDriver).ValueMenuItemSetValue(nAttr, Types.eOnOfflineIdx.Offline, value, null);
                     }
                 }
             }

@@ -131,7 +131,7 @@ namespace LicenseUpgrade
         {
             this.cbAdvPressureSensorsDectected.Checked = Config.bPressureSensor;
 
-            if ( (Config.md.Equals(Config.mdStates.acmdOFF)) &&
+            if ( (Config.md.Equals(Config.mdStates.Basic)) &&
                 (Config.bPressureSensor) && 
                 (0 < license.advRemain) )
             {
@@ -146,7 +146,7 @@ namespace LicenseUpgrade
 
             // This second test sets the advanced checkbox again without the licence condition.
             // Only the button enable above depends on advRemain.
-            if ( (Config.md.Equals(Config.mdStates.acmdOFF)) &&
+            if ( (Config.md.Equals(Config.mdStates.Basic)) &&
                 (Config.bPressureSensor) )
             {
                 this.cbAdvReadyForUpgrade.Checked = true;
@@ -160,7 +160,7 @@ namespace LicenseUpgrade
 
             // Pro is offered only to a device already in advanced mode, so the pro upgrade can
             // never skip the advanced step.
-            if ( (Config.mdStates.acmdADV.Equals(Config.md)) &&
+            if ( (Config.mdStates.AdvDiagnostic.Equals(Config.md)) &&
                  (Config.bPressureSensor) && 
                  (0 < license.proRemain) )
             {
@@ -171,7 +171,7 @@ namespace LicenseUpgrade
                 this.btnProUpgrade.Enabled = false;
             }
 
-            if ( (Config.mdStates.acmdADV.Equals(Config.md)) &&
+            if ( (Config.mdStates.AdvDiagnostic.Equals(Config.md)) &&
                  (Config.bPressureSensor) )
             {
                 this.cbProReadyForUpgrade.Checked = true;
@@ -182,7 +182,7 @@ namespace LicenseUpgrade
             }
 
 
-            if (Config.mdStates.acmdPRO.Equals(Config.md))
+            if (Config.mdStates.ProDiagnostic.Equals(Config.md))
             {
                 this.cbProFullyUpgraded.Checked = true;
             }
@@ -396,7 +396,7 @@ namespace LicenseUpgrade
 			this.GenericParameterIndex = (ushort)257;
 			this.key = encodeAdvance(this.caElectricSerialNumber);
 			this.upgradeMode = "advance";
-			mdExpected = Utility.Config.mdStates.acmdADV;
+			mdExpected = Utility.Config.mdStates.AdvDiagnostic;
 			this.upgradeStart();
 		}
 
@@ -405,7 +405,7 @@ namespace LicenseUpgrade
 			this.GenericParameterIndex = (ushort)259;
 			this.key = encodePro(this.caElectricSerialNumber);
 			this.upgradeMode = "pro";
-			mdExpected = Utility.Config.mdStates.acmdPRO;
+			mdExpected = Utility.Config.mdStates.ProDiagnostic;
 			this.upgradeStart();
 		}
 
@@ -1014,7 +1014,7 @@ namespace LicenseUpgrade
 
 		// Method used by 'Check Screen' thread 
 		// The internal workings of 'startReadTransaction' is overridden by MASM
-		internal void updatedVariable(SDKFFPROTOCOLLib.SDKFFFmsReadIndexRequestObject readObject, object workerData)
+		internal void updatedVariable(SDKFFFmsReadIndexRequestObject readObject, object workerData)
 		{
 			// Pull index information from the request object
 			byte[] data = new byte[0] ;
@@ -1097,7 +1097,7 @@ namespace LicenseUpgrade
                             log.Error("Illegal MD State.  State = " + data[0].ToString(), e);
                             // After any failure in MD handling, the device is treated as not
                             // upgraded, so the upgrade buttons follow the "off" rules.
-                            Config.md = Config.mdStates.acmdOFF;
+                            Config.md = Config.mdStates.Basic;
                         }
                         break;
                     }
