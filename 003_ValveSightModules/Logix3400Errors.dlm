@@ -1,5 +1,5 @@
 / Error table of the pages (AlarmTemplate.readErrorText): one error per line, tab-separated.
-/ Columns: error number, status byte, bit, text key (Logix3400Language.xml), configurable (1 = its
+/ Columns: error number, status byte, bit, text key (ValveSightLanguage.xml), configurable (1 = its
 / mask can be set on the alarm configuration page), blink code (LED: below 27 green, below 54
 / yellow, else red), long description, solution. Error number = 8 x status byte + bit.
 / Lines that start with a slash are comments.

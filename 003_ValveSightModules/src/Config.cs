@@ -10,7 +10,7 @@ namespace Utility
 	/// What every page shares: the device state the pages last read (online, MD level, pressure
 	/// sensor board, actuator), the language document, and the feature switches. A feature of a page
 	/// is enabled when the device's MD level, the DTM version of the licence and the pressure sensor
-	/// board meet what the settings file (Logix3400Config.xml, beside this assembly) asks for it.
+	/// board meet what the settings file (ValveSightConfig.xml, beside this assembly) asks for it.
 	/// A feature the settings file does not name asks for the highest level, so it stays off.
 	/// </summary>
 	public class Config
@@ -35,8 +35,8 @@ namespace Utility
 			public int Days = 0;
 		}
 
-		public const string SETTINGS_FILE = "Logix3400Config.xml";
-		public const string LANGUAGE_FILE = "Logix3400Language.xml";
+		public const string SETTINGS_FILE = "ValveSightConfig.xml";
+		public const string LANGUAGE_FILE = "ValveSightLanguage.xml";
 
 		public static bool bOnline = false;
 		public static mdStates md = mdStates.Basic;

@@ -11,7 +11,7 @@ namespace Utility
 {
 	/// <summary>
 	/// The pages' licence: the DTM version and the device upgrades purchased come from the licence
-	/// file (Logix3400.lic in the common home path), which counts only when the vendor's signature
+	/// file (ValveSight.lic in the common home path), which counts only when the vendor's signature
 	/// over its contents verifies. The upgrades used, the free trial's start and the language
 	/// choice are kept in the registry (HKLM\SOFTWARE\ValveSight\DTM). Without a verified licence
 	/// file the DTM is basic and no upgrade remains.
@@ -29,7 +29,7 @@ namespace Utility
 		private const string ADVANCED_USED = "AdvancedUpgradesUsed";
 		private const string PRO_USED = "ProUpgradesUsed";
 		private const int FREE_VERSION_DAYS = 90;
-		private const string LICENSE_FILE = "Logix3400.lic";
+		private const string LICENSE_FILE = "ValveSight.lic";
 
 		/// <summary>
 		/// The vendor's public RSA key (XML form) that verifies a licence file's signature. It is

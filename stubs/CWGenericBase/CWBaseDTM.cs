@@ -80,7 +80,8 @@ namespace CWGenericBase
         public clsJobManager JobManager { get; private set; }
         public CWDDBusinessObject BOModule { get; private set; }
         public CWBaseDeviceComm CommModule { get; private set; }
-        internal IEnumerable<BaseComponent> Components { get { return _components; } }
+        /// <summary>The components; the GUI container starts modules through those that provide them.</summary>
+        public IEnumerable<BaseComponent> Components { get { return _components; } }
         #endregion
 
         public FDT_STATE CurrentState { get; private set; }
