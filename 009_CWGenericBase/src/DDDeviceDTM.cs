@@ -492,7 +492,7 @@ namespace CWGenericBase
 
                         string strGSDFile = strDTDirectory + @"\" + IDENTDATADAT_FILE;
 
-                        if (File.Exists(strFilePath))
+                        if (File.Exists(strGSDFile))
                         {
                             di.AddGSDFile(strGSDFile);
                         }
