@@ -23,6 +23,19 @@ namespace Tests
             Dtm.SetCommunication(new FFH1Device());
         }
 
+        // Behind the licence check: the steps the framework takes once a licence is granted (the
+        // licence client refuses, so only a test starts here).
+        public bool OnlineBehindLicenceCheck()
+        {
+            var setState = typeof(CWGenericBase.CWBaseDTM).GetMethod("SetState",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            setState.Invoke(Dtm, new object[] { CodeWrights.BaseDefinitions.FDT_STATE.FDT_STATE_OFFLINE_OPEN });
+            if (!Dtm.CommModule.Validate())
+                return false;
+            setState.Invoke(Dtm, new object[] { CodeWrights.BaseDefinitions.FDT_STATE.FDT_STATE_ONLINE });
+            return true;
+        }
+
         public IDeviceDriver Driver { get { return Dtm.DeviceDriver; } }
 
         public int ValueAttribute(string strVariable)
