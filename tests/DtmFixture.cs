@@ -14,13 +14,15 @@ namespace Tests
         public const string DeviceType = "LX3400";
         public readonly DDFDTFrameWorkMain Dtm = new DDFDTFrameWorkMain();
         public readonly List<string> Messages = new List<string>();
+        // The device stand-in on the channel: tests read what the DTM wrote to it.
+        public readonly FFH1Device Device = new FFH1Device();
 
         public DtmFixture()
         {
             Dtm.Events.ErrorMessage += m => { lock (Messages) Messages.Add(m); };
             Dtm.GetInformation();
             Dtm.InitNew(DeviceType);
-            Dtm.SetCommunication(new FFH1Device());
+            Dtm.SetCommunication(Device);
         }
 
         // Behind the licence check: the steps the framework takes once a licence is granted (the

@@ -18,8 +18,11 @@ namespace Tests
         readonly ICompModuleProvider _modules;
         readonly int _functionId;
 
-        public PageHost(string strModuleId, bool bOnline = true)
+        // preset: sets the device stand-in's state before the page starts.
+        public PageHost(string strModuleId, bool bOnline = true, Action<FFH1.FFH1Device> preset = null)
         {
+            if (preset != null)
+                preset(Fixture.Device);
             if (bOnline && !Fixture.OnlineBehindLicenceCheck())
                 throw new InvalidOperationException("the device stand-in was not validated");
             _functionId = bOnline ? 2 : 4;

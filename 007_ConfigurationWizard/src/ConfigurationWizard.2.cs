@@ -27,7 +27,7 @@ namespace ConfigurationWizard
             labelActModel.Text = GetLanguageVersion("IDC_STATICMODELAST");
             labelActSize.Text = GetLanguageVersion("IDC_STATICSIZEAST");
             labelActSprintType.Text = GetLanguageVersion("IDC_STATICSPRTYPE");
-            labelActStyle.Text = GetLanguageVersion("IDC_STATICSIZEAST");
+            labelActStyle.Text = GetLanguageVersion("IDC_STATICSTYLEAST");
             toolTip1.SetToolTip(comboBoxManufacturer, GetLanguageVersion("IDC_COMBO_ACT_MANIFACTURETIP"));
             toolTip1.SetToolTip(comboBoxActModel, GetLanguageVersion("IDC_COMBO_ACT_SIZETIP"));
             toolTip1.SetToolTip(comboBoxSpringType, GetLanguageVersion("IDC_COMBO_ACT_SPRINTYPETIP"));

@@ -344,23 +344,22 @@ namespace ConfigurationWizard
 
         private void axiSwitch_On_Off_OnChangeUser(object sender, System.EventArgs e)
         {
-            // Bit 0x1 of the control config is active-low for the on/off switch: clear means the
-            // device is on. If the switch already disagrees with the bit, nothing changes and
-            // nothing is written.
-            bool isDeviceOn = ((local_Control_Config & 0x1) == 0);
-            if (this.axiSwitch_On_Off.Active == isDeviceOn)
+            // The switch shows bit 0x1 of the control config (set: on), as the reads and Apply do.
+            // After a user toggle the switch differs from the bit, and the bit follows it; if the
+            // switch already matches the bit, nothing changes and nothing is written.
+            bool isBitClear = ((local_Control_Config & 0x1) == 0);
+            if (this.axiSwitch_On_Off.Active == isBitClear)
             {
                 if (this.axiSwitch_On_Off.Active == true)
-                {
-                    // Only reached when bit 0x1 is set (the device reads as off), so subtracting 1
-                    // clears just that bit.
-                    local_Control_Config = (uint)(local_Control_Config - 1);
-                }
-                else
                 {
                     // Only reached when bit 0x1 is clear, so adding 1 sets just that bit without
                     // carrying into others.
                     local_Control_Config = (uint)(local_Control_Config + 1);
+                }
+                else
+                {
+                    // Only reached when bit 0x1 is set, so subtracting 1 clears just that bit.
+                    local_Control_Config = (uint)(local_Control_Config - 1);
                 }
                 WriteUInt32Value(ciControlConfig, local_Control_Config, c_sVarCONTROL_CONFIG);
             }
@@ -459,8 +458,7 @@ namespace ConfigurationWizard
             setDipSwitchSavedValue();
             // Write bitstream
             WriteUInt32Value(ciUserInterfaceActive, local_DipSaved, c_sVarUSER_INTERFACE_ACTIVE);
-            // The test here reads bit 0x1 as active-high, unlike the handler above, which treats a
-            // clear bit as on. Changing either one means checking both against the device.
+            // Bit 0x1 set means on, as in the on/off switch handler above.
             bool flag = ((this.local_Control_Config & 1) != 0);
             if (this.axiSwitch_On_Off.Active != flag)
             {

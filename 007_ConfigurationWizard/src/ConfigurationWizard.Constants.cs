@@ -94,7 +94,7 @@ namespace ConfigurationWizard
 
         // PRESSURE_UNITS and INTERNAL_TEMP_UNITS
         private const byte ciPSI = 6, ciBAR = 7, ciKGF = 10, ciKpa = 12;
-        private const byte degF = 32, degC = 33;
+        private const byte degC = 32, degF = 33;
 
         private enum UNITS : byte
         {

@@ -12,17 +12,17 @@ namespace ConfigurationWizard
     {
         private void setTemperatureUnits()
         {
-            // Index 0 selects 32 and every other index, including -1 when nothing is selected,
-            // selects 33. The device value is therefore never left at 0.
+            // Index 0 selects 33 and every other index, including -1 when nothing is selected,
+            // selects 32. The device value is therefore never left at 0.
             short DesiredValue = 0;
             switch (comboBoxTemperatureUnits.SelectedIndex)
             {
                 case 0:
-                    DesiredValue = 32;// 32 = Fahrenheit
+                    DesiredValue = 33;// 33 = Fahrenheit
                     break;
                 case 1:
                 default:
-                    DesiredValue = 33;// 33 = Celsius
+                    DesiredValue = 32;// 32 = Celsius
                     break;
             }
             WriteInt16Value(ciINTERNAL_TEMP_UNITS, DesiredValue, "XDTB_MAIN.0.INTERNAL_TEMP_UNITS");

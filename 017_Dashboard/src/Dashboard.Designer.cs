@@ -1471,6 +1471,12 @@ namespace Dashboard
 		///	<param name="varNewValue">The variable's new value.</param>
 		public override void Update (int hObserver, object varNewValue)
 		{
+     // The page's own observers report on the SDK's thread: the screen is updated on the page's.
+     if (IsHandleCreated && InvokeRequired)
+     {
+       BeginInvoke(new Action<int, object>(Update), hObserver, varNewValue);
+       return;
+     }
      base.Update(hObserver, varNewValue);
       switch (hObserver)
       {

@@ -49,10 +49,14 @@ namespace LicenseUpgrade
             {
                 _Status = value;
                 // Only reads (the page's own SDKFFFmsReadIndexRequestObject) are forwarded; writes
-                // only store the status.
+                // only store the status. The reply reaches the page on its GUI thread (the status
+                // is set on the communication's thread), after the page's current handler.
                 if (_Status == SDKTYPELIBLib.enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal && _parent != null && _ownerData != null && _ownerData.GetType() == typeof(SDKFFFmsReadIndexRequestObject))
                 {
-                    _parent.updatedVariable((SDKFFFmsReadIndexRequestObject)_ownerData, _workerData);
+                    if (_parent.IsHandleCreated && _parent.InvokeRequired)
+                        _parent.BeginInvoke(new System.Action<SDKFFFmsReadIndexRequestObject, object>(_parent.updatedVariable), _ownerData, _workerData);
+                    else
+                        _parent.updatedVariable((SDKFFFmsReadIndexRequestObject)_ownerData, _workerData);
                 }
             }
         }

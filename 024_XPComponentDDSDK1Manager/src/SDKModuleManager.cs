@@ -228,10 +228,11 @@ namespace XPComponent.DDSDK1Manager
                     page.Dock = DockStyle.Fill;
                     container.Controls.Add(page);
                 }
+                // The module knows the connection state before it initializes (as the driver module does).
+                instance.UpdateConnectionStatus(BusID, _ConnectionState);
                 module.Initialize(data.Name, functionId, "", _SDKManager);
                 if (data.PersistentData != null)
                     module.SetPersistentData(data.PersistentData);
-                instance.UpdateConnectionStatus(BusID, _ConnectionState);
                 if (_LockCount > 0)
                     module.LockGUI();
                 return instance;

@@ -641,6 +641,12 @@ namespace DeviceDriver.DDMethods {
 
 				put_unsigned_value(com, dest_item_id, 0, item_value);
 
+				item_id = CDDMethod.__ddc__item_id(187); // Gehört zum Item "AO_Block", Variable #2, Ergebnis: Ganzzahl
+				dest_item_id = CDDMethod.__ddc__item_id(1377); //  /* DTMStatesBlock.AO   */
+				read_value(com, item_id, memberid);
+				get_unsigned_value(com, item_id, memberid, ref item_value);
+				put_unsigned_value(com, dest_item_id, 0, item_value);
+
 
 				item_id = CDDMethod.__ddc__item_id(206); // Gehört zum Item "MAIN_Block", Variable #2, Ergebnis: Ganzzahl
 
@@ -778,6 +784,12 @@ namespace DeviceDriver.DDMethods {
 				put_unsigned_value(com, item_id, memberid, item_value);
 				send_value(com, item_id, memberid);
 
+				item_id = CDDMethod.__ddc__item_id(187); // Gehört zum Item "AO_Block", Variable #2, Ergebnis: Ganzzahl
+				dest_item_id = CDDMethod.__ddc__item_id(1377); //  /* DTMStatesBlock.AO   */
+				get_unsigned_value(com, dest_item_id, 0, ref item_value);
+				put_unsigned_value(com, item_id, memberid, item_value);
+				send_value(com, item_id, memberid);
+
 				item_id = CDDMethod.__ddc__item_id(206); // Gehört zum Item "MAIN_Block", Variable #2, Ergebnis: Ganzzahl
 
 
@@ -834,8 +846,7 @@ namespace DeviceDriver.DDMethods {
 				byte oos_mode = 0;
 
 				// A zero-terminated list. The loop stops at the first 0, so the terminator must
-				// stay last and no item id may be 0. This list includes item 187, which the save
-				// and restore methods do not cover.
+				// stay last and no item id may be 0.
 				uint[] list = new uint[12];
 				int i = 0;
 				uint memberid = 0;
