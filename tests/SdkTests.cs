@@ -108,7 +108,8 @@ namespace Tests
         }
 
         // J12: an observer got by variable name receives the variable's value from the device, and
-        // its valid values with their labels; a name the DD does not hold has no object id.
+        // its valid values with their labels; a name the DD does not hold has no object id, a menu
+        // no value observer.
         [Fact]
         public void ObserverByNameReceivesValue()
         {
@@ -118,6 +119,8 @@ namespace Tests
                 f.Device.Write(2019, 0, new byte[] { 0x5A }); // POSITIONER_MASKING
                 Assert.True(f.OnlineBehindLicenceCheck());
                 Assert.Null(sdk.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, "XDTB_MAIN.0.NO_SUCH_VARIABLE"));
+                Assert.Null(sdk.GetObjectObserver(sdk.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, "XDTB_MAIN.0."))
+                    .GetStdAttributeObserver(enumSDKStdAttributeObserver.memoStdAttributeObserverValue));
                 var callback = new Async();
                 ISDKObserver value = sdk.GetObjectObserver(sdk.GetObjectID(enumSDKAccessType.enumSDKAccessOnline, "XDTB_MAIN.0.POSITIONER_MASKING"))
                     .GetStdAttributeObserver(enumSDKStdAttributeObserver.memoStdAttributeObserverValue);

@@ -39,6 +39,25 @@ namespace Tests
             static byte[] Rev(byte[] b) { Array.Reverse(b); return b; }
         }
 
+        // The wizard as constructed, before its language texts: each combo holds the item that a
+        // device code selects (99: the last, other), so a reply that comes first is shown.
+        [Fact]
+        public void CombosHoldTheItemsTheDeviceCodesSelect()
+        {
+            using (var page = new ConfigurationWizard.ConfigurationWizard())
+            {
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                foreach (string item in ("2070:comboBoxValveManufacturer:3 2076:comboBoxBodyMaterial:12 2075:comboBoxConnections:6"
+                    + " 2079:comboBoxDirection:5 2081:comboBoxTrimChar:4 2080:comboBoxMaterial:5 2077:comboBoxPacking:5").Split(' '))
+                {
+                    string[] p = item.Split(':');
+                    var reply = new ConfigurationWizard.SDKFFFmsReadIndexRequestObject { Index = uint.Parse(p[0]), ReplyData = new byte[] { 99 } };
+                    page.GetType().GetMethod("updatedVariable", flags, null, new[] { reply.GetType(), typeof(object) }, null).Invoke(page, new object[] { reply, null });
+                    Assert.Equal(int.Parse(p[2]), ((ComboBox)page.GetType().GetField(p[1], flags).GetValue(page)).SelectedIndex);
+                }
+            }
+        }
+
         [Fact]
         public void DipSwitchStepRetrievesAndApplies()
         {
@@ -262,6 +281,11 @@ namespace Tests
                 Assert.Equal("1.12", report.Fields["EmbedVerValue"].Text);
                 Assert.Equal("4.00", report.Fields["DGainValue"].Text);
                 Assert.Equal("150.00", report.Fields["StrkCalFricValue"].Text);
+                // the combos' texts for the device's codes (valve manufacturer, body material,
+                // end connection, flow direction, trim characteristic, trim material, packing)
+                Assert.Equal("Valtek|Alloy 20|Flangeless (Wafer)|Flow Over|Linear|Soft Seated|Single PTFE", string.Join("|",
+                    Array.ConvertAll("ManufValue BodMatValue EndConnValue FlowDirValue TrimCharValue TrimMatValue PackStyleValue".Split(' '),
+                        f => report.Fields[f].Text)));
             }
         }
     }

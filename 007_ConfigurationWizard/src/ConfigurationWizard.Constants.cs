@@ -108,23 +108,6 @@ namespace ConfigurationWizard
         private const byte ciANSI4C = 0, ciANSI6C = 1, ciANSIF = 2, ciLinear = 3, ciJamesburyNonLinear = 4,
             ciJamesburyLinear = 5, ciNames_AnsiF = 6;
 
-        private enum FF_XDTB_SPRING_ACTION_ENUM
-        {
-            XDTB_SPRING_Gs, XDTB_SPRING_Ge, XDTB_SPRING_Ls, XDTB_SPRING_Le, XDTB_SPRING_CNNE, XDTB_SPRING_GNNE,
-            XDTB_UNKNOWN_SPRING = ciNone
-        }
-
-        private enum FF_XDTB_ACTUATOR_TYPE_ENUM
-        {
-            XDTB_ACT_SPRING_DIAPHRAGM, XDTB_ACT_PNEUMATIC_PISTON, XDTB_ACT_DIRECT_DIAPHRAGM, XDTB_ACT_ROTARY_DIAPHRAGM,
-            XDTB_ACT_ROTARY_PISTON, XDTB_UNKNOWN_ACTUATOR = ciNone
-        }
-
-        private enum FF_XDTB_FAIL_ACTION_ENUM
-        {
-            XDTB_FAIL_HOLD, XDTB_FAIL_OPEN, XDTB_FAIL_CLOSED, XDTB_FAIL_TRAVEL
-        }
-
         // VALVE_MAN_ID
         private const byte ciFisher = 0, ciJamesbury = 1, ciEngVal = 2;
 

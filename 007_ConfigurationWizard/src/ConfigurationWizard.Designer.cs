@@ -129,11 +129,14 @@ namespace ConfigurationWizard
             buttonApplyCounters;
 
         /// <summary>
-        /// The other pages make every container a control parent (WS_EX_CONTROLPARENT) here, so Tab
-        /// moves into nested containers; WinForms containers already do that, so nothing is set.
+        /// Makes every control a control parent (WS_EX_CONTROLPARENT), so Tab moves into nested
+        /// containers, as the dashboard does.
         /// </summary>
         private void browseControlTree(Control myControl)
         {
+            global::Dashboard.Dashboard.SetControlParent(myControl.Handle);
+            foreach (Control control in myControl.Controls)
+                browseControlTree(control);
         }
 
         private void InitializeComponent()
@@ -247,7 +250,7 @@ namespace ConfigurationWizard
             this.labelSerialNumber = Lbl(g, 8, 48, 170);
             this.textBoxSerialNumber = Edit(g, 185, 48, 220, false);
             this.labelManufacturer = Lbl(g, 8, 74, 170);
-            this.comboBoxValveManufacturer = Combo(g, 185, 74);
+            this.comboBoxValveManufacturer = Combo(g, 185, 74, "Fisher", "Jamesbury", "Eng Val", "Other");
             this.labelBodyModel = Lbl(g, 8, 100, 170);
             this.comboBoxValveModel = Combo(g, 185, 100, "EHG ET Chemical", "EHG 75/150/600 Chemical", "EHG ET ANSI Lowflow",
                 "EHG ET DIN Lowflow", "ED ET ANSI Lowflow", "ED ET DIN Lowflow", "EAG ET D", "EAG ET A F1", "EAG EZ A L", "EAG EZ A F2",
@@ -259,11 +262,15 @@ namespace ConfigurationWizard
                 "DN 25", "NPS 1-1/2", "DN 40", "NPS 2", "DN 50", "NPS3, NPS2 X3", "DN 80", "NPS 4, NPS4, NPS3X4", "DN 100",
                 "NPS 6, NPS6X8", "DN150", "NPS 8", "DN 200", "NPS 10", "DN 250", "NPS 12");
             this.labelBosyMaterial = Lbl(g, 8, 152, 170);
-            this.comboBoxBodyMaterial = Combo(g, 185, 152);
+            this.comboBoxBodyMaterial = Combo(g, 185, 152, "Carbon Steel", "Stainless Steel", "Monel SS", "Monel CS", "Honeywell",
+                "2nd Party Body SS", "2nd Party Body CS", "Control CS", "Control SS", "Control Monel CS", "Control Monel SS",
+                "Tungsten Carbide", "Generic");
             this.labelEndConnection = Lbl(g, 8, 178, 170);
-            this.comboBoxConnections = Combo(g, 185, 178);
+            this.comboBoxConnections = Combo(g, 185, 178, "NPT", "Flange", "Clamped", "2nd Party NPT", "2nd Party Flange",
+                "2nd Party Clamped", "Generic");
             this.labelFlowDirection = Lbl(g, 8, 204, 170);
-            this.comboBoxDirection = Combo(g, 185, 204);
+            this.comboBoxDirection = Combo(g, 185, 204, "Counter Clockwise", "Clockwise", "2nd Party Counter Clockwise",
+                "2nd Party Clockwise", "Control Clockwise", "Generic");
             this.labelPressureClass = Lbl(g, 8, 230, 170);
             this.comboBoxClass = Combo(g, 185, 230, "Class 150", "PN10/16", "Class 300", "PN 25/40", "Class 600", "PN 63/64",
                 "Class 900", "PN 100", "Class 1500", "PN 160", "Class 2500", "PN 250", "Class 4500", "PN 320", "Class 150/300",
@@ -321,20 +328,20 @@ namespace ConfigurationWizard
                 "V300II", "V300III", "DN4", "DN5", "DN6", "DN7", "DN8", "600I", "600II", "600III", "600IV", "600V", "300V", "V300V",
                 "QC", "MC", "PC", "DN47", "DN68");
             this.labelTrimChar = Lbl(g, 8, 48, 170);
-            this.comboBoxTrimChar = Combo(g, 185, 48);
+            this.comboBoxTrimChar = Combo(g, 185, 48, "Equal Percentage", "Linear", "Quick Open", "Modified Equal Percent", "Generic");
             this.labelTrimType = Lbl(g, 8, 74, 170);
             this.comboBoxTrimType = Combo(g, 185, 74, "Double Ported C & E", "Single Port Trim", "Cage Trim", "Cage-Pow. Close",
                 "Scented/Pinned", "Cryogenic", "Keyed P-Guide", "Cage-Anti Cavitation", "Pinned W/guide Rings", "Cage-Whisper Trim",
                 "1098-EGR (Lo-dB)", "Cage-DIN", "Seat Guide Cage", "Low Flow Plug");
             this.labelTrimMaterial = Lbl(g, 8, 100, 170);
-            this.comboBoxMaterial = Combo(g, 185, 100);
+            this.comboBoxMaterial = Combo(g, 185, 100, "304 Stainless", "316 Stainless", "410 Stainless", "K Monel", "LCB", "Generic");
             this.labelStrokeLength = Lbl(g, 8, 126, 170);
             this.numericUpDownStrokeLength = Number(g, 185, 126, 0, 1000, 2);
             this.lblStrokeLengthUnits = Lbl(g, 310, 126, 60);
             this.labelSteam = Lbl(g, 8, 152, 170);
             this.numericUpDownStemDia = Number(g, 185, 152, 0, 1000, 2);
             this.labelPackingStyle = Lbl(g, 8, 178, 170);
-            this.comboBoxPacking = Combo(g, 185, 178);
+            this.comboBoxPacking = Combo(g, 185, 178, "PTFE", "PTFE Graphite", "PTFE Carbon", "PTFE Bronze", "Graphite", "Generic");
             this.bt_Back_To_3 = Btn(this.Trim, 8, 385, this.buttonBackClick);
             this.retrieve_Trim = Btn(this.Trim, 500, 385, this.retrieve_Trim_Click);
             this.apply_Trim = Btn(this.Trim, 595, 385, this.apply_Trim_Click);

@@ -90,7 +90,7 @@ namespace XPComponent.DDSDK1Manager
                     ? Types.eTLOAttributeIdx.attr_Variable_enums
                     : Types.eTLOAttributeIdx.attr_Variable_value;
                 int attr = _DDCDeviceDriver.GetTLOAttributeId((short)_ObjectID.ID, attribute);
-                if (attr == 0)
+                if (attr == -1) // the driver's eAttributeIdx.noAttribute
                     return null;
                 observer = new SDKAttributeObserver(_DDCDeviceDriver, attr, SDKObserverManager.Convert(_ObjectID.AccessMode), enAttribute);
                 _Observers[enAttribute] = observer;
