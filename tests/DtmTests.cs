@@ -38,7 +38,8 @@ namespace Tests
             }
         }
 
-        // J3: the framework's licence client refuses: the DTM stays offline and says why.
+        // J3: the framework's licence client refuses: the DTM stays offline and says why, and a
+        // request of the offline DTM ends not connected without reaching the device.
         [Fact]
         public void LicenceRefusedDtmStaysOffline()
         {
@@ -47,6 +48,14 @@ namespace Tests
                 Assert.False(f.Dtm.Connect());
                 Assert.Equal(FDT_STATE.FDT_STATE_OFFLINE, f.Dtm.CurrentState);
                 Assert.Contains(f.Messages, m => m.Contains("No licence"));
+                var queue = new TransactionQueue();
+                var write = new CWFFH1FmsWriteTransaction(2019, 0, new byte[] { 0x12 });
+                queue.Enqueue(write);
+                f.Dtm.CommModule.TransactionManager.ExecuteTransactions(TRANSACTION_TYPE.TRANSACTIONBLOCKTYPE_STANDARD, queue, f.Dtm.CommModule);
+                Assert.Equal(COMMUNICATION_ERROR.COMMUNICATION_ERROR_NOTCONNECTED, write.CommError);
+                byte[] data;
+                f.Device.Read(2019, 0, out data);
+                Assert.NotEqual(0x12, data[0]);
             }
         }
 
@@ -92,9 +101,27 @@ namespace Tests
                 var finished = new ManualResetEvent(false);
                 bool ok = false;
                 f.Dtm.Events.UploadFinished += (id, b) => { ok = b; finished.Set(); };
+                Assert.True(f.OnlineBehindLicenceCheck());
                 Assert.True(f.Dtm.CommModule.RequestUpload("up"));
                 Assert.True(finished.WaitOne(60000) && ok);
                 Assert.Equal(device[0].ToString(), f.Value(mask, Types.eOnOfflineIdx.Offline));
+            }
+        }
+
+        // J7: print online of the offline DTM (licence refused): the upload's reads end not
+        // connected, so the DTM reports the failed upload and the function ends unsuccessful.
+        [Fact]
+        public void PrintOnlineOfOfflineDtmReportsFailedUpload()
+        {
+            using (var f = new DtmFixture())
+            {
+                var finished = new ManualResetEvent(false);
+                bool ok = true;
+                f.Dtm.Events.InvokedFunctionFinished += (id, b) => { ok = b; finished.Set(); };
+                Assert.True(f.Dtm.InvokeFunctionRequest("print", 7004, ""));
+                Assert.True(finished.WaitOne(30000));
+                Assert.False(ok);
+                Assert.Contains(f.Messages, m => m == "Error while uploading data from device");
             }
         }
 

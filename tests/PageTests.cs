@@ -35,17 +35,17 @@ namespace Tests
             }
         }
 
-        // J13 as the start opens a page, the DTM offline: the module is told the connection state
-        // before it initializes, so the header says offline and shows the device's mode; once the
-        // DTM goes online the header shows the active alarm.
+        // J13 as the start opens a page, the DTM offline (licence refused): the page's reads do
+        // not reach the device, so the header shows no alarm and no mode; once the DTM goes online
+        // behind the licence check, the failed reads are read again and the header shows the alarm.
         [Fact]
-        public void HeaderOfPageOpenedOfflineShowsOfflineThenFollowsOnline()
+        public void HeaderOfPageOpenedOfflineShowsNoDeviceValuesThenFollowsOnline()
         {
             using (var h = new PageHost("AlarmMainPage", false))
             {
                 AxiEditX alarm = h.Find<AxiEditX>("axiEditActiveIndicator");
-                Assert.True(h.WaitFor(() => alarm.Value == "Offline"));
-                Assert.True(h.WaitFor(() => h.Find<AxiEditX>("axiEdit_XducerMode").Value == "Auto"));
+                AxiEditX mode = h.Find<AxiEditX>("axiEdit_XducerMode");
+                Assert.False(h.WaitFor(() => !string.IsNullOrEmpty(alarm.Value) || !string.IsNullOrEmpty(mode.Value), 3000));
                 Assert.True(h.Fixture.OnlineBehindLicenceCheck());
                 Assert.True(h.WaitFor(() => alarm.Value == "System Nominal"), alarm.Value);
             }

@@ -96,10 +96,7 @@ namespace CWGenericBase
     {
         public PacResource(CWBaseDTM DTMModule)
         {
-            this.DTMModule = DTMModule;
         }
-
-        protected CWBaseDTM DTMModule { get; private set; }
     }
 
     public class CommConfiguration
@@ -111,7 +108,7 @@ namespace CWGenericBase
             _manager = manager;
         }
 
-        /// <summary>True: transactions run also while the DTM is not online.</summary>
+        /// <summary>True: blocks queued while the DTM was online still run once it has gone offline.</summary>
         public bool PerformTransactionsOnDisconnect
         {
             get { return _manager.PerformTransactionsOnDisconnect; }

@@ -8,14 +8,8 @@ namespace CodeWrights.BaseDefinitions
     {
         public string Name;
         public int FunctionId;
-        public string ProgId;
-        public string Guid;
         public STATUS Status;
-        public FEATURE Feature;
-        public string ModuleProgId;
-        public string InitString;
         public DATASET DataSet;
-        public string IconPath;
     }
 
     public class FunctionInfo
@@ -30,9 +24,7 @@ namespace CodeWrights.BaseDefinitions
             RemoveFunction(functionId);
             _entries.Add(new FunctionEntry
             {
-                Name = name, ProgId = progId, Guid = guid, FunctionId = functionId, Status = status,
-                Feature = feature, ModuleProgId = moduleProgId, InitString = initString,
-                DataSet = dataSet, IconPath = iconPath,
+                Name = name, FunctionId = functionId, Status = status, DataSet = dataSet,
             });
         }
 

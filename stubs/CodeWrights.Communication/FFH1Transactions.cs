@@ -1,5 +1,5 @@
 // Stands in for: CodeWrights.Communication.FFH1, the framework's FF H1 transactions (SM identify,
-// FMS initiate, FMS read / write by index and sub-index, FMS get-OD), its FF H1 XML converter and
+// FMS initiate, FMS read / write by index and sub-index), its FF H1 XML converter and
 // bus information. Each transaction runs against the FF H1 device stand-in (FFH1Device).
 using System.Collections.Generic;
 using FFH1;
@@ -12,7 +12,6 @@ namespace CodeWrights.Communication.FFH1
 
     public class FFH1BusInformation
     {
-        public string Protocol { get { return CWFFH1CommXmlConverter.ProtocolName; } }
     }
 
     public class CWFFH1CommXmlConverter : CWCommXmlConverter
@@ -26,7 +25,6 @@ namespace CodeWrights.Communication.FFH1
     {
         public string PDTag { get; internal set; }
         public string DevId { get; internal set; }
-        public ushort NodeAddress { get; internal set; }
     }
 
     /// <summary>SM identify of the device at a node address (0: every device of the link).</summary>
@@ -36,15 +34,11 @@ namespace CodeWrights.Communication.FFH1
 
         public CWFFH1SmIdentifyTransaction(ushort linkId, ushort nodeId, int timeout)
         {
-            LinkId = linkId;
             NodeId = nodeId;
-            Timeout = timeout;
             ReasonCode = FF_REASON_CODE.NO_RESPONSE;
         }
 
-        public ushort LinkId { get; private set; }
         public ushort NodeId { get; private set; }
-        public int Timeout { get; private set; }
         public FF_REASON_CODE ReasonCode { get; private set; }
         public List<CWFFH1SmIdentifyResponseEntry> ResponseEntries { get { return _entries; } }
 
@@ -53,7 +47,7 @@ namespace CodeWrights.Communication.FFH1
             string pdTag, devId;
             if (device.Identify(NodeId, out pdTag, out devId))
             {
-                _entries.Add(new CWFFH1SmIdentifyResponseEntry { PDTag = pdTag, DevId = devId, NodeAddress = device.NodeAddress });
+                _entries.Add(new CWFFH1SmIdentifyResponseEntry { PDTag = pdTag, DevId = devId });
                 ReasonCode = FF_REASON_CODE.OK;
                 CommError = COMMUNICATION_ERROR.COMMUNICATION_ERROR_NOERROR;
                 TransactionSuccessful = true;
@@ -90,19 +84,13 @@ namespace CodeWrights.Communication.FFH1
     {
         public CWFFH1FmsInitiateTransaction(FF_CONNECT_OPTION option, string pdTag, ushort linkId, ushort nodeAddress, int timeout, string vfdTag)
         {
-            Option = option;
             PDTag = pdTag;
-            LinkId = linkId;
             NodeAddress = nodeAddress;
-            Timeout = timeout;
             VfdTag = vfdTag;
         }
 
-        public FF_CONNECT_OPTION Option { get; private set; }
         public string PDTag { get; private set; }
-        public ushort LinkId { get; private set; }
         public ushort NodeAddress { get; private set; }
-        public int Timeout { get; private set; }
         public string VfdTag { get; private set; }
 
         internal override void Perform(FFH1Device device)
@@ -157,26 +145,6 @@ namespace CodeWrights.Communication.FFH1
         internal override void Perform(FFH1Device device)
         {
             SetAnswer(device.Write(Index, SubIndex, Data));
-        }
-    }
-
-    /// <summary>FMS get-OD: the object description of an index (format: FFH1Device.GetOD).</summary>
-    public class CWFFH1FmsGetODTransaction : CWFFH1FmsTransaction
-    {
-        public CWFFH1FmsGetODTransaction(uint index)
-        {
-            Index = index;
-        }
-
-        public uint Index { get; private set; }
-        /// <summary>The object description; null when the service failed.</summary>
-        public byte[] Data { get; private set; }
-
-        internal override void Perform(FFH1Device device)
-        {
-            byte[] data;
-            SetAnswer(device.GetOD(Index, out data));
-            Data = data;
         }
     }
 }

@@ -20,13 +20,13 @@ namespace CWCommunicationBase
         /// <summary>True while the DTM is online.</summary>
         public bool Connected { get; set; }
 
-        /// <summary>True: transactions run also while the DTM is not online.</summary>
+        /// <summary>True: blocks queued while the DTM was online still run once it has gone offline.</summary>
         public bool PerformTransactionsOnDisconnect { get; set; }
 
         /// <summary>Queues the transactions as one block and returns at once.</summary>
         public TransactionBlock QueueTransactions(TRANSACTION_TYPE type, TransactionQueue queue, ITransactionCallback callback)
         {
-            TransactionBlock block = new TransactionBlock(type, callback);
+            TransactionBlock block = new TransactionBlock(type, callback) { QueuedOnline = Connected };
             while (queue.Count > 0)
                 block.AddTransaction(queue.Dequeue());
             lock (_blocks)
@@ -49,7 +49,7 @@ namespace CWCommunicationBase
         {
             if (Thread.CurrentThread == _worker)
             {
-                TransactionBlock inline = new TransactionBlock(type, callback);
+                TransactionBlock inline = new TransactionBlock(type, callback) { QueuedOnline = Connected };
                 while (queue.Count > 0)
                     inline.AddTransaction(queue.Dequeue());
                 Run(inline);
@@ -81,7 +81,7 @@ namespace CWCommunicationBase
             for (int i = 0; (transaction = block.GetTransaction(i)) != null; i++)
             {
                 FFH1Device channel = Channel;
-                if (!Connected && !PerformTransactionsOnDisconnect && block.Type != TRANSACTION_TYPE.TRANSACTIONBLOCKTYPE_VALIDATION)
+                if (!Connected && !(PerformTransactionsOnDisconnect && block.QueuedOnline) && block.Type != TRANSACTION_TYPE.TRANSACTIONBLOCKTYPE_VALIDATION)
                 {
                     transaction.CommError = COMMUNICATION_ERROR.COMMUNICATION_ERROR_NOTCONNECTED;
                     transaction.TransactionSuccessful = false;

@@ -65,7 +65,8 @@ namespace CodeWrights.Communication
         public TRANSACTION_TYPE Type { get; private set; }
         public ITransactionCallback Callback { get; private set; }
         public BLOCK_RESULT BlockResult { get; set; }
-        public IList<BaseTransactionInfo> Transactions { get { return _transactions; } }
+        /// <summary>True when the block was queued while the DTM was online.</summary>
+        internal bool QueuedOnline { get; set; }
 
         /// <summary>Signalled when every transaction of the block has run.</summary>
         public WaitHandle Finished { get { return _finished; } }

@@ -165,15 +165,13 @@ namespace CodeWrights.JobManager
     public class clsJobManager
     {
         private readonly Queue<clsAsyncJob> _queue = new Queue<clsAsyncJob>();
-        private readonly bool _bRunSynchronous;
         private readonly string _strName;
         private Thread _worker;
 
-        /// <param name="bRunSynchronous">true: a job runs on the thread that queues (or awakes) it</param>
+        /// <param name="bRunSynchronous">the framework's synchronous mode; its callers pass false (jobs run on the worker thread)</param>
         /// <param name="iTimeoutMs">how long RunJob waits for a job; -1: no limit</param>
         public clsJobManager(bool bRunSynchronous, int iTimeoutMs, Type ownerType, string strOwnerName)
         {
-            _bRunSynchronous = bRunSynchronous;
             TimeoutMs = iTimeoutMs;
             _strName = (ownerType != null ? ownerType.Name : "") + " " + strOwnerName;
         }
@@ -191,11 +189,6 @@ namespace CodeWrights.JobManager
 
         internal void Requeue(clsAsyncJob job)
         {
-            if (_bRunSynchronous)
-            {
-                while (job.RunStep()) { }
-                return;
-            }
             lock (_queue)
             {
                 _queue.Enqueue(job);

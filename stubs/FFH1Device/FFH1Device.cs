@@ -1,7 +1,7 @@
 // Stands in for: the Foundation Fieldbus H1 valve positioner on the H1 link. It answers SM identify
-// (PD tag, device id, node address), FMS initiate, FMS read and write by index and sub-index, and
-// FMS get-OD, from an object dictionary filled by one data file (FFH1Device.txt, format described
-// there). What is written is kept in memory; the file is not changed.
+// (PD tag, device id, node address), FMS initiate, and FMS read and write by index and sub-index,
+// from an object dictionary filled by one data file (FFH1Device.txt, format described there). What
+// is written is kept in memory; the file is not changed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,9 +31,6 @@ namespace FFH1
     public class FFH1Device
     {
         public const string DataFileName = "FFH1Device.txt";
-
-        // OD object codes returned by GetOD
-        private const byte ObjectCodeSimpleVariable = 7, ObjectCodeRecord = 9;
 
         private readonly object _lock = new object();
         // index -> its values by sub-index; a simple variable has only sub-index 0, a record 1..n
@@ -148,32 +145,6 @@ namespace FFH1
                     obj[sub] = element;
                     offset += element.Length;
                 }
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// FMS get-OD of one object. The description: index (2 bytes), object code (1: 7 simple
-        /// variable, 9 record), number of elements (1), length in bytes (2), all big-endian.
-        /// </summary>
-        public FmsError GetOD(uint index, out byte[] description)
-        {
-            description = null;
-            lock (_lock)
-            {
-                SortedDictionary<uint, byte[]> obj;
-                FmsError error = Find(index, 0, out obj);
-                if (error != null)
-                    return error;
-                int length = 0;
-                foreach (byte[] element in obj.Values)
-                    length += element.Length;
-                bool record = !obj.ContainsKey(0);
-                description = new byte[] {
-                    (byte)(index >> 8), (byte)index,
-                    record ? ObjectCodeRecord : ObjectCodeSimpleVariable,
-                    (byte)(record ? obj.Count : 1),
-                    (byte)(length >> 8), (byte)length };
                 return null;
             }
         }

@@ -1,12 +1,14 @@
 // Stands in for: the FDT frame application and its GUI container. It does their part and no more:
 // creates the DTM (DDFDTFrameWorkMain), reads its information, makes a new instance of its device
-// type, gives it the FF H1 channel to the device stand-in, and then, by its arguments, runs one DTM
-// function and prints what comes back (events, documents), or opens a page by its module id in a
+// type (or loads a saved one), gives it the FF H1 channel to the device stand-in, and then, by its
+// arguments, runs one DTM function and prints what comes back (events, documents), or opens a page by its module id in a
 // window, answering the page's TreeNavigate by opening the page bound to that menu.
 using System;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using CodeWrights.BaseDefinitions;
 using CWGenericBase;
 using DDFDTFrameWork;
 using FFH1;
@@ -29,8 +31,8 @@ class FrameApplication : ISTDGUIModuleNavigateCB
     {
         if (args.Length == 0)
         {
-            Console.WriteLine("usage: FrameApplication info | online | upload | download | doc-offline | doc-online"
-                + " | print-offline | print-online | about | page <module id>");
+            Console.WriteLine("usage: FrameApplication info | parameters | save <file> | load <file> | online | upload | download"
+                + " | doc-offline | doc-online | print-offline | print-online | about | page <module id>");
             return 2;
         }
         var dtm = new DDFDTFrameWorkMain();
@@ -39,12 +41,20 @@ class FrameApplication : ISTDGUIModuleNavigateCB
         dtm.Events.DownloadFinished += (id, ok) => Done("download finished: " + ok);
         dtm.Events.InvokedFunctionFinished += (id, ok) => Done("function finished: " + ok);
         dtm.Events.Print += f => Console.WriteLine("print of function " + f + ":\n" + dtm.GetDocumentation(f, ""));
+        dtm.Events.Progress += (t, p, show) => Console.WriteLine("progress: " + t + " " + p + "%" + (show ? "" : " (done)"));
+        dtm.Events.AuditTrail += x => Console.WriteLine("audit trail: " + x);
+        dtm.Events.FunctionsChanged += () => Console.WriteLine("functions changed");
+        dtm.Dialog.FrameMessageBox = MessageBox;
 
         string info = dtm.GetInformation();
         var doc = new XmlDocument();
         doc.LoadXml(info);
         string deviceType = ((XmlElement)doc.SelectSingleNode("//DeviceTypes/DeviceType")).GetAttribute("name");
-        Console.WriteLine("new instance of '" + deviceType + "': " + dtm.InitNew(deviceType));
+        if (args[0] == "load")
+            Console.WriteLine("loaded: " + dtm.Load(File.ReadAllBytes(args[1])) + ", instance " + dtm.InstanceId
+                + ", device type '" + dtm.DtmDeviceName + "', state " + dtm.CurrentState);
+        else
+            Console.WriteLine("new instance of '" + deviceType + "': " + dtm.InitNew(deviceType));
         dtm.SetCommunication(new FFH1Device());
 
         bool bWait = false;
@@ -52,6 +62,13 @@ class FrameApplication : ISTDGUIModuleNavigateCB
         {
             case "info":
                 Console.WriteLine(info);
+                break;
+            case "parameters":
+                Console.WriteLine(dtm.GetParameters());
+                break;
+            case "save":
+                File.WriteAllBytes(args[1], dtm.Save());
+                Console.WriteLine("saved to " + args[1]);
                 break;
             case "online":
                 Console.WriteLine("go online: " + dtm.Connect() + ", state " + dtm.CurrentState);
@@ -90,6 +107,16 @@ class FrameApplication : ISTDGUIModuleNavigateCB
             Console.WriteLine("no finished event within 60 s");
         Console.WriteLine("release: " + dtm.Release());
         return 0;
+    }
+
+    // The frame's message and input boxes: shown on the console and answered with the default, as
+    // no one is there to click.
+    static MSGBOXBTN MessageBox(string strCaption, string strText, MSGBOXTYPE type, MSGBOXBTNGROUP group,
+        MSGBOXBTN defaultButton, object varDefault, out object varResult)
+    {
+        Console.WriteLine("message box " + type + " '" + strText + "': " + defaultButton);
+        varResult = varDefault;
+        return defaultButton;
     }
 
     static void Done(string strText)

@@ -3,7 +3,6 @@ namespace SDKFFPROTOCOLLib
 {
     public class SDKFFFmsReadIndexRequestObject
     {
-        public uint Index { get; set; }
         public object ReplyData { get; set; }
     }
 

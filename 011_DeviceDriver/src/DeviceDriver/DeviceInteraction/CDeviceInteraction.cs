@@ -369,7 +369,7 @@ namespace DeviceDriver.DeviceInteraction
                 {
                     // handle single param transaction
                     eParamIdx paramIdx = CAttributeIdx.ValueAttrIdx2ParamIdx(attr);
-                    DevParameterDelFlags(paramIdx, tParamFlags.is_online_dirty | tParamFlags.is_over_refreshtime);
+                    DevParameterDelFlags(paramIdx, tParamFlags.is_online_dirty | tParamFlags.is_over_refreshtime | tParamFlags.is_read_cmd_active);
                     // The refresh request count is decremented for every outcome, including error
                     // and cancel.
                     DevParameterDecRefreshRequestCountInAllPossibleReadTransactions(paramIdx);
@@ -409,7 +409,7 @@ namespace DeviceDriver.DeviceInteraction
                         eAttributeIdx elementReferenceAttrIdx = (eAttributeIdx)elements.GetItem_Reference(i);
                         eParamIdx paramIdx = CAttributeIdx.ValueAttrIdx2ParamIdx(elementReferenceAttrIdx);
 
-                        DevParameterDelFlags(paramIdx, tParamFlags.is_online_dirty | tParamFlags.is_over_refreshtime);
+                        DevParameterDelFlags(paramIdx, tParamFlags.is_online_dirty | tParamFlags.is_over_refreshtime | tParamFlags.is_read_cmd_active);
                         DevParameterDecRefreshRequestCountInAllPossibleReadTransactions(paramIdx);
 
                         // Cancel takes priority over error for variable members: both leave the
