@@ -54,8 +54,12 @@ namespace ConfigurationWizard
                         try
                         {                  
                             // WorkerData is passed as the new value, so it must be set before
-                            // Status.
-                            _parent.updatedVariable((SDKFFFmsReadIndexRequestObject)_ownerData, _workerData);  
+                            // Status. The reply reaches the page on its GUI thread (the status is
+                            // set on the communication's thread).
+                            if (_parent.IsHandleCreated && _parent.InvokeRequired)
+                                _parent.BeginInvoke(new System.Action<SDKFFFmsReadIndexRequestObject, object>(_parent.updatedVariable), _ownerData, _workerData);
+                            else
+                                _parent.updatedVariable((SDKFFFmsReadIndexRequestObject)_ownerData, _workerData);  
                         }
                         catch
                         {
