@@ -1,8 +1,9 @@
 // Stands in for: the FDT frame application and its GUI container. It does their part and no more:
 // creates the DTM (DDFDTFrameWorkMain), reads its information, makes a new instance of its device
 // type (or loads a saved one), gives it the FF H1 channel to the device stand-in, and then, by its
-// arguments, runs one DTM function and prints what comes back (events, documents), or opens a page by its module id in a
-// window, answering the page's TreeNavigate by opening the page bound to that menu.
+// arguments, runs one DTM function and prints what comes back (events, documents), or opens a page
+// by its module id in a window, answering the page's TreeNavigate by opening the page bound to that
+// menu.
 using System;
 using System.IO;
 using System.Threading;
