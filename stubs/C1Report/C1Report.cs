@@ -76,12 +76,13 @@ namespace C1.C1Report
                     string picture = f.Picture as string;
                     if (picture != null && File.Exists(picture))
                     {
-                        using (Image image = Image.FromFile(picture))
+                        // Read here, not by libgdiplus, so that MONO_IOMAP maps the backslash path.
+                        using (Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(picture))))
                             e.Graphics.DrawImage(image, r);
                     }
                     string text = f.Calculated ? Evaluate(f.Text, 1) : f.Text;
                     if (!string.IsNullOrEmpty(text))
-                        e.Graphics.DrawString(text, f.Bold ? bold : regular, Brushes.Black, r);
+                        e.Graphics.DrawString(text, f.Bold ? bold : regular, Brushes.Black, r, new StringFormat(StringFormatFlags.NoClip));
                 }
             }
             e.HasMorePages = false;
