@@ -69,6 +69,7 @@ namespace C1.C1Report
         {
             using (Font regular = new Font(FontFamily.GenericSansSerif, 8f))
             using (Font bold = new Font(FontFamily.GenericSansSerif, 8f, FontStyle.Bold))
+            using (StringFormat noClip = new StringFormat(StringFormatFlags.NoClip))
             {
                 foreach (Field f in _fields)
                 {
@@ -82,7 +83,7 @@ namespace C1.C1Report
                     }
                     string text = f.Calculated ? Evaluate(f.Text, 1) : f.Text;
                     if (!string.IsNullOrEmpty(text))
-                        e.Graphics.DrawString(text, f.Bold ? bold : regular, Brushes.Black, r, new StringFormat(StringFormatFlags.NoClip));
+                        e.Graphics.DrawString(text, f.Bold ? bold : regular, Brushes.Black, r, noClip);
                 }
             }
             e.HasMorePages = false;
