@@ -269,6 +269,7 @@ namespace ValveSightModules
                 channelProps["name"]  = DefaultRemotingChannelName;
                 channelProps["port"] = DefaultRemotingPortAddress;
                 channelProps["exclusiveAddressUse"] = false;
+                channelProps["rejectRemoteRequests"] = true;
 
                 // must set to Full to enable serialization of RemotingException
                 BinaryServerFormatterSinkProvider serverProvider = new BinaryServerFormatterSinkProvider();
@@ -2563,12 +2564,14 @@ namespace ValveSightModules
 
             public void disableObserver()
             {
-                observer.Disable(handle);
+                if (observer != null)
+                    observer.Disable(handle);
             }
 
             public void enableObserver()
             {
-                observer.Enable(handle);
+                if (observer != null)
+                    observer.Enable(handle);
             }
 
         }//Observer class
