@@ -114,8 +114,10 @@ namespace Tests
                 temp.SelectedIndex = 0;
                 press.SelectedIndex = 3;
                 w.Get<ComboBox>("comboBoxFailPosition").SelectedIndex = 2;
+                w.Get<ComboBox>("comboBoxManufacturer").SelectedIndex = 7;  // Other: sent as 99
                 w.Click("apply_ActuatorInfo");
                 Assert.True(w.Wait(() => w.Device(2064)[0] == 33 && w.Device(2063)[0] == 12 && w.Device(2090)[0] == 2));
+                Assert.True(w.Wait(() => w.Device(2089)[0] == 99 && w.Device(2094)[0] == 105));  // ACT_SIZE: the generic model
             }
         }
 

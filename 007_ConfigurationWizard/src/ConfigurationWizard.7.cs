@@ -925,6 +925,7 @@ namespace ConfigurationWizard
                     TheVar = (short) (ActModel + 82);
                     break;
                 case 7:
+                case 99:
                     TheVar = 105;
                     break;
                 // Any other manufacturer value leaves 0 to be written.
