@@ -275,6 +275,8 @@ namespace Tests
                 var report = w.Get<C1.C1Report.C1Report>("c1Report1");
                 w.Click("buttonPrint");
                 Assert.True(w.Wait(() => report.Document != null));
+                // printed or not (no printer here), Print Report can be clicked again
+                Assert.True(w.Wait(() => w.Get<Button>("buttonPrint").Enabled));
                 Assert.Equal("FV-101", report.Fields["TagValue"].Text);
                 Assert.Equal("SN-0001", report.Fields["SerialValue"].Text);
                 Assert.Equal("Class IV", report.Fields["LeakClValue"].Text);

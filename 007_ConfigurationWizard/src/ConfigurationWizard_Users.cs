@@ -1534,14 +1534,16 @@ namespace ConfigurationWizard
                 // Print sends it straight to the printer without showing the preview.
                 printPreviewDialog1.Document = (System.Drawing.Printing.PrintDocument)this.c1Report1.Document;
                 printPreviewDialog1.Document.Print();
-                // The flag and the button are reset only when the whole sequence succeeds. If the
-                // sequence throws, they stay as they were set in buttonPrint_Click.
+                // The flag and the button are reset here when the whole sequence succeeds, and in
+                // the catch below when the sequence throws.
                 ReadyToPrint = false;
                 this.buttonPrint.Enabled = true;
             }
             catch (Exception exception)
             {
                 log.Error("Printing Exception thrown", exception);
+                ReadyToPrint = false;
+                this.buttonPrint.Enabled = true;
             }
         }
         /// <summary>
