@@ -18,7 +18,15 @@ namespace Tests
             var dtm = new DDFDTFrameWorkMain();
             string dfo = Path.Combine(dtm.DtmDataPath, "Devices.dfo");
             File.Delete(dfo);
-            Assert.Contains("name=\"" + DtmFixture.DeviceType + "\"", dtm.GetInformation());
+            string shortName = Directory.CreateDirectory(Path.Combine(dtm.DtmDataPath, "X")).FullName; // shorter than "DT"
+            try
+            {
+                Assert.Contains("name=\"" + DtmFixture.DeviceType + "\"", dtm.GetInformation());
+            }
+            finally
+            {
+                Directory.Delete(shortName);
+            }
             Assert.Contains("name=\"" + DtmFixture.DeviceType + "\" assembly=\"DTDeviceDriver.dll\"", File.ReadAllText(dfo));
         }
 

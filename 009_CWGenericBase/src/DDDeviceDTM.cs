@@ -128,7 +128,7 @@ namespace CWGenericBase
 
                 //! is a device type directory recognized thx to its name, i.e.
                 //! if it starts with the characters "DT"
-                if (pSubDirectory.Name.Substring(0, DEVICETYPE_FILEPREFIX.ToString().Length) == DEVICETYPE_FILEPREFIX)
+                if (pSubDirectory.Name.StartsWith(DEVICETYPE_FILEPREFIX, StringComparison.Ordinal))
                 {
                     //! directory parh + dt directory + dt dll name
                     string strDeviceTypeFilePath = di.FullName + @"\" + pSubDirectory.Name + @"\" + pSubDirectory.Name + DEVICETYPE_FILESUFFIX;
