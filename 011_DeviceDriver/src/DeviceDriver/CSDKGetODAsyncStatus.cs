@@ -86,8 +86,7 @@ namespace DeviceDriver
       {
         return m_Status;
       }
-      // Unlike the read and write status, this setter takes no lock around the status check, only
-      // around the transaction fields.
+      // The status check and update take the same lock as the transaction fields.
       set
       {
             CDeviceDriver.Assert(
@@ -99,16 +98,21 @@ namespace DeviceDriver
              log);
 
           // if this status is an end status, status must not be overwritten
-          if (m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedBreak &&
-              m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal &&
-              m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal &&
-              m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusNotCompletedExternBreak)
+          enumSDKAsyncStatus currentStatus;
+          lock(m_TInfo)
           {
-            m_Status = value;
+            if (m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedBreak &&
+                m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedNormal &&
+                m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusRunFinishedAbnormal &&
+                m_Status != enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusNotCompletedExternBreak)
+            {
+              m_Status = value;
+            }
+            currentStatus = m_Status;
           }
           // After a final status the value is not overwritten, but this switch still runs on the
           // old final status, so the event can be set again.
-          switch (m_Status)
+          switch (currentStatus)
           {
             case enumSDKAsyncStatus.enumSDKAsyncStatus_eStatusNotCompletedExternBreak:
               lock(m_TInfo)
