@@ -226,12 +226,16 @@ namespace DeviceDriver
         }
 
         /// <summary>
-        /// Always agrees to disconnect, and drops the references and the module identity first; the
+        /// Always agrees to disconnect, and drops the SDK references and the module identity first; the
         /// module needs Initialize again before it can be used.
         /// </summary>
         SDKTYPELIBLib.enumSDKQueryDisconnectResult SDKTYPELIBLib.ISDKModule.QueryDisconnect()
         {
+            DeviceDriverAccess.IDeviceDriver deviceDriver = m_DeviceDriver;
+            COnOfflineStatemachine onOfflineStatemachine = m_OnOfflineStatemachine;
             Dispose();
+            m_DeviceDriver = deviceDriver;
+            m_OnOfflineStatemachine = onOfflineStatemachine;
             m_ModuleId = null;
             // Minus one marks that no function id is set.
             m_lFunctionId = -1;
@@ -415,6 +419,7 @@ namespace DeviceDriver
             // The result does not depend on which button was pressed, so callers have to read
             // outEdit to see what happened.
             int retVal = 1; // changed
+            text = EscapeForXMLAttributeValue(text);
             ((SDKTYPELIBLib.ISDKUserInteraction)m_SDKManager).InputBox(
                 m_ModuleId, text, SDKTYPELIBLib.enumSDKMessageBoxTypes.enumSDKMsgBox_Question,
                 SDKTYPELIBLib.enumSDKMessageBoxButtonGroup.enumSDKMsgBoxBtnGroup_OkCancel,
