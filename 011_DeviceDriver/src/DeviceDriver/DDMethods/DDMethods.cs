@@ -103,6 +103,11 @@ namespace DeviceDriver.DDMethods
             {
                 m_DDMethod(m_attrComp, m_attr, m_OnOffl);
             }
+            catch (ThreadAbortException)
+            {
+                raisedException = true;
+                Thread.ResetAbort();
+            }
             catch (Exception)
             {
                 raisedException = true;
