@@ -144,7 +144,7 @@ namespace DeviceDriver.DeviceInteraction
                     // A negative value is reinterpreted bit for bit as unsigned, so -6 becomes
                     // 4294967290 and then needs 4 bytes; it only passes when the parameter size is
                     // at least 4.
-                    rhsvalue = BitConverter.ToUInt32(BitConverter.GetBytes((Int32)rhsvalue), 0);
+                    rhsvalue = BitConverter.ToUInt32(BitConverter.GetBytes(Convert.ToInt32(rhsvalue)), 0);
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace DeviceDriver.DeviceInteraction
                     switch (lhsType)
                     {
                         case tParamType.e_Signed:
-                            ret = lhsSize >= size;
+                            ret = (lhsSize > size) || ((lhsSize == size) && (Convert.ToUInt32(rhsvalue) <= (uint)(Int32.MaxValue >> (8 * (4 - size)))));
                             break;
                         case tParamType.e_Unsigned:
                         case tParamType.e_Unsigned_time:
@@ -337,7 +337,7 @@ namespace DeviceDriver.DeviceInteraction
                                     // workaround because timerminator-module sends signed value that sdk handles
                                     // as r. signed -6, it verifies and returns error (see t_1013.xml und Vertrag5xx)
                                     if (Convert.ToInt64(value) < 0)
-                                        unsignedValueFromSigneNumber = BitConverter.ToUInt32(BitConverter.GetBytes((Int32)value), 0);
+                                        unsignedValueFromSigneNumber = BitConverter.ToUInt32(BitConverter.GetBytes(Convert.ToInt32(value)), 0);
                                     else
                                         unsignedValueFromSigneNumber = Convert.ToUInt32(value);
                                     (((Types.CAttrValueUnsignedInteger4)(m_DeviceInteraction.DevParameterGetValue(param, idx)))).value = unsignedValueFromSigneNumber;
@@ -366,8 +366,17 @@ namespace DeviceDriver.DeviceInteraction
                         }
                     case tParamType.e_VisibleString:
                         {
-                            // The cast throws for a byte array value, although AssignCompatible
-                            // accepts byte arrays for visible strings.
+                            // A byte array value is taken as the raw string bytes, cut or padded
+                            // with zeros to the parameter's size; any other value is expected to
+                            // be a string.
+                            if (value is byte[])
+                            {
+                                byte[] bytes = (byte[])value;
+                                Array.Resize(ref bytes, typesize);
+                                int byteIdx = 0;
+                                m_DeviceInteraction.DevParameterGetValue(param, idx).SetValueBytes(bytes, ref byteIdx);
+                                break;
+                            }
                             string str = (string)value;
                             Types.IParamValue mp = (m_DeviceInteraction.DevParameterGetValue(param, idx));
                             (mp as Types.CParamValueString).AssignString(str);
