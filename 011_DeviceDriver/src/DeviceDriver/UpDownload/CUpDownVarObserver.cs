@@ -389,15 +389,15 @@ namespace DeviceDriver.UpDownload
 
 					//Wait Event: 'successful', 'aborted' or 'error'
 					bool bStopWaiting = false;
-					// Only error, success or user abort ends this loop; a timeout sets enTimeout
-					// and waits again, so the method returns enTimeout only if a later wait also
-					// ends that way and then a final event arrives.
+					// Error, success, user abort or a timeout ends this loop; a timeout returns
+					// enTimeout.
 					while (!bStopWaiting)
 					{
 						switch ((evActArrayActionFinishedIdx)WaitHandle.WaitAny(m_ActActionFinishedEvents, CUpDownload.ACTION_TIMEOUT))
 						{
 							case evActArrayActionFinishedIdx.evWaitHandleTimeout:
 								nRetValue = enVarUpdateFinished.enTimeout;
+								bStopWaiting = true;
 								break;
 
 							case evActArrayActionFinishedIdx.evFinished_Error:
