@@ -23,7 +23,7 @@ namespace CWGenericBase
 
     public class CWDDBusinessObject : BaseComponent
     {
-        // The TLO attribute that holds a variable's value (as 024 writes values through it).
+        // The TLO attribute that holds a variable's value (as the SDK manager writes values through it).
         private const short c_sValueAttribute = 7;
         // Data sets of the driver (Types.eOnOfflineIdx): 0 offline, 1 online.
         private const int c_iOffline = 0, c_iOnline = 1;

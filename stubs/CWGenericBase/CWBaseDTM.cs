@@ -16,7 +16,7 @@ using CodeWrights.Tracer;
 using FFH1;
 using Microsoft.Win32;
 
-// 009_CWGenericBase is the project's own part of this library (it overrides protected internal members).
+// The root CWGenericBase project is the project's own part of this library (it overrides protected internal members).
 [assembly: InternalsVisibleTo("CWGenericBase")]
 
 namespace CWGenericBase

@@ -1,5 +1,5 @@
-// Stands in for: the CWGenericBase DD DTM classes beside 009's DDDeviceDTM that the SDK manager (024)
-// and the online documentation (018) tell apart: a device DTM without online data and a gateway
+// Stands in for: the CWGenericBase DD DTM classes beside the project's DDDeviceDTM that the SDK
+// manager and the online documentation tell apart: a device DTM without online data and a gateway
 // DTM, each holding the device driver it wraps.
 using DeviceDriverAccess;
 

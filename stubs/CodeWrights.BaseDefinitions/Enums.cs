@@ -1,5 +1,5 @@
 // Stands in for: CodeWrights.BaseDefinitions (the FDT framework's shared enums), the members that
-// the DTM (009, 018) and the SDK manager (024) name.
+// the DTM (CWGenericBase, DDFDTFrameWork) and the SDK manager name.
 namespace CodeWrights.BaseDefinitions
 {
     /// <summary>FDT state of a DTM instance, raised through Delegates.DelegateStateChanged.</summary>

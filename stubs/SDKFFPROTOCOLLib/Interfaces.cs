@@ -16,7 +16,7 @@ namespace SDKFFPROTOCOLLib
         uint ErrorOdIndex { get; set; }
     }
 
-    // a request carries its service error; the request objects of 007 name only the request interface
+    // a request carries its service error; the configuration wizard's request objects name only the request interface
     public interface ISDKFFFmsReadIndexRequest : ISDKFFFmsServiceError
     {
         uint Index { get; set; }

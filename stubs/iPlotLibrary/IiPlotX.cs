@@ -1,5 +1,5 @@
 // Stands in for IiPlotX, the interface of the iPlotX ActiveX chart control in the iPlotLibrary
-// interop assembly; only the members AxiPlotX (014) calls.
+// interop assembly; only the members AxiPlotX calls.
 namespace iPlotLibrary
 {
     public interface IiPlotX

@@ -1,4 +1,4 @@
-// Stands in for the enums of the iPlotLibrary interop assembly; AxiPlotX (014) only passes their
+// Stands in for the enums of the iPlotLibrary interop assembly; AxiPlotX only passes their
 // values through.
 namespace iPlotLibrary
 {

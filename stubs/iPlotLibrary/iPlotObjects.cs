@@ -1,5 +1,5 @@
 // Stands in for the chart object interfaces of the iPlotLibrary interop assembly (channel, axis,
-// annotation, ...); AxiPlotX (014) only hands them back to its callers.
+// annotation, ...); AxiPlotX only hands them back to its callers.
 namespace iPlotLibrary
 {
     public interface iPlotAnnotationX

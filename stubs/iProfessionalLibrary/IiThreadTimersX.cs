@@ -1,5 +1,5 @@
 // Stands in for IiThreadTimersX, the interface of the iThreadTimersX ActiveX control in the
-// iProfessionalLibrary interop assembly; only the members AxiThreadTimersX (013) calls.
+// iProfessionalLibrary interop assembly; only the members AxiThreadTimersX calls.
 namespace iProfessionalLibrary
 {
     public interface IiThreadTimersX

@@ -1,5 +1,5 @@
 // Stands in for TxThreadPriority, the timer thread priority enum of the iProfessionalLibrary
-// interop assembly; 013 only passes its values through.
+// interop assembly; AxiThreadTimersX only passes its values through.
 namespace iProfessionalLibrary
 {
     public enum TxThreadPriority
