@@ -5,7 +5,7 @@ namespace Tests
 {
     public class AxiPlotTests
     {
-        // J23: an event the chart control fires into the multicaster reaches the handler attached
+        // An event the chart control fires into the multicaster reaches the handler attached
         // to the wrapper, with its arguments, and the label the handler sets goes back to the
         // control. (Without the ActiveX control the wrapper's properties and methods throw.)
         [Fact]

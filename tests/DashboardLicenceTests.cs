@@ -6,10 +6,10 @@ using Xunit;
 
 namespace Tests
 {
-    // J19, J21: the dashboard (017) and the licence upgrade page (020), online on the device stand-in.
+    // The dashboard and the licence upgrade page, online on the device stand-in.
     public class DashboardLicenceTests
     {
-        // J19: live values in the basic layout (no licence), a new command written to the device,
+        // Live values in the basic layout (no licence), a new command written to the device,
         // the health buttons' navigation (behind the Pro licence that enables them).
         [Fact]
         public void DashboardShowsDeviceValuesWritesCommandAndNavigates()
@@ -60,7 +60,7 @@ namespace Tests
             }
         }
 
-        // J21: counts (none without a licence file) and the device's state; the upgrade refused
+        // Counts (none without a licence file) and the device's state; the upgrade refused
         // without a licence file; behind that check (what upgradeStart runs once checkLicenseFile
         // has passed) the generic parameter and the key go to the device and the level is read back.
         [Fact]

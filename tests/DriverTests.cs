@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // J5, J8-J10: the device driver as the DTM loads it (DtmFixture), on the device stand-in.
+    // The device driver as the DTM loads it (DtmFixture), on the device stand-in.
     public class DriverTests
     {
         const string IdentResult = "__DDC_ADDONS.0.__DDC__IDENTCHECKRESULT";
@@ -74,7 +74,7 @@ namespace Tests
             return end;
         }
 
-        // J8: an observer of a DD variable gets the value that the device holds.
+        // An observer of a DD variable gets the value that the device holds.
         [Fact]
         public void ObserverReceivesDeviceValue()
         {
@@ -97,7 +97,7 @@ namespace Tests
             }
         }
 
-        // J8: a DD variable written in the scope of its menu reaches the device; entering the scope
+        // A DD variable written in the scope of its menu reaches the device; entering the scope
         // of an item the DD does not hold fails.
         [Fact]
         public void WriteInMenuScopeReachesDevice()
@@ -116,7 +116,7 @@ namespace Tests
             }
         }
 
-        // J9: DD methods with the method GUI there: one with a dialog, answered as the module that
+        // DD methods with the method GUI there: one with a dialog, answered as the module that
         // shows DD method dialogs does (through the method GUI variables): asked whether to set the
         // resource block out of service, Yes sets it in the device; one that sets the transducer
         // block (every block) out of service.
@@ -142,7 +142,7 @@ namespace Tests
             }
         }
 
-        // J5: upload, then download of a changed offline value: the download writes it and sets
+        // Upload, then download of a changed offline value: the download writes it and sets
         // every block's mode back to what it was (it puts them out of service while it writes).
         [Fact]
         public void UploadThenDownloadWritesValueAndRestoresBlockModes()
@@ -162,7 +162,7 @@ namespace Tests
             }
         }
 
-        // J10: the on/offline state machine checks the identity of the device that comes online; a
+        // The on/offline state machine checks the identity of the device that comes online; a
         // device of another type is refused (3: the device type differs) and the DTM says so.
         [Fact]
         public void IdentCheckRefusesDeviceOfAnotherType()
@@ -176,7 +176,7 @@ namespace Tests
             }
         }
 
-        // J10: a value given in one unit is converted when its unit changes (2 bar = 200 kPa).
+        // A value given in one unit is converted when its unit changes (2 bar = 200 kPa).
         [Fact]
         public void UnitChangeConvertsValue()
         {

@@ -8,10 +8,10 @@ using Xunit;
 
 namespace Tests
 {
-    // J1-J7: the DTM's jobs through DDFDTFrameWorkMain, on the device stand-in.
+    // The DTM's jobs through DDFDTFrameWorkMain, on the device stand-in.
     public class DtmTests
     {
-        // J1: the information lists the device type of the DT folder and writes it to Devices.dfo.
+        // The information lists the device type of the DT folder and writes it to Devices.dfo.
         [Fact]
         public void InformationWritesDeviceList()
         {
@@ -30,7 +30,7 @@ namespace Tests
             Assert.Contains("name=\"" + DtmFixture.DeviceType + "\" assembly=\"DTDeviceDriver.dll\"", File.ReadAllText(dfo));
         }
 
-        // J2: a new instance loads the driver; its saved data loads again into another DTM.
+        // A new instance loads the driver; its saved data loads again into another DTM.
         [Fact]
         public void NewInstanceLoadsDriverAndItsSavedDataLoadsAgain()
         {
@@ -46,7 +46,7 @@ namespace Tests
             }
         }
 
-        // J3: the framework's licence client refuses: the DTM stays offline and says why, and a
+        // The framework's licence client refuses: the DTM stays offline and says why, and a
         // request of the offline DTM ends not connected without reaching the device.
         [Fact]
         public void LicenceRefusedDtmStaysOffline()
@@ -67,7 +67,7 @@ namespace Tests
             }
         }
 
-        // J4, behind the licence check (the validation the framework runs after a granted
+        // Behind the licence check (the validation the framework runs after a granted
         // licence): the identify at the node address finds the device stand-in, the new instance
         // (no PD tag yet) takes its PD tag, and the initiate to that tag is accepted.
         [Fact]
@@ -80,7 +80,7 @@ namespace Tests
             }
         }
 
-        // J4: an initiate to a PD tag the device does not have is refused, and the DTM says so.
+        // An initiate to a PD tag the device does not have is refused, and the DTM says so.
         [Fact]
         public void InitiateToWrongPDTagIsRefused()
         {
@@ -95,7 +95,7 @@ namespace Tests
             }
         }
 
-        // J5, behind the licence check (the comm module's upload that the framework starts when
+        // Behind the licence check (the comm module's upload that the framework starts when
         // online): the driver reads the device's values.
         [Fact]
         public void UploadReadsDeviceValuesIntoDriver()
@@ -116,7 +116,7 @@ namespace Tests
             }
         }
 
-        // J7: print online of the offline DTM (licence refused): the upload's reads end not
+        // Print online of the offline DTM (licence refused): the upload's reads end not
         // connected, so the DTM reports the failed upload and the function ends unsuccessful.
         [Fact]
         public void PrintOnlineOfOfflineDtmReportsFailedUpload()
@@ -133,7 +133,7 @@ namespace Tests
             }
         }
 
-        // J6: the offline documentation is the menu tree of the offline parameterization.
+        // The offline documentation is the menu tree of the offline parameterization.
         [Fact]
         public void OfflineDocumentationReturnsDocument()
         {
@@ -145,7 +145,7 @@ namespace Tests
             }
         }
 
-        // J7: print offline asks the frame to print function 4 and finishes; About is its own GUI.
+        // Print offline asks the frame to print function 4 and finishes; About is its own GUI.
         [Fact]
         public void PrintOfflineAndAbout()
         {

@@ -6,7 +6,7 @@ namespace Tests
 {
     public class LogHelperTests
     {
-        // J22: logging is set up from the shipped logging.config, and a line reaches the file
+        // Logging is set up from the shipped logging.config, and a line reaches the file
         // that its appender names.
         [Fact]
         public void SetUpLoggingWritesToTheConfiguredAppenderFile()

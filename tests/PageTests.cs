@@ -8,8 +8,8 @@ using Xunit;
 
 namespace Tests
 {
-    // The page base 003 and the pages 001, 002, 005, 006, 010 (J13-J18), each started as the
-    // start's GUI container starts it, on the device stand-in.
+    // The page base (AlarmTemplate) and the alarm, calibration, configuration and diagnostics
+    // pages, each started as the start's GUI container starts it, on the device stand-in.
     public class PageTests
     {
         const string Menus = "standardModuleOnline/ADD_MENUS_BLOCK.0.";
@@ -21,7 +21,7 @@ namespace Tests
             return data[0];
         }
 
-        // J13: the active alarm (blink code 40: its text from the error table, red by its blink
+        // The active alarm (blink code 40: its text from the error table, red by its blink
         // class) and the transducer block's mode.
         [Fact]
         public void HeaderShowsActiveAlarmAndModeFromDevice()
@@ -35,7 +35,7 @@ namespace Tests
             }
         }
 
-        // J13 as the start opens a page, the DTM offline (licence refused): the page's reads do
+        // The header as the start opens a page, the DTM offline (licence refused): the page's reads do
         // not reach the device, so the header shows no alarm and no mode; once the DTM goes online
         // behind the licence check, the failed reads are read again and the header shows the alarm.
         [Fact]
@@ -51,7 +51,7 @@ namespace Tests
             }
         }
 
-        // J14, J16, J18: each button reaches the container's TreeNavigate with its menu path.
+        // Each button reaches the container's TreeNavigate with its menu path.
         [Theory]
         [InlineData("AlarmMainPage", "ALARMMENU", "btnStatus:ALARMSTATUSMENU btnAnnunciator:ALARMANNUNCIATORSMENU btnConfiguration:ALARMCONFIGURATIONMENU")]
         [InlineData("Calibration", "CALIBRATIONMENU", "btnActuator:ACTUATORSTROKEFRICTIONMENU btnStroke:STROKEMENU")]
@@ -66,7 +66,7 @@ namespace Tests
                 }
         }
 
-        // J17: the level comes from the device (pro) and the licence (none ships: basic), so the
+        // The level comes from the device (pro) and the licence (none ships: basic), so the
         // licence-gated button stays off; the others navigate.
         [Fact]
         public void ConfigurationButtonsEnabledByLevelNavigate()
@@ -83,7 +83,7 @@ namespace Tests
             }
         }
 
-        // J15: the configurable alarms of the six masks are listed with their state; Disable and
+        // The configurable alarms of the six masks are listed with their state; Disable and
         // Enable change the selected rows, Apply writes the masks (bit order reversed) and lists
         // them again; Back returns to the alarm menu.
         [Fact]
@@ -118,7 +118,7 @@ namespace Tests
             }
         }
 
-        // J18: mode (out of service) and NVRAM write cycles from the device; Switch TB Mode writes
+        // Mode (out of service) and NVRAM write cycles from the device; Switch TB Mode writes
         // the other mode (Auto) to the block's target mode.
         [Fact]
         public void DiagnosticsShowsModeAndNvramCyclesAndSwitchesMode()

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    // J11, J12: the SDK manager (DDSDKManager) as the DTM creates it, as the GUI container and
+    // The SDK manager (DDSDKManager) as the DTM creates it, as the GUI container and
     // the pages use it, on the device stand-in.
     public class SdkTests
     {
@@ -41,7 +41,7 @@ namespace Tests
             return null;
         }
 
-        // J11: the GUI container starts a page by its module id (or its ProgID): the page is
+        // The GUI container starts a page by its module id (or its ProgID): the page is
         // created, initialized with the SDK manager and placed in the container's control; stopped
         // by its module id (or closed), it leaves the control.
         [Fact]
@@ -63,7 +63,7 @@ namespace Tests
             }
         }
 
-        // J11: the modules' persistent data (the device driver's offline values) is saved with the
+        // The modules' persistent data (the device driver's offline values) is saved with the
         // DTM and given back to the module when the DTM is loaded again.
         [Fact]
         public void ModulesPersistentDataLoadsAgain()
@@ -91,7 +91,7 @@ namespace Tests
             }
         }
 
-        // J12: an FMS read through the communication object returns the device's bytes.
+        // An FMS read through the communication object returns the device's bytes.
         [Fact]
         public void CommServerReadsDevice()
         {
@@ -107,7 +107,7 @@ namespace Tests
             }
         }
 
-        // J12: an observer got by variable name receives the variable's value from the device, and
+        // An observer got by variable name receives the variable's value from the device, and
         // its valid values with their labels; a name the DD does not hold has no object id, a menu
         // no value observer.
         [Fact]
@@ -134,7 +134,7 @@ namespace Tests
             }
         }
 
-        // J12: a write through DD processing (start menu, enter, execute, exit) reaches the device.
+        // A write through DD processing (start menu, enter, execute, exit) reaches the device.
         [Fact]
         public void DDProcessingWriteReachesDevice()
         {
@@ -159,7 +159,7 @@ namespace Tests
             }
         }
 
-        // J12: message, input and progress boxes of a module go to the frame's dialogs and events,
+        // Message, input and progress boxes of a module go to the frame's dialogs and events,
         // their kinds and buttons mapped both ways.
         [Fact]
         public void UserInteractionAsksTheFrame()
@@ -189,7 +189,7 @@ namespace Tests
             }
         }
 
-        // J12: a module asking for an online connection while the DTM is offline makes the DTM go
+        // A module asking for an online connection while the DTM is offline makes the DTM go
         // online (refused here by the licence check, which the status reports); online, the answer
         // comes at once.
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // J20: the configuration wizard's steps, the page as the start hosts it (online behind the
+    // The configuration wizard's steps, the page as the start hosts it (online behind the
     // licence check, on the device stand-in); each step through its own buttons.
     public class WizardTests
     {
