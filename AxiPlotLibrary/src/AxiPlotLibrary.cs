@@ -95,47 +95,47 @@ namespace AxiPlotLibrary
         internal void RaiseOnOnLostFocusXAxis(object sender, IiPlotXEvents_OnLostFocusXAxisEvent e)        {            if(OnLostFocusXAxis != null) OnLostFocusXAxis(sender, e);        }
         internal void RaiseOnOnLostFocusChannel(object sender, IiPlotXEvents_OnLostFocusChannelEvent e)        {            if(OnLostFocusChannel != null) OnLostFocusChannel(sender, e);        }
         internal void RaiseOnOnGotFocusLegend(object sender, IiPlotXEvents_OnGotFocusLegendEvent e)        {            if(OnGotFocusLegend != null) OnGotFocusLegend(sender, e);        }
-        internal void RaiseOnOnGotFocusDataView(object sender, IiPlotXEvents_OnGotFocusDataViewEvent e)        {            if(du != null) du(sender, e);        }
-        internal void RaiseOnOnGotFocusDataCursor(object sender, IiPlotXEvents_OnGotFocusDataCursorEvent e)        {            if(dv != null) dv(sender, e);        }
-        internal void RaiseOnOnGotFocusYAxis(object sender, IiPlotXEvents_OnGotFocusYAxisEvent e)        {            if(dw != null) dw(sender, e);        }
-        internal void RaiseOnOnGotFocusXAxis(object sender, IiPlotXEvents_OnGotFocusXAxisEvent e)        {            if(dx != null) dx(sender, e);        }
-        internal void RaiseOnOnGotFocusChannel(object sender, IiPlotXEvents_OnGotFocusChannelEvent e)        {            if(dy != null) dy(sender, e);        }
-        internal void RaiseOnOnClickAnnotation(object sender, IiPlotXEvents_OnClickAnnotationEvent e)        {            if(dz != null) dz(sender, e);        }
-        internal void RaiseOnOnClickDataPoint(object sender, IiPlotXEvents_OnClickDataPointEvent e)        {            if(ea != null) ea(sender, e);        }
+        internal void RaiseOnOnGotFocusDataView(object sender, IiPlotXEvents_OnGotFocusDataViewEvent e)        {            if(onGotFocusDataView != null) onGotFocusDataView(sender, e);        }
+        internal void RaiseOnOnGotFocusDataCursor(object sender, IiPlotXEvents_OnGotFocusDataCursorEvent e)        {            if(onGotFocusDataCursor != null) onGotFocusDataCursor(sender, e);        }
+        internal void RaiseOnOnGotFocusYAxis(object sender, IiPlotXEvents_OnGotFocusYAxisEvent e)        {            if(onGotFocusYAxis != null) onGotFocusYAxis(sender, e);        }
+        internal void RaiseOnOnGotFocusXAxis(object sender, IiPlotXEvents_OnGotFocusXAxisEvent e)        {            if(onGotFocusXAxis != null) onGotFocusXAxis(sender, e);        }
+        internal void RaiseOnOnGotFocusChannel(object sender, IiPlotXEvents_OnGotFocusChannelEvent e)        {            if(onGotFocusChannel != null) onGotFocusChannel(sender, e);        }
+        internal void RaiseOnOnClickAnnotation(object sender, IiPlotXEvents_OnClickAnnotationEvent e)        {            if(onClickAnnotation != null) onClickAnnotation(sender, e);        }
+        internal void RaiseOnOnClickDataPoint(object sender, IiPlotXEvents_OnClickDataPointEvent e)        {            if(onClickDataPoint != null) onClickDataPoint(sender, e);        }
         /// <summary>
         /// The order of these methods in the file has no effect on when they run. AfterPrint is
         /// listed before BeforePrint here, but each runs only when the control raises that event.
         /// </summary>
-        internal void RaiseOnOnAfterPrint(object sender, System.EventArgs e)        {            if(eb != null) eb(sender, e);        }
-        internal void RaiseOnOnBeforePrint(object sender, System.EventArgs e)        {            if(ec != null) ec(sender, e);        }
+        internal void RaiseOnOnAfterPrint(object sender, System.EventArgs e)        {            if(onAfterPrint != null) onAfterPrint(sender, e);        }
+        internal void RaiseOnOnBeforePrint(object sender, System.EventArgs e)        {            if(onBeforePrint != null) onBeforePrint(sender, e);        }
         /// <summary>
         /// The argument object is shared with every handler. Text a handler writes to it is visible
         /// to handlers attached after it.
         /// </summary>
-        internal void RaiseOnOnYAxisCustomizeLabel(object sender, IiPlotXEvents_OnYAxisCustomizeLabelEvent e)        {            if(ed != null) ed(sender, e);        }
-        internal void RaiseOnOnXAxisCustomizeLabel(object sender, IiPlotXEvents_OnXAxisCustomizeLabelEvent e)        {            if(ee != null) ee(sender, e);        }
+        internal void RaiseOnOnYAxisCustomizeLabel(object sender, IiPlotXEvents_OnYAxisCustomizeLabelEvent e)        {            if(onYAxisCustomizeLabel != null) onYAxisCustomizeLabel(sender, e);        }
+        internal void RaiseOnOnXAxisCustomizeLabel(object sender, IiPlotXEvents_OnXAxisCustomizeLabelEvent e)        {            if(onXAxisCustomizeLabel != null) onXAxisCustomizeLabel(sender, e);        }
         /// <summary>
         /// Min and span are reported by separate methods for each axis. A handler that needs both
         /// values must attach to both events.
         /// </summary>
-        internal void RaiseOnOnYAxisMinChange(object sender, IiPlotXEvents_OnYAxisMinChangeEvent e)        {            if(ef != null) ef(sender, e);        }
-        internal void RaiseOnOnYAxisSpanChange(object sender, IiPlotXEvents_OnYAxisSpanChangeEvent e)        {            if(eg != null) eg(sender, e);        }
-        internal void RaiseOnOnXAxisMinChange(object sender, IiPlotXEvents_OnXAxisMinChangeEvent e)        {            if(eh != null) eh(sender, e);        }
-        internal void RaiseOnOnXAxisSpanChange(object sender, IiPlotXEvents_OnXAxisSpanChangeEvent e)        {            if(ei != null) ei(sender, e);        }
-        internal void RaiseOnOnDataCursorChange(object sender, IiPlotXEvents_OnDataCursorChangeEvent e)        {            if(ej != null) ej(sender, e);        }
+        internal void RaiseOnOnYAxisMinChange(object sender, IiPlotXEvents_OnYAxisMinChangeEvent e)        {            if(onYAxisMinChange != null) onYAxisMinChange(sender, e);        }
+        internal void RaiseOnOnYAxisSpanChange(object sender, IiPlotXEvents_OnYAxisSpanChangeEvent e)        {            if(onYAxisSpanChange != null) onYAxisSpanChange(sender, e);        }
+        internal void RaiseOnOnXAxisMinChange(object sender, IiPlotXEvents_OnXAxisMinChangeEvent e)        {            if(onXAxisMinChange != null) onXAxisMinChange(sender, e);        }
+        internal void RaiseOnOnXAxisSpanChange(object sender, IiPlotXEvents_OnXAxisSpanChangeEvent e)        {            if(onXAxisSpanChange != null) onXAxisSpanChange(sender, e);        }
+        internal void RaiseOnOnDataCursorChange(object sender, IiPlotXEvents_OnDataCursorChangeEvent e)        {            if(onDataCursorChange != null) onDataCursorChange(sender, e);        }
         /// <summary>
         /// The plain mouse events cover the whole control. The per-part mouse events use the
         /// argument classes defined below.
         /// </summary>
-        internal void RaiseOnOnMouseUp(object sender, IiPlotXEvents_OnMouseUpEvent e)        {            if(ek != null) ek(sender, e);        }
-        internal void RaiseOnOnMouseMove(object sender, IiPlotXEvents_OnMouseMoveEvent e)        {            if(el != null) el(sender, e);        }
-        internal void RaiseOnOnMouseDown(object sender, IiPlotXEvents_OnMouseDownEvent e)        {            if(em != null) em(sender, e);        }
+        internal void RaiseOnOnMouseUp(object sender, IiPlotXEvents_OnMouseUpEvent e)        {            if(onMouseUp != null) onMouseUp(sender, e);        }
+        internal void RaiseOnOnMouseMove(object sender, IiPlotXEvents_OnMouseMoveEvent e)        {            if(onMouseMove != null) onMouseMove(sender, e);        }
+        internal void RaiseOnOnMouseDown(object sender, IiPlotXEvents_OnMouseDownEvent e)        {            if(onMouseDown != null) onMouseDown(sender, e);        }
         /// <summary>
         /// Click and double-click carry plain System.EventArgs, with no position or button. Use the
         /// mouse up and down events when those are needed.
         /// </summary>
-        internal void RaiseOnOnDblClick(object sender, System.EventArgs e)        {            if(en != null) en(sender, e);        }
-        internal void RaiseOnOnClick(object sender, System.EventArgs e)        {            if(eo != null) eo(sender, e);        }
+        internal void RaiseOnOnDblClick(object sender, System.EventArgs e)        {            if(onDblClick != null) onDblClick(sender, e);        }
+        internal void RaiseOnOnClick(object sender, System.EventArgs e)        {            if(onClick != null) onClick(sender, e);        }
         #endregion
     }
 

@@ -6,27 +6,27 @@ namespace AxiPlotLibrary
 {
     public partial class AxiPlotX : AxHost
     {
-        private IiPlotXEvents_OnGotFocusDataViewEventHandler du;
-        private IiPlotXEvents_OnGotFocusDataCursorEventHandler dv;
-        private IiPlotXEvents_OnGotFocusYAxisEventHandler dw;
-        private IiPlotXEvents_OnGotFocusXAxisEventHandler dx;
-        private IiPlotXEvents_OnGotFocusChannelEventHandler dy;
-        private IiPlotXEvents_OnClickAnnotationEventHandler dz;
-        private IiPlotXEvents_OnClickDataPointEventHandler ea;
-        private EventHandler eb;
-        private EventHandler ec;
-        private IiPlotXEvents_OnYAxisCustomizeLabelEventHandler ed;
-        private IiPlotXEvents_OnXAxisCustomizeLabelEventHandler ee;
-        private IiPlotXEvents_OnYAxisMinChangeEventHandler ef;
-        private IiPlotXEvents_OnYAxisSpanChangeEventHandler eg;
-        private IiPlotXEvents_OnXAxisMinChangeEventHandler eh;
-        private IiPlotXEvents_OnXAxisSpanChangeEventHandler ei;
-        private IiPlotXEvents_OnDataCursorChangeEventHandler ej;
-        private IiPlotXEvents_OnMouseUpEventHandler ek;
-        private IiPlotXEvents_OnMouseMoveEventHandler el;
-        private IiPlotXEvents_OnMouseDownEventHandler em;
-        private EventHandler en;
-        private EventHandler eo;
+        private IiPlotXEvents_OnGotFocusDataViewEventHandler onGotFocusDataView;
+        private IiPlotXEvents_OnGotFocusDataCursorEventHandler onGotFocusDataCursor;
+        private IiPlotXEvents_OnGotFocusYAxisEventHandler onGotFocusYAxis;
+        private IiPlotXEvents_OnGotFocusXAxisEventHandler onGotFocusXAxis;
+        private IiPlotXEvents_OnGotFocusChannelEventHandler onGotFocusChannel;
+        private IiPlotXEvents_OnClickAnnotationEventHandler onClickAnnotation;
+        private IiPlotXEvents_OnClickDataPointEventHandler onClickDataPoint;
+        private EventHandler onAfterPrint;
+        private EventHandler onBeforePrint;
+        private IiPlotXEvents_OnYAxisCustomizeLabelEventHandler onYAxisCustomizeLabel;
+        private IiPlotXEvents_OnXAxisCustomizeLabelEventHandler onXAxisCustomizeLabel;
+        private IiPlotXEvents_OnYAxisMinChangeEventHandler onYAxisMinChange;
+        private IiPlotXEvents_OnYAxisSpanChangeEventHandler onYAxisSpanChange;
+        private IiPlotXEvents_OnXAxisMinChangeEventHandler onXAxisMinChange;
+        private IiPlotXEvents_OnXAxisSpanChangeEventHandler onXAxisSpanChange;
+        private IiPlotXEvents_OnDataCursorChangeEventHandler onDataCursorChange;
+        private IiPlotXEvents_OnMouseUpEventHandler onMouseUp;
+        private IiPlotXEvents_OnMouseMoveEventHandler onMouseMove;
+        private IiPlotXEvents_OnMouseDownEventHandler onMouseDown;
+        private EventHandler onDblClick;
+        private EventHandler onClick;
 
         #region Events
         /// <summary>
@@ -41,169 +41,169 @@ namespace AxiPlotLibrary
         public event IiPlotXEvents_OnGotFocusDataViewEventHandler OnGotFocusDataView
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { du += value; }
+            add { onGotFocusDataView += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { du -= value; }
+            remove { onGotFocusDataView -= value; }
         }
 
         public event IiPlotXEvents_OnGotFocusDataCursorEventHandler OnGotFocusDataCursor
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dv += value; }
+            add { onGotFocusDataCursor += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dv -= value; }
+            remove { onGotFocusDataCursor -= value; }
         }
 
         public event IiPlotXEvents_OnGotFocusYAxisEventHandler OnGotFocusYAxis
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dw += value; }
+            add { onGotFocusYAxis += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dw -= value; }
+            remove { onGotFocusYAxis -= value; }
         }
 
         public event IiPlotXEvents_OnGotFocusXAxisEventHandler OnGotFocusXAxis
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dx += value; }
+            add { onGotFocusXAxis += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dx -= value; }
+            remove { onGotFocusXAxis -= value; }
         }
 
         public event IiPlotXEvents_OnGotFocusChannelEventHandler OnGotFocusChannel
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dy += value; }
+            add { onGotFocusChannel += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dy -= value; }
+            remove { onGotFocusChannel -= value; }
         }
 
         public event IiPlotXEvents_OnClickAnnotationEventHandler OnClickAnnotation
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { dz += value; }
+            add { onClickAnnotation += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { dz -= value; }
+            remove { onClickAnnotation -= value; }
         }
 
         public event IiPlotXEvents_OnClickDataPointEventHandler OnClickDataPoint
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ea += value; }
+            add { onClickDataPoint += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ea -= value; }
+            remove { onClickDataPoint -= value; }
         }
 
         public event EventHandler OnAfterPrint
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { eb += value; }
+            add { onAfterPrint += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { eb -= value; }
+            remove { onAfterPrint -= value; }
         }
 
         public event EventHandler OnBeforePrint
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ec += value; }
+            add { onBeforePrint += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ec -= value; }
+            remove { onBeforePrint -= value; }
         }
 
         public event IiPlotXEvents_OnYAxisCustomizeLabelEventHandler OnYAxisCustomizeLabel
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ed += value; }
+            add { onYAxisCustomizeLabel += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ed -= value; }
+            remove { onYAxisCustomizeLabel -= value; }
         }
 
         public event IiPlotXEvents_OnXAxisCustomizeLabelEventHandler OnXAxisCustomizeLabel
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ee += value; }
+            add { onXAxisCustomizeLabel += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ee -= value; }
+            remove { onXAxisCustomizeLabel -= value; }
         }
 
         public event IiPlotXEvents_OnYAxisMinChangeEventHandler OnYAxisMinChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ef += value; }
+            add { onYAxisMinChange += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ef -= value; }
+            remove { onYAxisMinChange -= value; }
         }
 
         public event IiPlotXEvents_OnYAxisSpanChangeEventHandler OnYAxisSpanChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { eg += value; }
+            add { onYAxisSpanChange += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { eg -= value; }
+            remove { onYAxisSpanChange -= value; }
         }
 
         public event IiPlotXEvents_OnXAxisMinChangeEventHandler OnXAxisMinChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { eh += value; }
+            add { onXAxisMinChange += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { eh -= value; }
+            remove { onXAxisMinChange -= value; }
         }
 
         public event IiPlotXEvents_OnXAxisSpanChangeEventHandler OnXAxisSpanChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ei += value; }
+            add { onXAxisSpanChange += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ei -= value; }
+            remove { onXAxisSpanChange -= value; }
         }
 
         public event IiPlotXEvents_OnDataCursorChangeEventHandler OnDataCursorChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ej += value; }
+            add { onDataCursorChange += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ej -= value; }
+            remove { onDataCursorChange -= value; }
         }
 
         public event IiPlotXEvents_OnMouseUpEventHandler OnMouseUp
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ek += value; }
+            add { onMouseUp += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ek -= value; }
+            remove { onMouseUp -= value; }
         }
 
         public event IiPlotXEvents_OnMouseMoveEventHandler OnMouseMove
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { el += value; }
+            add { onMouseMove += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { el -= value; }
+            remove { onMouseMove -= value; }
         }
 
         public event IiPlotXEvents_OnMouseDownEventHandler OnMouseDown
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { em += value; }
+            add { onMouseDown += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { em -= value; }
+            remove { onMouseDown -= value; }
         }
 
         public event EventHandler OnDblClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { en += value; }
+            add { onDblClick += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { en -= value; }
+            remove { onDblClick -= value; }
         }
 
         public event EventHandler OnClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { eo += value; }
+            add { onClick += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { eo -= value; }
+            remove { onClick -= value; }
         }
         #endregion
         /// <summary>
