@@ -299,41 +299,41 @@ namespace AlarmConfiguration
 		/// </summary>
 		internal void updatedVariable(SDKFFFmsReadIndexRequestObject readObject, object workerData)
 		{
-			byte[] temppted = new byte[0];
+			byte[] replyData = new byte[0];
 			uint tempindex = 0;
 			try
 			{
-				temppted = (byte[])readObject.ReplyData;
+				replyData = (byte[])readObject.ReplyData;
 				tempindex = readObject.Index;
 				switch(tempindex)
 				{
                     case ciControllerStateMask:	//ControllerStateV (E)
-						_controllerMask = ValveSightModules.AlarmTemplate.SetBitOrder(temppted[0]);
+						_controllerMask = ValveSightModules.AlarmTemplate.SetBitOrder(replyData[0]);
 						SetAlarmArrayEnableStatus(_controllerMask,0);
 						AddToGrid(0);
 						break;
                     case ciPositionerStateMask:	//PositionerStateV (E)
-						_positionerMask = ValveSightModules.AlarmTemplate.SetBitOrder(temppted[0]);
+						_positionerMask = ValveSightModules.AlarmTemplate.SetBitOrder(replyData[0]);
 						SetAlarmArrayEnableStatus(_positionerMask,8);
 						AddToGrid(8);
 						break;
                     case ciMechanicalStateMask:	//MechanicalStateV (E)
-						_mechanicalMask = ValveSightModules.AlarmTemplate.SetBitOrder(temppted[0]);
+						_mechanicalMask = ValveSightModules.AlarmTemplate.SetBitOrder(replyData[0]);
 						SetAlarmArrayEnableStatus(_mechanicalMask, 16);
 						AddToGrid(16);
 						break;
                     case ciElectronicStateMask:	//ElectronicStateV (E)
-						_electronicMask = ValveSightModules.AlarmTemplate.SetBitOrder(temppted[0]);
+						_electronicMask = ValveSightModules.AlarmTemplate.SetBitOrder(replyData[0]);
 						SetAlarmArrayEnableStatus(_electronicMask,32);
 						AddToGrid(32);
 						break;
                     case ciPressureStateMask:	//PressureStateV (E)
-						_pressureMask = ValveSightModules.AlarmTemplate.SetBitOrder(temppted[0]);
+						_pressureMask = ValveSightModules.AlarmTemplate.SetBitOrder(replyData[0]);
 						SetAlarmArrayEnableStatus(_pressureMask,40);
 						AddToGrid(40);
 						break;
                     case ciInnerLoopStateMask:	//InnerLoopStateV (E)
-						_innerLoopMask = ValveSightModules.AlarmTemplate.SetBitOrder(temppted[0]);
+						_innerLoopMask = ValveSightModules.AlarmTemplate.SetBitOrder(replyData[0]);
 						SetAlarmArrayEnableStatus(_innerLoopMask,48);
 						AddToGrid(48);
 						break;

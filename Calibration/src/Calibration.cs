@@ -218,22 +218,22 @@ namespace Calibration
 		{
 			try
 			{
-				string configSettings;
+				string mode;
 				// The online flag is read at click time, so the same button reaches the online or
 				// offline tree depending on the current connection state.
 				if(Config.bOnline)
 				{
-					configSettings	= "standardModuleOnline";
+					mode	= "standardModuleOnline";
 				}
 				else
 				{
-					configSettings	= "standardModuleOffline";
+					mode	= "standardModuleOffline";
 				}
 				// Path is "standardModuleOnline" or "standardModuleOffline" plus the page path,
 				// e.g. "standardModuleOffline/ADD_MENUS_BLOCK.0.CALIBRATIONMENU/...|Jump=true". A
 				// null callback throws here and is only logged, so a click without navigation does
 				// nothing.
-				pGUICallback.TreeNavigate(configSettings + pageLocation);
+				pGUICallback.TreeNavigate(mode + pageLocation);
 			}
 			catch(Exception ex)
 			{

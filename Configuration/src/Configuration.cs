@@ -284,18 +284,18 @@ namespace Configuration
         {
             try
             {
-                string moduleID;
+                string mode;
                 if (Utility.Config.bOnline)
                 {
-                    moduleID = "standardModuleOnline";
+                    mode = "standardModuleOnline";
                 }
                 else
                 {
-                    moduleID = "standardModuleOffline";
+                    mode = "standardModuleOffline";
                 }
                 // If pGUICallback is null this throws, and the exception is logged by the catch
                 // below rather than reaching the UI.
-                pGUICallback.TreeNavigate(moduleID + pageLocation);
+                pGUICallback.TreeNavigate(mode + pageLocation);
             }
             catch (Exception ex)
             {

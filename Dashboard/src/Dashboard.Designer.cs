@@ -104,7 +104,7 @@ namespace Dashboard
 		private const string c_sVarNODE_ADDRESS = "__DDC_ADDONS.0.NODE_ADDRESS";
 		private const int c_hObserverPOSDEV_DEADBAND = 22;
 		private const string c_sVarPOSDEV_DEADBAND = "XDTB_MAIN.0.POS_DEADBAND";
-		private const int c_hObserverWorstValue = 23;
+		private const int c_hObserverWorstValve = 23;
 		private const string c_sVarWorstValve = "XDTB_MD.0.WORST_VALVE_HEALTH";
 		private const int c_hObserverWorstActuatorHealth = 24;
 		private const string c_sVarWorstActuatorHealth = "XDTB_MD.0.WORST_ACTUATOR_HEALTH";
@@ -1589,7 +1589,7 @@ namespace Dashboard
             this.groupBox2.Invalidate();
           }
           break;
-        case c_hObserverWorstValue:
+        case c_hObserverWorstValve:
           updateHealthGauge(axiLinearGaugeX1, LinearGauge_WorstValve, LinearGauge_WorstValveRed, varNewValue);
           break;
         case c_hObserverWorstActuatorHealth:
@@ -1715,7 +1715,7 @@ namespace Dashboard
 			observers.Add(new Observer(this, _SDKManager, c_sVarNODE_ADDRESS, c_hObserverNODE_ADDRESS, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 			observers.Add(new Observer(this, _SDKManager, c_sVarPOSDEV_DEADBAND, c_hObserverPOSDEV_DEADBAND, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 
-			observers.Add(new Observer(this, _SDKManager, c_sVarWorstValve, c_hObserverWorstValue, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
+			observers.Add(new Observer(this, _SDKManager, c_sVarWorstValve, c_hObserverWorstValve, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 			observers.Add(new Observer(this, _SDKManager, c_sVarWorstActuatorHealth, c_hObserverWorstActuatorHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 			observers.Add(new Observer(this, _SDKManager, c_sVarWorstPositionerHealth, c_hObserverWorstPositionerHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
 			observers.Add(new Observer(this, _SDKManager, c_sVarWorstCTRLHealth, c_hObserverWorstCTRLHealth, SDKTYPELIBLib.enumSDKStdAttributeObserver.memoStdAttributeObserverValue, SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline));
@@ -1855,27 +1855,27 @@ namespace Dashboard
 		private void setTestModeState()
 		{
 			//XDTB_MAIN.0.TEST_MODE = 1
-			byte order = 1;
+			byte testMode = 1;
 
-			SDKTYPELIBLib.ISDKDDObjectID blockOrderID = null;
-			SDKTYPELIBLib.ISDKDDObjectID varIDOrder = null;
+			SDKTYPELIBLib.ISDKDDObjectID blockID = null;
+			SDKTYPELIBLib.ISDKDDObjectID testModeID = null;
 
-			//Go get the ID's of the order tag and ID var.
-			blockOrderID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
-			varIDOrder = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_VarNameTestMode);
+			//Go get the ID's of the block and the test mode var.
+			blockID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_BlockName);
+			testModeID = SDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, c_VarNameTestMode);
 
 			//Start operation.
-			SDKManager.DDProcessing.StartMenu(blockOrderID, null );
+			SDKManager.DDProcessing.StartMenu(blockID, null );
 
 			//Enter our Menu item.
-			SDKManager.DDProcessing.EnterMenuObject(blockOrderID, varIDOrder, null);
+			SDKManager.DDProcessing.EnterMenuObject(blockID, testModeID, null);
 
 			//Write it.
-			SDKManager.DDProcessing.ExecuteMenuObject(blockOrderID, varIDOrder, order, null);
+			SDKManager.DDProcessing.ExecuteMenuObject(blockID, testModeID, testMode, null);
 
 			//Exit through the menu.
-			SDKManager.DDProcessing.ExitMenuObject(blockOrderID, varIDOrder, null);
-			SDKManager.DDProcessing.ExitMenu(blockOrderID, null);		
+			SDKManager.DDProcessing.ExitMenuObject(blockID, testModeID, null);
+			SDKManager.DDProcessing.ExitMenu(blockID, null);		
 		}
 
 		private void updatePressureText(bool enabled, System.Windows.Forms.TextBox textBoxPressure, float newPressure)
@@ -2334,16 +2334,16 @@ namespace Dashboard
 		{
 			try
 			{
-				string strOnline;
+				string mode;
 				if(Utility.Config.bOnline)
 				{
-					strOnline = "standardModuleOnline";
+					mode = "standardModuleOnline";
 				}
 				else
 				{
-					strOnline = "standardModuleOffline";
+					mode = "standardModuleOffline";
 				}
-				pGUICallback.TreeNavigate(strOnline + pageLocation);
+				pGUICallback.TreeNavigate(mode + pageLocation);
 			}
 			catch(Exception exception)
 			{

@@ -504,7 +504,7 @@ namespace DiagnosticsMainPage
 
 		private void handleNavigateButton(string pageLocation)
 		{
-			string condition;
+			string mode;
 			try
 			{
 				// The tree path prefix depends on the online flag at click time, e.g. offline plus
@@ -512,16 +512,16 @@ namespace DiagnosticsMainPage
 				// "standardModuleOffline/ADD_MENUS_BLOCK.0.DIAGNOSTICMENU/...".
 				if(Utility.Config.bOnline)
 				{
-					condition = "standardModuleOnline";
+					mode = "standardModuleOnline";
 				}
 				else
 				{
-					condition = "standardModuleOffline";
+					mode = "standardModuleOffline";
 				}
 				// pGUICallback is only set through SetNavigateCallback, so a click before that
 				// call throws a NullReferenceException here. That exception, like any failure in
 				// TreeNavigate, is logged and swallowed, and the click then does nothing.
-				pGUICallback.TreeNavigate(condition + pageLocation);
+				pGUICallback.TreeNavigate(mode + pageLocation);
 			}
 			catch(Exception ex)
 			{

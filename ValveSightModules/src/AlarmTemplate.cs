@@ -543,7 +543,7 @@ namespace ValveSightModules
         private void readErrorText()
         {
             int lineNumber = 1;
-            const int minNumberOfColumns = 7; //must be at least 8 columns per line (0..7)
+            const int lastColumnIndex = 7; //must be at least 8 columns per line (0..7)
             StreamReader rdr = null;
 
             string workingDirectory = Path.GetDirectoryName(Assembly.GetAssembly(typeof(AlarmTemplate)).Location);
@@ -572,7 +572,7 @@ namespace ValveSightModules
                         // if not comment line or empty line
                         {
                             string[] allRow = line.Split('\t');
-                            for (int i = 0; i <= minNumberOfColumns; i++)
+                            for (int i = 0; i <= lastColumnIndex; i++)
                             {
                                 if (allRow[i] == null)
                                 {
@@ -1040,12 +1040,12 @@ namespace ValveSightModules
                 {
                     string errorMessage = MyIndicator.ToString() + " - " + GetLanguageVersion(errorText[MyIndicator]);
                     axiEditActiveIndicator.Value = errorMessage;
-                    int tempError = errorBlink[MyIndicator];
-                    if (tempError < 27)
+                    int blinkCode = errorBlink[MyIndicator];
+                    if (blinkCode < 27)
                     {
                         ledActiveIndicator.ActiveColor = Color.Lime;
                     }
-                    else if (tempError < 54)
+                    else if (blinkCode < 54)
                     {
                         ledActiveIndicator.ActiveColor = Color.Yellow;
                     }
