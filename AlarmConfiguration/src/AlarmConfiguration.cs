@@ -454,8 +454,7 @@ namespace AlarmConfiguration
 		private void setGridEnableStatus(bool newStatus) {
 			ArrayList SelectedRows = new ArrayList(axVSFlexGridAlarmList.Rows);
 			for(int i=0; i<axVSFlexGridAlarmList.SelectedRows; i++) {
-				int tmpIndex = axVSFlexGridAlarmList.get_SelectedRow(i);
-				SelectedRows.Add(tmpIndex);
+				SelectedRows.Add(axVSFlexGridAlarmList.get_SelectedRow(i));
 			}
 
 			foreach(int Index in SelectedRows)
@@ -519,12 +518,12 @@ namespace AlarmConfiguration
 				{
 					if(AlarmArray[j+AlarmIndex].Enabled)
 					{
-						tempByte = (byte)((byte)(tempByte) | (byte)(XBit<<j));
+						tempByte = (byte)(tempByte | (byte)(XBit<<j));
 						//Enable
 					}
 					else
 					{
-						tempByte = (byte)((byte)tempByte & ~(byte)(XBit<<j));
+						tempByte = (byte)(tempByte & ~(byte)(XBit<<j));
 						//Disable
 					}
 				}

@@ -284,7 +284,7 @@ namespace AlarmMainPage
     } // end class
 
     /// <summary>
-    /// To install this workspace, use installUtil.
+    /// To install this workspace, use InstallUtil.
     /// </summary>
     [ComVisible(false)]
     [System.ComponentModel.RunInstallerAttribute(true)]

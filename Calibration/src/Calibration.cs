@@ -35,7 +35,7 @@ namespace Calibration
 		private STDGUITYPELIBLib.ISTDGUIModuleNavigateCB pGUICallback = null;
 		private System.Windows.Forms.GroupBox groupBoxCalibrationOptions;
 		
-		//log 4 net logger
+		//log4net logger
 		static ILog log = null;
 
 		#endregion

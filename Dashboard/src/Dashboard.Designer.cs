@@ -1496,8 +1496,7 @@ namespace Dashboard
           axiAnalogDisplayXCommand.Text = System.Convert.ToString(Math.Round((float) varNewValue, 2));
           break;
         case c_hObserverWORKING_SETPOINT:
-          double pos = System.Convert.ToDouble(varNewValue);
-          axiLinearGaugeXFinalValue.SetPointersPosition(this.workingSetpointIndex, pos);
+          axiLinearGaugeXFinalValue.SetPointersPosition(this.workingSetpointIndex, System.Convert.ToDouble(varNewValue));
           break;
         case c_hObserverPOSALERT_HIGH:
           axiLinearGaugeXFinalValue.CurrentMin = System.Convert.ToSingle(varNewValue);
@@ -1882,9 +1881,7 @@ namespace Dashboard
 		{
 			if(enabled)
 			{
-				decimal d = Math.Round( (decimal) (float) newPressure, 2);
-				String newValue = Convert.ToString(d);
-				textBoxPressure.Text = newValue;
+				textBoxPressure.Text = Convert.ToString(Math.Round( (decimal) newPressure, 2));
 			}
 			else
 				textBoxPressure.Text = GetLanguageVersion("EDT_ALM_VAL5");
@@ -1896,29 +1893,29 @@ namespace Dashboard
 			this._xducerOOS = false;
 			switch (newMode)
 			{
-				case 1:
+				case ValveSightModules.Mode.MODE_ROUT:
 					axiEditXXducerMode.Value = "ROut";
 					break;
-				case 2:
+				case ValveSightModules.Mode.MODE_RCAS:
 					axiEditXXducerMode.Value ="RCas" ;
 					break;
-				case 4:
+				case ValveSightModules.Mode.MODE_CAS:
 					axiEditXXducerMode.Value ="Cas" ;
 					break;
-				case 8:
+				case ValveSightModules.Mode.MODE_AUTO:
 					axiEditXXducerMode.Value ="Auto" ;
 					axiLinearGaugeXFinalValue.CtlEnabled = false;
 					break;
-				case 16:
+				case ValveSightModules.Mode.MODE_MAN:
 					axiEditXXducerMode.Value ="Man" ;
 					break;
-				case 32:
+				case ValveSightModules.Mode.MODE_LO:
 					axiEditXXducerMode.Value ="LO" ;
 					break;
-				case 64:
+				case ValveSightModules.Mode.MODE_IMAN:
 					axiEditXXducerMode.Value ="IMan" ;
 					break;
-				case 128:
+				case ValveSightModules.Mode.MODE_OOS:
 					axiEditXXducerMode.Value ="OOS" ;
 					this._xducerOOS = true;
 					axiLinearGaugeXFinalValue.CtlEnabled = true;
@@ -1934,28 +1931,28 @@ namespace Dashboard
 		{
 			switch (newMode)
 			{
-				case 1:
+				case ValveSightModules.Mode.MODE_ROUT:
 					axiEditXAOMode.Value = "ROut";
 					break;
-				case 2:
+				case ValveSightModules.Mode.MODE_RCAS:
 					axiEditXAOMode.Value ="RCas" ;
 					break;
-				case 4:
+				case ValveSightModules.Mode.MODE_CAS:
 					axiEditXAOMode.Value ="Cas" ;
 					break;
-				case 8:
+				case ValveSightModules.Mode.MODE_AUTO:
 					axiEditXAOMode.Value ="Auto" ;
 					break;
-				case 16:
+				case ValveSightModules.Mode.MODE_MAN:
 					axiEditXAOMode.Value ="Man" ;
 					break;
-				case 32:
+				case ValveSightModules.Mode.MODE_LO:
 					axiEditXAOMode.Value ="LO" ;
 					break;
-				case 64:
+				case ValveSightModules.Mode.MODE_IMAN:
 					axiEditXAOMode.Value ="IMan" ;
 					break;
-				case 128:
+				case ValveSightModules.Mode.MODE_OOS:
 					axiEditXAOMode.Value ="OOS";
 					break;
 				default:
@@ -2072,7 +2069,7 @@ namespace Dashboard
 		#region Hardware pressure management
 		private void setSupplyPressureWarning(bool supplyPressureEnable)
 		{
-			// Reflect supply pressure alarms in # 101714
+			// Reflect the supply pressure alarm and warnings in the display colour
 			Color color = Color.Gainsboro;
   
 			if(supplyPressureEnable)
@@ -2265,7 +2262,7 @@ namespace Dashboard
 				if( pos <= axiLinearGaugeXFinalValue.PositionMax &&
 					pos >= axiLinearGaugeXFinalValue.PositionMin)
 				{
-					axiAnalogDisplayXCommand.Text = System.Convert.ToString(Math.Round((float) pos, 2));
+					axiAnalogDisplayXCommand.Text = System.Convert.ToString(Math.Round(pos, 2));
 					log.Info("New Command position (gauge control) = " + pos);
 					SDKTYPELIBLib.ISDKDDObjectID blockID = null;
 					SDKTYPELIBLib.ISDKDDObjectID varID = null;

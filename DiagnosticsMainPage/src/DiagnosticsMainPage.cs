@@ -306,11 +306,11 @@ namespace DiagnosticsMainPage
 			// Both bits are tested independently and the Out Of Service check runs second, so a
 			// mode byte with both 8 and 128 set (136) shows "Out Of Service". A byte with neither
 			// bit set leaves the previous text in place.
-			if((blockMode&8) != 0)
+			if((blockMode&cuiBlockModeAuto) != 0)
 			{
 				ModeBlockTextBox.Text = "Auto Mode";
 			}
-			if((blockMode&128)!=0)
+			if((blockMode&cuiBlockModeOOS)!=0)
 			{
 				ModeBlockTextBox.Text = "Out Of Service";
 			}
@@ -320,7 +320,7 @@ namespace DiagnosticsMainPage
 		{
 			// The value is shown as a plain decimal count with no separators, e.g. 1234567 is
 			// shown as "1234567".
-			NVRAMWriteCyclesTextBox.Text = ((UInt32)newValue).ToString();
+			NVRAMWriteCyclesTextBox.Text = newValue.ToString();
 		}
 
 		private void setButtonStates()
@@ -335,7 +335,7 @@ namespace DiagnosticsMainPage
 			// The toggle reads the last actual mode reported by the observer, not the target. Any
 			// mode without bit 8, including the initial 0 before the first update, requests Auto;
 			// only a reported Auto requests Out Of Service.
-			if((_blockMode&8) != 0)
+			if((_blockMode&cuiBlockModeAuto) != 0)
 			{
 				setBlockMode(cuiBlockModeOOS);
 			}

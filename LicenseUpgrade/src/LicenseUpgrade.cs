@@ -964,14 +964,12 @@ namespace LicenseUpgrade
 
         private void btnBack_Click(object sender, System.EventArgs e)
         {
-            string pageLocation = "/ADD_MENUS_BLOCK.0.CONFIGURATIONMENU|Jump=true";
-            handleNavigateButton(pageLocation);
+            handleNavigateButton("/ADD_MENUS_BLOCK.0.CONFIGURATIONMENU|Jump=true");
         }
 
 		private void btnUpgradeManagement_Click(object sender, System.EventArgs e)
 		{
-            string pageLocation = "/ADD_MENUS_BLOCK.0.CONFIGURATIONMENU/ADD_MENUS_BLOCK.0.LICENSEUPGRADEMANAGEMENTMENU|Jump=true";
-            handleNavigateButton(pageLocation);
+            handleNavigateButton("/ADD_MENUS_BLOCK.0.CONFIGURATIONMENU/ADD_MENUS_BLOCK.0.LICENSEUPGRADEMANAGEMENTMENU|Jump=true");
 		}
 
 		private void upgradeStart()

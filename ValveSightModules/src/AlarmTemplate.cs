@@ -249,10 +249,7 @@ namespace ValveSightModules
 		{
             #region FDT Mandated - Job Manager
 
-            Assembly asmbly = GetType().Assembly;
-            string AssemblyFullName = asmbly.FullName;
-
-            _JobManager = new clsJobManager(false, -1, GetType(), AssemblyFullName);
+            _JobManager = new clsJobManager(false, -1, GetType(), GetType().Assembly.FullName);
 
 			_bEnableJobManager = true;
             #endregion FDT Mandated - Job Manager
@@ -1038,8 +1035,7 @@ namespace ValveSightModules
                 }
                 else
                 {
-                    string errorMessage = MyIndicator.ToString() + " - " + GetLanguageVersion(errorText[MyIndicator]);
-                    axiEditActiveIndicator.Value = errorMessage;
+                    axiEditActiveIndicator.Value = MyIndicator.ToString() + " - " + GetLanguageVersion(errorText[MyIndicator]);
                     int blinkCode = errorBlink[MyIndicator];
                     if (blinkCode < 27)
                     {
