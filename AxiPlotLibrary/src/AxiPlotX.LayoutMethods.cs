@@ -517,7 +517,7 @@ namespace AxiPlotLibrary
         }
 
         /// <summary>
-        /// The existing comment describes what this does. The failure handling inside is
+        /// Creates the event sink for the control's events. The failure handling inside is
         /// deliberately silent, so a missing event connection never stops the control from being
         /// created.
         /// </summary>

@@ -55,7 +55,7 @@ namespace AxiPlotLibrary {
                 // System.Drawing.Font is immutable, so changing the title font means assigning a
                 // new Font through the setter. Changing a Font obtained from this getter is not
                 // possible.
-                return ((System.Drawing.Font)(System.Windows.Forms.AxHost.GetFontFromIFont(this.ocx.TitleFont)));
+                return System.Windows.Forms.AxHost.GetFontFromIFont(this.ocx.TitleFont);
             }
             set {
                 if ((this.ocx == null)) {
@@ -250,7 +250,7 @@ namespace AxiPlotLibrary {
                 if ((this.ocx == null)) {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HintsFont", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return ((System.Drawing.Font)(System.Windows.Forms.AxHost.GetFontFromIFont(this.ocx.HintsFont)));
+                return System.Windows.Forms.AxHost.GetFontFromIFont(this.ocx.HintsFont);
             }
             set {
                 if ((this.ocx == null)) {
@@ -290,7 +290,7 @@ namespace AxiPlotLibrary {
                 if ((this.ocx == null)) {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AnnotationDefaultFont", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return ((System.Drawing.Font)(System.Windows.Forms.AxHost.GetFontFromIFont(this.ocx.AnnotationDefaultFont)));
+                return System.Windows.Forms.AxHost.GetFontFromIFont(this.ocx.AnnotationDefaultFont);
             }
             set {
                 if ((this.ocx == null)) {

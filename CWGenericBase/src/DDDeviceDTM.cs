@@ -157,18 +157,18 @@ namespace CWGenericBase
                         {
                             Tracer.Trace(TRACE_MODULE.DDBase, TRACE_LEVEL.HIGH, strDeviceTypeFilePath + " successfully loaded");
                             // ---------------
-                            // Create instance of CDDFDTFrameWork
+                            // Create instance of the device driver class (DEVICEDRIVER_CLASSIDENTIFICATION)
                             // ---------------
                             try
                             {
-                                ObjectHandle InstanceDDDTFrameWork = Activator.CreateInstance(assembly.FullName, DEVICEDRIVER_CLASSIDENTIFICATION);
-                                if (InstanceDDDTFrameWork != null)
+                                ObjectHandle driverHandle = Activator.CreateInstance(assembly.FullName, DEVICEDRIVER_CLASSIDENTIFICATION);
+                                if (driverHandle != null)
                                 {
                                     Tracer.Trace(TRACE_MODULE.DDBase, TRACE_LEVEL.HIGH, "Activation successful " + strDeviceTypeFilePath);
                                     // The "as" cast leaves pDeviceType null when the created
                                     // object is no IDeviceDriver, so nothing is registered for
                                     // this folder.
-                                    pDeviceType = InstanceDDDTFrameWork.Unwrap() as IDeviceDriver;
+                                    pDeviceType = driverHandle.Unwrap() as IDeviceDriver;
                                 }
                                 else
                                 {
@@ -240,11 +240,11 @@ namespace CWGenericBase
 
                 // CreateText overwrites any existing list, so the file holds only the types found
                 // in this scan.
-                StreamWriter ADXMLFS = File.CreateText(strXMLPath);
+                StreamWriter deviceListWriter = File.CreateText(strXMLPath);
 
-                if (ADXMLFS != null)
+                if (deviceListWriter != null)
                 {
-                    string strCDBuffer = (string)"<?xml version=\"1.0\"?>";
+                    string strCDBuffer = "<?xml version=\"1.0\"?>";
                     strCDBuffer += @"<Devices version=""1.2"">";
 
                     // Hashtable order is not defined, so the order of entries in the file can vary
@@ -262,8 +262,8 @@ namespace CWGenericBase
 
                     strCDBuffer += @"</Devices>";
 
-                    ADXMLFS.Write(strCDBuffer);
-                    ADXMLFS.Close();
+                    deviceListWriter.Write(strCDBuffer);
+                    deviceListWriter.Close();
                 }
 
             }
@@ -325,13 +325,12 @@ namespace CWGenericBase
                         Tracer.Trace(TRACE_MODULE.DDBase, TRACE_LEVEL.HIGH, strDeviceTypeFilePath + " successfully loaded");
 
                         // ---------------
-                        // Create instance of CDDFDTFrameWork
+                        // Create instance of the device driver class (DEVICEDRIVER_CLASSIDENTIFICATION)
                         // ---------------
                         try
                         {
-                            ObjectHandle InstanceDDDTFrameWork = Activator.CreateInstance(assembly.FullName, DEVICEDRIVER_CLASSIDENTIFICATION);
-                            object o = InstanceDDDTFrameWork.Unwrap();
-                            _pDeviceDriver = (IDeviceDriver)o;
+                            ObjectHandle driverHandle = Activator.CreateInstance(assembly.FullName, DEVICEDRIVER_CLASSIDENTIFICATION);
+                            _pDeviceDriver = (IDeviceDriver)driverHandle.Unwrap();
                         }
                         catch (Exception ex)
                         {
@@ -399,8 +398,7 @@ namespace CWGenericBase
             }
             else
             {
-                string strMsg = "AssemblyName could not be read from persistent data set";
-                Tracer.Error(TRACE_MODULE.DDBase, TRACE_LEVEL.ERROR, strMsg);
+                Tracer.Error(TRACE_MODULE.DDBase, TRACE_LEVEL.ERROR, "AssemblyName could not be read from persistent data set");
             }
 
             base.Handle_LoadPersistentData(xmlres);
@@ -595,13 +593,13 @@ namespace CWGenericBase
                     // Only values still empty (or -1 for classification) are taken from the list,
                     // so identification already set on this instance wins.
                     if (ThisDeviceType.ManufacturerId == "")
-                        ThisDeviceType.SetManufacturerId = element.Attributes[(string)DEVICELIST_ATTRIBUTE_MANUFACTURERID].InnerText;
+                        ThisDeviceType.SetManufacturerId = element.Attributes[DEVICELIST_ATTRIBUTE_MANUFACTURERID].InnerText;
                     if (ThisDeviceType.DeviceTypeId == "")
-                        ThisDeviceType.SetDeviceTypeId = element.Attributes[(string)DEVICELIST_ATTRIBUTE_DEVICETYPEID].InnerText;
+                        ThisDeviceType.SetDeviceTypeId = element.Attributes[DEVICELIST_ATTRIBUTE_DEVICETYPEID].InnerText;
                     if (ThisDeviceType.DeviceTypeRev == "")
-                        ThisDeviceType.SetDeviceTypeRev = element.Attributes[(string)DEVICELIST_ATTRIBUTE_DEVICETYPEREV].InnerText;
+                        ThisDeviceType.SetDeviceTypeRev = element.Attributes[DEVICELIST_ATTRIBUTE_DEVICETYPEREV].InnerText;
                     if (ThisDeviceType.DDRev == "")
-                        ThisDeviceType.SetDDRev = element.Attributes[(string)DEVICELIST_ATTRIBUTE_DDREV].InnerText;
+                        ThisDeviceType.SetDDRev = element.Attributes[DEVICELIST_ATTRIBUTE_DDREV].InnerText;
                     // A ClassificationId of -1 marks it as not yet set.
                     if ((int)(ThisDeviceType.ClassificationId) == -1)
                         ThisDeviceType.SetClassificationId = (CLASSIFICATION)Convert.ToInt16(element.Attributes[DEVICELIST_ATTRIBUTE_CLASSIFICATIONID].InnerText);

@@ -95,10 +95,9 @@ namespace DDFDTFrameWork
             Types.tAttributeFlags CommFlags;
             Types.tParamFlags     ParamFlags;
             Types.IAttributeValueBase value = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).
-                                                                TriggerObserve(nAttr, 0, out CommFlags, out ParamFlags);
+                                                                TriggerObserve(nAttr, Types.eOnOfflineIdx.Offline, out CommFlags, out ParamFlags);
 
-            Types.IAttrValueUnsignedInteger2 uiValue = (Types.IAttrValueUnsignedInteger2)value; 
-            ushort iNodeAddr = uiValue.GetValue();
+            ushort iNodeAddr = ((Types.IAttrValueUnsignedInteger2)value).GetValue();
 
             // Only an SM identify is queued here. The FMS initiate is added to the same block once
             // its response arrives, in OnTransactionResponse.
@@ -127,7 +126,7 @@ namespace DDFDTFrameWork
 			// carries over into the next action.
 			_ActionCanceled = false;
 
-			CWGenericBase.DDDeviceDTM uDTM = uP.m_o as CWGenericBase.DDDeviceDTM;
+			CWGenericBase.DDDeviceDTM uDTM = uP.m_Owner as CWGenericBase.DDDeviceDTM;
 			bool bRetVal = ((DeviceDriverAccess.IDriverManagement)uDTM.DeviceDriver).PerformUploadFromDevice();
 
 			// No finished event, if the action has been canceled meanwhile
@@ -155,7 +154,7 @@ namespace DDFDTFrameWork
 			string strInvokeId = uP.m_invokeID;
 			_ActionCanceled = false;
 
-			CWGenericBase.DDDeviceDTM uDTM = uP.m_o as CWGenericBase.DDDeviceDTM;
+			CWGenericBase.DDDeviceDTM uDTM = uP.m_Owner as CWGenericBase.DDDeviceDTM;
 			bool bRetVal = ((DeviceDriverAccess.IDriverManagement)uDTM.DeviceDriver).PerformDownloadToDevice();
 
 			// No finished event, if the action has been canceled meanwhile
@@ -206,10 +205,8 @@ namespace DDFDTFrameWork
                             Types.tAttributeFlags CommFlags;
                             Types.tParamFlags     ParamFlags;
 
-                            Types.IAttributeValueBase Value = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(nAttr, 0, out CommFlags, out ParamFlags);
-                            Types.IParamValueString uString = (Types.IParamValueString)Value;
-
-                            strPDTagToConnect = uString.GetValueString();
+                            Types.IAttributeValueBase Value = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(nAttr, Types.eOnOfflineIdx.Offline, out CommFlags, out ParamFlags);
+                            strPDTagToConnect = ((Types.IParamValueString)Value).GetValueString();
 
                             CWFFH1SmIdentifyTransaction Transaction = (CWFFH1SmIdentifyTransaction)TInfo;
 
@@ -332,9 +329,8 @@ namespace DDFDTFrameWork
             Types.tAttributeFlags CommFlags;
             Types.tParamFlags ParamFlags;
 
-            Types.IAttributeValueBase VFDTag = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(nAttr, 0, out CommFlags, out ParamFlags);
-            Types.IParamValueString    VFDTagString = (Types.IParamValueString)VFDTag;
-            string strVFD_Tag = VFDTagString.GetValueString();
+            Types.IAttributeValueBase VFDTag = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(nAttr, Types.eOnOfflineIdx.Offline, out CommFlags, out ParamFlags);
+            string strVFD_Tag = ((Types.IParamValueString)VFDTag).GetValueString();
             strVFD_Tag = strVFD_Tag.Trim();
 
             Types.IAttributeValueBase NodeAddr;
@@ -346,7 +342,7 @@ namespace DDFDTFrameWork
             id = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
             nAttr = ((DeviceDriverAccess.IAttributeIDTable)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId(id, Types.eTLOAttributeIdx.attr_Variable_value);
 
-            NodeAddr = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(nAttr, 0, out CommFlags, out ParamFlags);
+            NodeAddr = ((DeviceDriverAccess.ISimpleObserve)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(nAttr, Types.eOnOfflineIdx.Offline, out CommFlags, out ParamFlags);
             NodeAddrValue = (Types.IAttrValueUnsignedInteger2)NodeAddr;
             iNodeAddr = NodeAddrValue.GetValue();
 
@@ -604,7 +600,7 @@ namespace DDFDTFrameWork
             // ProgId and Guid handlers key off that same id.
             FuncInfo.RemoveFunction((int)CodeWrights.BaseDefinitions.IDtmCallBack.CALLBACKID_ABOUT);
 
-			FuncInfo.AddUserFunction("About", "CodeWrights.AboutBox.FLSFFAboutBox", "", 20002,
+			FuncInfo.AddUserFunction("About", "CodeWrights.AboutBox.FLSFFAboutBox", "", LocalDefinitions.ABoutBox_FunctionID,
 				CodeWrights.BaseDefinitions.STATUS.STATUS_SUPPORTED_BUT_DISALLOWED, CodeWrights.BaseDefinitions.FEATURE.FEATURE_INVOKEWITHOUTDEVICE, "CodeWrights.AboutBox.FLSFFAboutBox",
                 "EnableMenuBar=Disabled", CodeWrights.BaseDefinitions.DATASET.DATASET_FLASH, "Manufacturer.ico");
 
@@ -711,7 +707,7 @@ namespace DDFDTFrameWork
 		}
 
         /// <summary>
-        /// Static because it is run from the pool; the DTM arrives as m_o in the container, and
+        /// Static because it is run from the pool; the DTM arrives as m_Owner in the container, and
         /// both success and failure finish the invoke.
         /// </summary>
         private static void execPerformOnlinePrint(Object o)
@@ -719,16 +715,16 @@ namespace DDFDTFrameWork
             CallUpDownloadContainer uP = o as CallUpDownloadContainer;
             if (uP != null)
             {
-                bool bRetVal = ((DeviceDriverAccess.IDriverManagement)(uP.m_o as CWGenericBase.DDDeviceDTM).DeviceDriver).PerformUploadFromDevice(false);
+                bool bRetVal = ((DeviceDriverAccess.IDriverManagement)(uP.m_Owner as CWGenericBase.DDDeviceDTM).DeviceDriver).PerformUploadFromDevice(false);
                 if (bRetVal)
                 {
-                    (uP.m_o as CWGenericBase.CWBaseDTM).Events.OnPrint(_ciFunctionIdOnlineParam);
-                    (uP.m_o as CWGenericBase.CWBaseDTM).Events.OnInvokedFunctionFinished(uP.m_invokeID, true);
+                    (uP.m_Owner as CWGenericBase.CWBaseDTM).Events.OnPrint(_ciFunctionIdOnlineParam);
+                    (uP.m_Owner as CWGenericBase.CWBaseDTM).Events.OnInvokedFunctionFinished(uP.m_invokeID, true);
                 }
                 else
                 {
-                    (uP.m_o as CWGenericBase.CWBaseDTM).Events.OnErrorMessage("Error while uploading data from device");
-                    (uP.m_o as CWGenericBase.CWBaseDTM).Events.OnInvokedFunctionFinished(uP.m_invokeID, false);
+                    (uP.m_Owner as CWGenericBase.CWBaseDTM).Events.OnErrorMessage("Error while uploading data from device");
+                    (uP.m_Owner as CWGenericBase.CWBaseDTM).Events.OnInvokedFunctionFinished(uP.m_invokeID, false);
                 }
             }
         }
@@ -762,7 +758,7 @@ namespace DDFDTFrameWork
 
 		protected override bool HandleIDtmActiveXInformation_GetActiveXProgId(string functionCall, int iFunctionId, ref string ProgId)
 		{
-            if (iFunctionId == 20002)
+            if (iFunctionId == LocalDefinitions.ABoutBox_FunctionID)
             {
                 ProgId = "CWGC7SIMPLE.CWGC7SimpleCtrl.1";
             }
@@ -776,7 +772,7 @@ namespace DDFDTFrameWork
 
 		protected override bool HandleIDtmActiveXInformation_GetActiveXGuid(string functionCall, int iFunctionId, ref string Guid)
 		{
-            if (iFunctionId == 20002)
+            if (iFunctionId == LocalDefinitions.ABoutBox_FunctionID)
             {
                 Guid = "B932E95E-6DD2-40E5-954B-52334E79E75F";
             }

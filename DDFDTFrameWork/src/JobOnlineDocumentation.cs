@@ -48,11 +48,11 @@ namespace DDFDTFrameWork
 		/// Called from the pool thread once the upload ends; true leads to documentation, false to
 		/// the error step.
 		/// </summary>
-		internal void SignalCreateClientJobIsDone(bool bClientCreated)
+		internal void SignalUploadIsDone(bool bUploadSucceeded)
 		{
 			lock (this)
 			{
-				if (bClientCreated)
+				if (bUploadSucceeded)
 				{
 					// Our Job is done
 					this._eStep = enumStep.StepGenerateDocumentation;
@@ -74,7 +74,7 @@ namespace DDFDTFrameWork
 			lock (this)
 			{
 				// Each call runs one step; the step only moves on through
-				// SignalCreateClientJobIsDone.
+				// SignalUploadIsDone.
 				switch (this._eStep)
 				{
 					case enumStep.StepStartUpDownload:
@@ -114,7 +114,7 @@ namespace DDFDTFrameWork
 			if (objContainer != null)
 			{
 				JobOnlineDocumentation objMe;
-				objMe = objContainer.m_o as JobOnlineDocumentation;
+				objMe = objContainer.m_Owner as JobOnlineDocumentation;
                 IDriverManagement DriverModul;
                 CWBaseDTM objDTMModule;
                 objDTMModule = objMe.DTMModule;
@@ -124,7 +124,7 @@ namespace DDFDTFrameWork
                     DriverModul = (IDriverManagement)(objDTMModule as DDDeviceDTM).DeviceDriver;
                 }
                 bRetVal = DriverModul.PerformUploadFromDevice(false);
-                objMe.SignalCreateClientJobIsDone(bRetVal);
+                objMe.SignalUploadIsDone(bRetVal);
 			}
 
 		}

@@ -6,12 +6,12 @@ namespace DDFDTFrameWork
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public class CallUpDownloadContainer
 	{
-		public object	m_o;
+		public object	m_Owner;
 		public string	m_invokeID;
 
 		public CallUpDownloadContainer(object o, string invokeID)
 		{
-			m_o = o;
+			m_Owner = o;
 			m_invokeID = invokeID;
 		}
 	}

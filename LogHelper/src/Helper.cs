@@ -111,8 +111,7 @@ namespace LogHelper
         {
 
             // Returns null when TEMP is unset.
-            string temp = Environment.GetEnvironmentVariable("TEMP");
-            OutputPath = temp;
+            OutputPath = Environment.GetEnvironmentVariable("TEMP");
             return OutputPath;
         }
     }

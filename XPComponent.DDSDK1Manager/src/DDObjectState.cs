@@ -24,7 +24,7 @@ namespace XPComponent.DDSDK1Manager.SDKDDProcessingSubs
         }
 
         /// <summary>The state of the method GUI status variable (in the method GUI menu).</summary>
-        internal void Initialize2(DDObjectState methodStatus)
+        internal void SetMethodStatus(DDObjectState methodStatus)
         {
             _MethodStatus = methodStatus;
         }

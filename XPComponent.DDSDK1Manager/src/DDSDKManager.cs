@@ -362,12 +362,12 @@ namespace XPComponent.DDSDK1Manager
                         short atlo = ((DeviceDriverAccess.IAttributeIDTable)GetDeviceDriver()).GetTLOId(c_strLocaleVarName);
                         // A TLO id of 0 means the locale variable does not exist in this device
                         // type, so the locale step is skipped.
-                        if (atlo != 0)
+                        if (atlo != Types.eTLOIdx_constPart.noTLOIdx)
                         {
                             // Attribute index 7 of the TLO is the value written through
                             // ValueMenuItemSetValue; the same index is used for the user level. An
                             // offset of 0 means no such attribute.
-                            int tlooffset = ((DeviceDriverAccess.IAttributeIDTable)GetDeviceDriver()).GetTLOAttributeId(atlo, 7);
+                            int tlooffset = ((DeviceDriverAccess.IAttributeIDTable)GetDeviceDriver()).GetTLOAttributeId(atlo, Types.eTLOAttributeIdx.attr_Variable_value);
                             if (tlooffset != 0)
                             {
                                 // The locale written is the LCID of the calling thread's culture,
@@ -417,7 +417,7 @@ namespace XPComponent.DDSDK1Manager
             // no try/catch. It relies on the driver having been started and on the user level
             // variable being present.
             short atlo = ((DeviceDriverAccess.IAttributeIDTable)_DDCDeviceDriver).GetTLOId(c_strUserLevelVarName);
-            int tlooffset = ((DeviceDriverAccess.IAttributeIDTable)_DDCDeviceDriver).GetTLOAttributeId(atlo, 7);
+            int tlooffset = ((DeviceDriverAccess.IAttributeIDTable)_DDCDeviceDriver).GetTLOAttributeId(atlo, Types.eTLOAttributeIdx.attr_Variable_value);
             ((DeviceDriverAccess.IControlManagement)_DDCDeviceDriver).ValueMenuItemSetValue(tlooffset, Types.eOnOfflineIdx.Online, byLevel, null);
         }
 
@@ -775,7 +775,7 @@ namespace XPComponent.DDSDK1Manager
             return ret;
         }
         /// <summary>
-        /// Get the XSTL filename of printable item
+        /// Get the XSLT filename of printable item
         /// </summary>
         /// <param name="FunctionID">Identifier for MenuItem or Function</param>
         /// <returns>string - identifier for printobject inside XML file</returns>
@@ -846,7 +846,7 @@ namespace XPComponent.DDSDK1Manager
             SDKDDObjectID objectId = null;
             // A TLO id of 0 means the variable name is unknown, and an exception while looking it
             // up leaves the id at 0. Both cases return null instead of an object id.
-            short atlo = 0;
+            short atlo = Types.eTLOIdx_constPart.noTLOIdx;
             try
             {
                 atlo = ((DeviceDriverAccess.IAttributeIDTable)_DDCDeviceDriver).GetTLOId(bstrVarName);
@@ -855,7 +855,7 @@ namespace XPComponent.DDSDK1Manager
             {
                 Tracer.Exception(CodeWrights.Tracer.TRACE_MODULE.DTM, e);
             }
-            if (atlo != 0) {
+            if (atlo != Types.eTLOIdx_constPart.noTLOIdx) {
                 objectId = new SDKDDObjectID(enAccessType, atlo, bstrVarName);
             }
             return objectId;
@@ -1063,9 +1063,7 @@ namespace XPComponent.DDSDK1Manager
             // MessageBox shows the DTM device name as caption, while InputBox uses the overload
             // without it. The moduleID argument is not used by either.
             MSGBOXBTN btnReturn = DTMModule.Dialog.FdtMessageBox(DTMModule.DtmDeviceName, bstrText, type, group, select);
-            enumSDKMessageBoxButton buttonClicked = mapMessageBoxButton(btnReturn);
-            
-            return buttonClicked;
+            return mapMessageBoxButton(btnReturn);
         }
         void ISDKUserInteraction.ProgressBar(string moduleID, string bstrTitle, short sValue, bool bShow)
         {
@@ -1086,9 +1084,7 @@ namespace XPComponent.DDSDK1Manager
             MSGBOXBTN select = mapMessageBoxButton(enDefault);
 
             MSGBOXBTN btnReturn = DTMModule.Dialog.FdtMessageBox(bstrText, type, group, select, varDefault, out varResult);
-            enumSDKMessageBoxButton buttonClicked = mapMessageBoxButton(btnReturn);
-
-            return buttonClicked;
+            return mapMessageBoxButton(btnReturn);
         }
         #endregion
 

@@ -61,10 +61,10 @@ namespace XPComponent.DDSDK1Manager
             SDKTYPELIBLib.ISDKDDObjectID pGUIStatusEnumID = _SDKManager.ISDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, _MethodGUIStatusVariable);
             SDKTYPELIBLib.ISDKDDObjectID pMenuID = _SDKManager.ISDKManager.GetObjectID(SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline, _MethodGUIMenu);
             // The method GUI status variable is held as a state under the method GUI menu. It is
-            // passed to the state table through Initialize2, so the table is ready before any job
+            // passed to the state table through SetMethodStatus, so the table is ready before any job
             // is queued.
             _MethodStatus = _DDObjectStates[pMenuID, pGUIStatusEnumID];
-            _DDObjectStates.Initialize2(_MethodStatus);
+            _DDObjectStates.SetMethodStatus(_MethodStatus);
         }
 
         /// <summary>
@@ -262,10 +262,9 @@ namespace XPComponent.DDSDK1Manager
         /// </summary>
         private static Types.eOnOfflineIdx convert(SDKTYPELIBLib.enumSDKAccessType sdkAcces)
         {
-            Types.eOnOfflineIdx val = sdkAcces == SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline
-                                   ? Types.eOnOfflineIdx.Online
-                                   : Types.eOnOfflineIdx.Offline;
-            return val;
+            return sdkAcces == SDKTYPELIBLib.enumSDKAccessType.enumSDKAccessOnline
+                   ? Types.eOnOfflineIdx.Online
+                   : Types.eOnOfflineIdx.Offline;
         }
 
         /// <summary>
