@@ -100,7 +100,7 @@ namespace DeviceDriver
 				tParamFlags oldflags = DevParameterGetFlags ( param );
 				DevParameters[( int )param].SetFlags ( flags );
 				// The side reported to the listener is chosen from the flags being set, not from
-				// the parameter. Any bit inside NonPersistent_TypeMask reports offline, otherwise
+				// the parameter. Any bit inside Mask_OfflineRelated reports offline, otherwise
 				// online.
 				eOnOfflineIdx idx = ( ( flags & tParamFlags.Mask_OfflineRelated ) != 0 )
 					? eOnOfflineIdx.Offline
@@ -312,11 +312,11 @@ namespace DeviceDriver
 					// trigger background read if data is too old
 					// trigger background refresh if data is too old
 					tParamFlags Flags = DevParameterGetFlags ( param );
-					// The test bit has no named constant here; when it is set, an online request
-					// takes the else branch below and only clears NonPersistent_Dirty instead of
-					// scheduling a read.
-					bool refreshing = ( ( Flags & ( tParamFlags )0x00080000 ) != 0 );
-					if ( OnOffl == eOnOfflineIdx.Online && !refreshing )
+					// A local parameter (is_local_param) is not read from the device: an online
+					// request for one takes the else branch below and only clears is_online_dirty
+					// instead of scheduling a read.
+					bool local = ( ( Flags & tParamFlags.is_local_param ) != 0 );
+					if ( OnOffl == eOnOfflineIdx.Online && !local )
 					{
 						// local variable:
 						int local_RequiredParamCount;
@@ -345,8 +345,8 @@ namespace DeviceDriver
 					}
 					else
 					{
-						// Offline clears Persistent_Dirty. Online reaches here only while the test
-						// bit above is set, and clears NonPersistent_Dirty.
+						// Offline clears is_offline_dirty. Online reaches here only for a local
+						// parameter, and clears is_online_dirty.
 						tParamFlags opFlags = ( OnOffl == eOnOfflineIdx.Offline )
 							? tParamFlags.is_offline_dirty
 							: tParamFlags.is_online_dirty;
@@ -420,8 +420,8 @@ namespace DeviceDriver
 			{
 				bool over = false;
 
-				int StaticRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__DYNAMIC_REFRESHTIME, eOnOfflineIdx.Offline ) as CAttrValueUnsignedInteger2 ).value;
-				int DynamicRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__STATIC_REFRESHTIME, eOnOfflineIdx.Offline ) as CAttrValueUnsignedInteger2 ).value;
+				int DynamicRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__DYNAMIC_REFRESHTIME, eOnOfflineIdx.Offline ) as CAttrValueUnsignedInteger2 ).value;
+				int StaticRefreshTime = ( DevParameterGetValue ( eParamIdxConvinient.__DDC__STATIC_REFRESHTIME, eOnOfflineIdx.Offline ) as CAttrValueUnsignedInteger2 ).value;
 
 				DateTime now = DateTime.Now;
 				DateTime readStamp = DevParameterGetReadTimeStamp ( param );
@@ -430,8 +430,8 @@ namespace DeviceDriver
 				bool dynamic = ( ( Flags & tParamFlags.is_online_dynamic ) != 0 );
 
 				TimeSpan delta = now - readStamp;
-				if ( ( dynamic && ( delta.TotalSeconds > StaticRefreshTime ) )
-					|| ( !dynamic && ( delta.TotalSeconds > DynamicRefreshTime ) )
+				if ( ( dynamic && ( delta.TotalSeconds > DynamicRefreshTime ) )
+					|| ( !dynamic && ( delta.TotalSeconds > StaticRefreshTime ) )
 				)
 				{
 					over = true;
@@ -552,7 +552,7 @@ namespace DeviceDriver
 			}
 			/// <summary>
 			/// Only the half of the flags that belongs to the given side is printed: online keeps
-			/// the bits outside NonPersistent_TypeMask, offline keeps the bits inside it.
+			/// the bits outside Mask_OfflineRelated, offline keeps the bits inside it.
 			/// </summary>
 			internal void TraceOut_ParamFlags ( tParamFlags Flags, eOnOfflineIdx OnOffl, ref StringBuilder text )
 			{

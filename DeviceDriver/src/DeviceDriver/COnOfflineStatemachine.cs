@@ -20,7 +20,7 @@ namespace DeviceDriver
   {
     //the old timer interval to set the timer back to the default values
     private int _iDefaultTimerInterval = -1;
-    //SourceForge PBA 10192: Changed to the value that the GUI timer is now using (1 hour)
+    //the interval that the GUI timer uses (1 hour)
     private const int _ciTimerInterval = 3600000;
     /// <summary>
     /// Logging goes through the shared ILog; Info and above reach the debug tracer, Debug does not.

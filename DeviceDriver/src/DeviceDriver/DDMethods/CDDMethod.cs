@@ -2185,10 +2185,10 @@ namespace DeviceDriver.DDMethods {
 			IAttributeValueBase atr_value = context.m_AttributeComputation.AttributeGetValue(attribtueIndex, context.m_OnOffl);
 			if (atr_value is CAttrValueEnumList) {
 				CAttrValueEnumList atr_value_enumlist = (CAttrValueEnumList)atr_value;
-				int itemCount = atr_value_enumlist.GetItem_ItemNo(status);
+				int itemNo = atr_value_enumlist.GetItem_ItemNo(status);
 				string msg = String.Empty;
-				if (itemCount != -1) {
-					eAttributeIdx msgAttribtueIndex = (eAttributeIdx)atr_value_enumlist.GetItem_Label((ushort)itemCount);
+				if (itemNo != -1) {
+					eAttributeIdx msgAttribtueIndex = (eAttributeIdx)atr_value_enumlist.GetItem_Label((ushort)itemNo);
 					IAttributeValueBase attrVal = context.m_AttributeComputation.AttributeGetValue(msgAttribtueIndex, context.m_OnOffl);
 					msg = (attrVal as CAttrValueStringId).GetValue();
 				}
@@ -2443,7 +2443,7 @@ namespace DeviceDriver.DDMethods {
 		/// <summary>
 		/// Offline, this does nothing and reports success. Online, it drops the cached value and
 		/// starts an observe to force a fresh read from the device. It then waits until the read
-		/// timestamp changes or a new transaction starts.
+		/// timestamp changes or a new communication error is flagged.
 		/// </summary>
 		private static int read_value(CDDMethodContext context, uint id, uint member_id) {
 			eBIRC result = eBIRC.BLTIN_SUCCESS;
@@ -2460,9 +2460,9 @@ namespace DeviceDriver.DDMethods {
 										((myCallBackMethod)));
 				DateTime ts = context.m_AttributeComputation.DeviceInteraction.DevParameterGetReadTimeStamp(param);
 				tParamFlags flags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(param);
-				// This is recorded before Destroy, so that a transaction that was already running
+				// This is recorded before Destroy, so that a communication error already flagged
 				// does not end the wait loop early.
-				bool transactionWasAlreadyActive = ((flags & tParamFlags.is_CommErrorOccured) != 0);
+				bool commErrorBefore = ((flags & tParamFlags.is_CommErrorOccured) != 0);
 				context.m_AttributeComputation.DeviceInteraction.Destroy(param, context.m_OnOffl);
 				((CProducerConsumer)(context.m_AttributeComputation)).StartObserve(
 					/* AttributeIndex */												attribtueIndex,
@@ -2473,7 +2473,7 @@ namespace DeviceDriver.DDMethods {
 				while (true) {
 					DateTime new_ts = context.m_AttributeComputation.DeviceInteraction.DevParameterGetReadTimeStamp(param);
 					flags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(param);
-					bool transactionIsActive = ((flags & tParamFlags.is_CommErrorOccured) != 0);
+					bool commErrorNow = ((flags & tParamFlags.is_CommErrorOccured) != 0);
 
 					if (new_ts != ts) {
 						break;
@@ -2482,7 +2482,7 @@ namespace DeviceDriver.DDMethods {
 					// in 100 ms steps, so the modulo check is hit exactly at 0, 60000 and so on.
 					if (waittime % 60000 == 0)
 						log.Info("Wait " + waittime.ToString() + " for Transaction in function read_value()");
-					if (transactionIsActive && !transactionWasAlreadyActive) {
+					if (commErrorNow && !commErrorBefore) {
 						break;
 					}
 					Thread.Sleep(100);

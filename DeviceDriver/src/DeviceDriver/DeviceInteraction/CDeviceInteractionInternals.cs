@@ -138,7 +138,7 @@ namespace DeviceDriver.DeviceInteraction
             if ((tParamType.e_Unsigned_time == lhsType) || (tParamType.e_Index == lhsType))
             {
                 // workaround because timerminator-module sends signed value that sdk handles
-                // as r. signed -6, it verifies and returns error (see t_1013.xml and Vertrag5xx)
+                // as r. signed -6, it verifies and returns error
                 if (Convert.ToInt64(rhsvalue) < 0)
                 {
                     // A negative value is reinterpreted bit for bit as unsigned, so -6 becomes
@@ -335,7 +335,7 @@ namespace DeviceDriver.DeviceInteraction
                                 case 4:
                                     UInt32 unsignedValueFromSigneNumber;
                                     // workaround because timerminator-module sends signed value that sdk handles
-                                    // as r. signed -6, it verifies and returns error (see t_1013.xml und Vertrag5xx)
+                                    // as r. signed -6, it verifies and returns error
                                     if (Convert.ToInt64(value) < 0)
                                         unsignedValueFromSigneNumber = BitConverter.ToUInt32(BitConverter.GetBytes(Convert.ToInt32(value)), 0);
                                     else
@@ -627,10 +627,10 @@ namespace DeviceDriver.DeviceInteraction
                 while (true)
                     try
                     {
-                        TimeSpan elapsedMilliseconds = (DateTime.Now) - timestamp;
+                        TimeSpan elapsed = (DateTime.Now) - timestamp;
                         // Keeps a 2500 ms refresh period across wakeups: after 1000 ms of other
                         // events the next wait is 1500 ms.
-                        int waittime = 2500 - (int)elapsedMilliseconds.TotalMilliseconds;
+                        int waittime = 2500 - (int)elapsed.TotalMilliseconds;
                         // Zero would make WaitAny poll without waiting, so at least 1 ms is used.
                         if (0 >= waittime) waittime = 1;
                         switch ((eventArrayIdx)WaitHandle.WaitAny(m_eventArray, waittime/*msec*/, false))
@@ -975,7 +975,7 @@ namespace DeviceDriver.DeviceInteraction
 
     public class CGetODTransactionInfo
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(CTransactionInfo));
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(CGetODTransactionInfo));
         internal enum eTransactionResultStatus
         {
             eTRS_normal = 0,

@@ -151,7 +151,7 @@ namespace DeviceDriver.Types
             for (int i=0; i < ((int)eOnOfflineIdx.numStati); ++i)
                 this.value[i] = (IParamValue)this.value[i].Clone();
 
-            // For FABRIC_IDENTICAL parameters, Online is made to point at the same object as
+            // For single-storage parameters (is_single_storage), Online is made to point at the same object as
             // Offline after cloning, so a change on one side shows on both.
             if ((this.flags & (tParamFlags.is_single_storage)) != 0)
                 this.value[(int)eOnOfflineIdx.Online] = this.value[(int)eOnOfflineIdx.Offline];

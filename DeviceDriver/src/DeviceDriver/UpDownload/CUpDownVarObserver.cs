@@ -77,7 +77,7 @@ namespace DeviceDriver.UpDownload
 		/// <summary>
 		/// Private logging device
 		/// </summary>
-		private static readonly ILog log = LogManager.GetLogger(typeof(CUpDownloadAction));
+		private static readonly ILog log = LogManager.GetLogger(typeof(CUpDownVarObserver));
 
 		/// <summary>
 		/// Sign that the observer is in download mode
@@ -228,7 +228,7 @@ namespace DeviceDriver.UpDownload
 				m_ActVariableHandlingEvents[(int)evActArrayHandlingIdx.evHandling_ReadOnly] = null;
 				m_ActVariableHandlingEvents[(int)evActArrayHandlingIdx.evHandling_WriteOnly] = null;
 				m_ActVariableHandlingEvents[(int)evActArrayHandlingIdx.evHandling_ReadWrite] = null;
-				m_ActVariableHandlingEvents[(int)evActArrayValidityIdx.evAbortedByUser] = null;
+				m_ActVariableHandlingEvents[(int)evActArrayHandlingIdx.evAbortedByUser] = null;
 			}
 			m_ActVariableHandlingEvents = null;
 
@@ -755,9 +755,9 @@ namespace DeviceDriver.UpDownload
 						{
 							// Only printable ASCII bytes (32 to 126) go into the audit text, so
 							// control and high bytes are dropped rather than written to the trail.
-							foreach (byte sejParam in ((CParamValueStringOctet)value).GetValue())
-								if ((sejParam >= 32) && (sejParam < 127))
-									sParams += (char)sejParam;
+							foreach (byte octet in ((CParamValueStringOctet)value).GetValue())
+								if ((octet >= 32) && (octet < 127))
+									sParams += (char)octet;
 						}
 						else
 							sParams = ((IAttrValueSingleValueBase)value).GetValueString();

@@ -700,7 +700,7 @@ namespace DeviceDriver.UpDownload
 
         /// <summary>
         /// Only the first valid CAttrValueMenuItems is taken; once m_ActloadMenuItems is set, later
-        /// notifications are ignored. Updates flagged ValueInvalid, or values of another type,
+        /// notifications are ignored. Updates flagged IsDirty, or values of another type,
         /// leave the wait running.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
