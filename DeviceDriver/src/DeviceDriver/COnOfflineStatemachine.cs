@@ -449,8 +449,7 @@ new bool[4] { true, false, false, false },
     private bool IsAllowedStateChange(eOnOffStates newState)
     {
       // The caller must pass a state between 0 and 3, or the array lookup throws.
-      bool res= _allowedSuccessorState[(int)_State][(int)newState];
-      return res;
+      return _allowedSuccessorState[(int)_State][(int)newState];
     }
   }
 }

@@ -192,8 +192,7 @@ namespace DeviceDriver
         {
             String persistency = ((DeviceDriverAccess.IDriverManagement)m_DeviceDriver).CreatePersistency() as String;
             UTF8Encoding utf8 = new UTF8Encoding(true);
-            Byte[] varData = utf8.GetBytes(persistency);
-            return varData;
+            return utf8.GetBytes(persistency);
         }
 
         bool SDKTYPELIBLib.ISDKModule.OnFdtPrint(ref string xmlDocument)
@@ -259,12 +258,12 @@ namespace DeviceDriver
                 if (TInfo.address.SubIndex == 0)
                 {
                     readRequest = new SDKFFProtocolLib.CSDKFFFmsReadIndexRequest();
-                    ((SDKFFProtocolLib.CSDKFFFmsReadIndexRequest)readRequest).Index = TInfo.GetBlockAddress() + TInfo.address.Index;
+                    readRequest.Index = TInfo.GetBlockAddress() + TInfo.address.Index;
                 }
                 else
                 {
                     readRequest = new SDKFFProtocolLib.CSDKFFFmsReadSubIndexRequest();
-                    ((SDKFFProtocolLib.CSDKFFFmsReadIndexRequest)readRequest).Index = TInfo.GetBlockAddress() + TInfo.address.Index;
+                    readRequest.Index = TInfo.GetBlockAddress() + TInfo.address.Index;
                     ((SDKFFProtocolLib.CSDKFFFmsReadSubIndexRequest)readRequest).SubIndex = TInfo.address.SubIndex;
                 }
 
@@ -290,12 +289,12 @@ namespace DeviceDriver
                 if (TInfo.address.SubIndex == 0)
                 {
                     writeRequest = new SDKFFProtocolLib.CSDKFFFmsWriteIndexRequest();
-                    ((SDKFFProtocolLib.CSDKFFFmsWriteIndexRequest)writeRequest).Index = TInfo.GetBlockAddress() + TInfo.address.Index;
+                    writeRequest.Index = TInfo.GetBlockAddress() + TInfo.address.Index;
                 }
                 else
                 {
                     writeRequest = new SDKFFProtocolLib.CSDKFFFmsWriteSubIndexRequest();
-                    ((SDKFFProtocolLib.CSDKFFFmsWriteIndexRequest)writeRequest).Index = TInfo.GetBlockAddress() + TInfo.address.Index;
+                    writeRequest.Index = TInfo.GetBlockAddress() + TInfo.address.Index;
                     ((SDKFFProtocolLib.CSDKFFFmsWriteSubIndexRequest)writeRequest).SubIndex = TInfo.address.SubIndex;
                 }
                 writeRequest.RequestData = TInfo.sendData;
@@ -313,7 +312,7 @@ namespace DeviceDriver
             // GetOD addresses the entry as BlockIndex plus Index, for example 2000 plus 3 gives
             // 2003.
             SDKFFProtocolLib.CSDKFFmsGetODRequest GetODRequest = new SDKFFProtocolLib.CSDKFFmsGetODRequest();
-            GetODRequest.Index = TInfo.BlockIndex + (UInt32)TInfo.Index;
+            GetODRequest.Index = TInfo.BlockIndex + TInfo.Index;
             GetODRequest.AllAttributes = true; // transfer OD attributes
             GetODRequest.StartFlag = true; // start
             GetODRequest.Type = SDKFFPROTOCOLLib.enumSDKFFFmsOdAccessSpecificationType.enumSDKFFFmsOdNormal;
@@ -336,12 +335,12 @@ namespace DeviceDriver
             if (TInfo.SubIndex == 0)
             {
                 readRequest = new SDKFFProtocolLib.CSDKFFFmsReadIndexRequest();
-                ((SDKFFProtocolLib.CSDKFFFmsReadIndexRequest)readRequest).Index = TInfo.BlockIndex + TInfo.Index;
+                readRequest.Index = TInfo.BlockIndex + TInfo.Index;
             }
             else
             {
                 readRequest = new SDKFFProtocolLib.CSDKFFFmsReadSubIndexRequest();
-                ((SDKFFProtocolLib.CSDKFFFmsReadIndexRequest)readRequest).Index = TInfo.BlockIndex + TInfo.Index;
+                readRequest.Index = TInfo.BlockIndex + TInfo.Index;
                 ((SDKFFProtocolLib.CSDKFFFmsReadSubIndexRequest)readRequest).SubIndex = TInfo.SubIndex;
             }
 
@@ -492,10 +491,9 @@ namespace DeviceDriver
             // recorded.
             if (m_SDKManager is SDKTYPELIBLib.ISDKAuditTrail)
             {
-                SDKTYPELIBLib.ISDKAuditTrail atrail = ((SDKTYPELIBLib.ISDKAuditTrail)m_SDKManager);
                 // The key is passed both as the key and as the display text, and the old value is
                 // always empty.
-                atrail.AuditTrailVariableEvent(this, strVarKey, "", strVarKey, "", strToValue);
+                ((SDKTYPELIBLib.ISDKAuditTrail)m_SDKManager).AuditTrailVariableEvent(this, strVarKey, "", strVarKey, "", strToValue);
             }
         }
 
@@ -503,8 +501,7 @@ namespace DeviceDriver
         {
             if (m_SDKManager is SDKTYPELIBLib.ISDKAuditTrail)
             {
-                SDKTYPELIBLib.ISDKAuditTrail atrail = ((SDKTYPELIBLib.ISDKAuditTrail)m_SDKManager);
-                atrail.AuditTrailFunctionEvent(this, srtFuncKey, "", strDisplay);
+                ((SDKTYPELIBLib.ISDKAuditTrail)m_SDKManager).AuditTrailFunctionEvent(this, srtFuncKey, "", strDisplay);
             }
         }
 

@@ -105,10 +105,9 @@ namespace DeviceDriver.AttributeComputation
       lock(m_StartStopObserveQueue.SyncRoot)
       {
         if (isDebugEnabled) log.Debug("have lock(StartStopObserveQueue)");
-        bool bTrue = true;
         // The leading true or false tells the consumer whether the record is a start or a stop.
         // StopObserve must keep the same entry count and order.
-        m_StartStopObserveQueue.Enqueue(bTrue);
+        m_StartStopObserveQueue.Enqueue(true);
         m_StartStopObserveQueue.Enqueue(attr);
         m_StartStopObserveQueue.Enqueue(idx);
         m_StartStopObserveQueue.Enqueue(observer);
@@ -126,8 +125,7 @@ namespace DeviceDriver.AttributeComputation
       lock(m_StartStopObserveQueue.SyncRoot)
       {
         if (isDebugEnabled) log.Debug("have lock(m_StartStopObserveQueue)");
-        bool bFalse = false;
-        m_StartStopObserveQueue.Enqueue(bFalse);
+        m_StartStopObserveQueue.Enqueue(false);
         m_StartStopObserveQueue.Enqueue(attr);
         m_StartStopObserveQueue.Enqueue(idx);
         m_StartStopObserveQueue.Enqueue(observer);
@@ -365,7 +363,7 @@ namespace DeviceDriver.AttributeComputation
         dbg_ValueUpdateCounter ++;
 	// The int marker is dequeued and discarded by the consumer. It still counts as an entry, so
 	// every record must keep it first.
-	m_UpdateFromDeviceInteractionQueue.Enqueue((int)(1111));
+	m_UpdateFromDeviceInteractionQueue.Enqueue(1111);
         m_UpdateFromDeviceInteractionQueue.Enqueue(eUpdateKindFromDeviceInteraction.Value);
         m_UpdateFromDeviceInteractionQueue.Enqueue(param);
         m_UpdateFromDeviceInteractionQueue.Enqueue(OnOffl);
@@ -383,7 +381,7 @@ namespace DeviceDriver.AttributeComputation
       lock(m_UpdateFromDeviceInteractionQueue.SyncRoot)
       {
         dbg_StatusUpdateCounter ++;
-	m_UpdateFromDeviceInteractionQueue.Enqueue((int)(2222));
+	m_UpdateFromDeviceInteractionQueue.Enqueue(2222);
         m_UpdateFromDeviceInteractionQueue.Enqueue(eUpdateKindFromDeviceInteraction.Flags);
         m_UpdateFromDeviceInteractionQueue.Enqueue(param);
         m_UpdateFromDeviceInteractionQueue.Enqueue(OnOffl);
@@ -403,7 +401,7 @@ namespace DeviceDriver.AttributeComputation
       lock(m_UpdateFromDeviceInteractionQueue.SyncRoot)
       {
         dbg_StatusUpdateCounter ++;
-	m_UpdateFromDeviceInteractionQueue.Enqueue((int)(3333));
+	m_UpdateFromDeviceInteractionQueue.Enqueue(3333);
         m_UpdateFromDeviceInteractionQueue.Enqueue(eUpdateKindFromDeviceInteraction.Update);
         m_UpdateFromDeviceInteractionQueue.Enqueue(param);
         m_UpdateFromDeviceInteractionQueue.Enqueue(OnOffl);

@@ -478,7 +478,7 @@ namespace DeviceDriver.DDMethods {
 
 					if (rcode == 0)
 					{
-						rcode = get_status_string(com, paramids[0], varmemberids[0], (uint)resp_code, selections, 10);
+						rcode = get_status_string(com, paramids[0], varmemberids[0], resp_code, selections, 10);
 						// With idcount 0, the prompt has no placeholders filled in.
 						rcode = get_acknowledgement(com, "Diagnostic Level = " + __ddc__ToString(selections), paramids_members, varmemberids, idcount);
 					}
@@ -2204,8 +2204,7 @@ namespace DeviceDriver.DDMethods {
 					} catch {
 						Encoding.UTF7.GetBytes(msg, i, 1, chrToByteArr, 0);
 					}
-					sbyte chrTosbyte = (sbyte)chrToByteArr[0];
-					_string[i] = chrTosbyte;
+					_string[i] = (sbyte)chrToByteArr[0];
 				}
 				// bytes must be in ISO-8859-1 or ISO-8859-15 encoding for proper convertion
 			} else {
@@ -2252,12 +2251,10 @@ namespace DeviceDriver.DDMethods {
 		/// These return 1 or 0 in the integer style the device description uses, not a bool.
 		/// </summary>
 		private int is_NaN(double dvalue) {
-			int result = Double.IsNaN(dvalue) ? 1 : 0;
-			return result;
+			return Double.IsNaN(dvalue) ? 1 : 0;
 		}
 		private int is_NaN(float value) {
-			int result = Single.IsNaN(value) ? 1 : 0;
-			return result;
+			return Single.IsNaN(value) ? 1 : 0;
 		}
 		/// <summary>
 		/// The error is shown before the exception is thrown, so the method's catch block marks the
@@ -2816,7 +2813,7 @@ namespace DeviceDriver.DDMethods {
 		/// BLTIN_FAIL_COMM_ERROR.
 		/// </summary>
 		private enum eBIRC {
-			BLTIN_SUCCESS = (int)0,
+			BLTIN_SUCCESS = 0,
 			BLTIN_NO_MEMORY = 1801,
 			BLTIN_VAR_NOT_FOUND = 1802,
 			BLTIN_BAD_ID = 1803,

@@ -504,8 +504,7 @@ namespace DeviceDriver.DDMethods
             tParamFlags paramFlags;
             IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_SInt4__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueSignedInteger4 returnVal = (CAttrValueSignedInteger4)observeVal;
-            int Value = returnVal.GetValue(); 
-            return Value;
+            return returnVal.GetValue();
         }
 
         void IMethodGUI.EditValue(short val)
@@ -519,8 +518,7 @@ namespace DeviceDriver.DDMethods
             tParamFlags paramFlags;
             IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_SInt2__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueSignedInteger2 returnVal = (CAttrValueSignedInteger2)observeVal;
-            short Value = returnVal.GetValue();
-            return Value;
+            return returnVal.GetValue();
         }
 
         void IMethodGUI.EditValue(uint val)
@@ -534,8 +532,7 @@ namespace DeviceDriver.DDMethods
             tParamFlags paramFlags;
             IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_UInt4__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueUnsignedInteger4 returnVal = (CAttrValueUnsignedInteger4)observeVal;
-            uint Value = returnVal.GetValue();
-            return Value;
+            return returnVal.GetValue();
         }
 
         void IMethodGUI.EditValue(ushort val)
@@ -549,14 +546,12 @@ namespace DeviceDriver.DDMethods
             tParamFlags paramFlags;
             IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_UInt2__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueUnsignedInteger2 returnVal = (CAttrValueUnsignedInteger2)observeVal;
-            ushort Value = returnVal.GetValue();
-            return Value;
+            return returnVal.GetValue();
         }
 
         void IMethodGUI.EditValue(float val)
         {
-            // The cast has no effect because val is already a float.
-            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_Float__ParamValueAttr, eOnOfflineIdx.Online, (float)val);
+            m_AttributeComputation.SetValue(eMGUIParams.__DDC__MethodExec_CLocal_Float__ParamValueAttr, eOnOfflineIdx.Online, val);
             IMethodGUI.EditVar("__DDC_ADDONS.0.__DDC__METHODEXEC_CLOCAL_FLOAT");
         }
         float IMethodGUI.GetEditedValue(float val)
@@ -565,8 +560,7 @@ namespace DeviceDriver.DDMethods
             tParamFlags paramFlags;
             IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_Float__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueReal4 returnVal = (CAttrValueReal4)observeVal;
-            float Value = returnVal.GetValue();
-            return Value;
+            return returnVal.GetValue();
         }
 
         void IMethodGUI.EditValue(double val)
@@ -580,8 +574,7 @@ namespace DeviceDriver.DDMethods
             tParamFlags paramFlags;
             IAttributeValueBase observeVal = m_AttributeComputation.TriggerObserve(eMGUIParams.__DDC__MethodExec_CLocal_Double__ParamValueAttr, eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             CAttrValueReal8 returnVal = (CAttrValueReal8)observeVal;
-            double Value = returnVal.GetValue();
-            return Value;
+            return returnVal.GetValue();
         }
         #endregion
 
@@ -598,8 +591,7 @@ namespace DeviceDriver.DDMethods
             // The cast throws InvalidCastException if the parameter does not hold a signed 4-byte
             // value.
             CAttrValueSignedInteger4 returnVal = (CAttrValueSignedInteger4)observeVal;
-            int selectedItem = returnVal.GetValue();
-            return selectedItem;
+            return returnVal.GetValue();
         }
 
     }

@@ -1014,8 +1014,7 @@ namespace DeviceDriver.DeviceInteraction
         internal CGetODTransactionInfo Clone()
         {
             // Shallow copy: receivedData and asyncStatus are shared with the original.
-            Object o = this.MemberwiseClone();
-            return ((CGetODTransactionInfo)(o));
+            return (CGetODTransactionInfo)this.MemberwiseClone();
         }
 
         internal void FinishTransaction()

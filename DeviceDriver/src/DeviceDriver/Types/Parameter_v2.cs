@@ -241,8 +241,7 @@ namespace DeviceDriver.Types
             else
             {
                 var attrValue = AttributeComputation.AttributeGetValue(attrIdx, eOnOfflineIdx.Online);
-                CAttrValueMembers attrMembers =  ((CAttrValueMembers)attrValue);
-                return attrMembers.GetTransactionInfo();
+                return ((CAttrValueMembers)attrValue).GetTransactionInfo();
             }
         }
 

@@ -627,7 +627,7 @@ namespace DeviceDriver.UpDownload
         /// </summary>
         public string BuildDownloadErrorMessage(CUpDownloadAction.enActionFinished ActionFinished)
         {
-            string strResult = (string)"";
+            string strResult = "";
             if (ActionFinished != CUpDownloadAction.enActionFinished.enActFinishedSuccess)
             {
                 string strParamName = string.Empty;
@@ -659,8 +659,7 @@ namespace DeviceDriver.UpDownload
         /// </summary>
         private short calcProgressLimit(short min, short max, short value)
         {
-            short res = System.Convert.ToInt16((value * (max - min) / 100) + min);
-            return res;
+            return System.Convert.ToInt16((value * (max - min) / 100) + min);
         }
         private void Progress(string Title, short Procent)
         {
@@ -675,7 +674,7 @@ namespace DeviceDriver.UpDownload
             // The error count is appended so the progress title shows I/O errors while the action
             // runs.
             string title = m_ProgressTitle
-                + (m_IOErrors > 0 ? " (Errors: " + m_IOErrors + ")" : (string)(""));
+                + (m_IOErrors > 0 ? " (Errors: " + m_IOErrors + ")" : "");
             Progress(title, Procent);
         }
 
