@@ -241,7 +241,7 @@ namespace DeviceDriver
             IAttrValueEnum1 guiStatus = (IAttrValueEnum1)m_AttributeComputation.TriggerObserve(
                 CAttributeIdTable.GetParameterValueAttribute("__DDC_ADDONS.0.__DDC__METHODGUI_GUISTATUS_ENUM"),
                 eOnOfflineIdx.Online, out attrFlags, out paramFlags);
-            m_AttributeComputation.TriggerMethodExecute((eAttributeIdx)item, idx, guiStatus.GetValue() != 0, callback);
+            m_AttributeComputation.TriggerMethodExecute((eAttributeIdx)item, idx, guiStatus.GetValue() != (byte)DDMethods.CMethodGUIBase.eGUIStatus.nonExisting, callback);
         }
 
         /// <summary>

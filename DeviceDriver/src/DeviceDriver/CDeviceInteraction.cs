@@ -14,10 +14,7 @@ namespace DeviceDriver
 	{
 		public partial class CDeviceInteraction
 		{
-			/// <summary>
-			/// 1 &lt;&lt; 24 is 0x01000000.
-			/// </summary>
-			internal const tParamFlags tParamFlags_is_NonPersistent = (tParamFlags)( 1 << 24 );
+			internal const tParamFlags tParamFlags_is_NonPersistent = tParamFlags.is_NonPersistent;
 
 			private static readonly log4net.ILog log = CDeviceDriver.CreateLogger();
 
@@ -196,7 +193,7 @@ namespace DeviceDriver
 
 
 			internal uint ReadTransactionCounter => m_DIComputeThread.ReadTransactionCounter;
-			private int m_iRefreshMode = 0;
+			private int m_iRefreshMode = (int)eRefreshModeType.REFRESH_MODE_DEFAULT;
 			private bool m_bUpDownloadActive = false;
 
 			internal CTransactionScoreSets ReadScoreSets = new CTransactionScoreSets ();
@@ -447,7 +444,7 @@ namespace DeviceDriver
 
 				// A single parameter is checked in refresh modes 0 and 2. The sweep over all
 				// required parameters below runs only in mode 0.
-				if ( m_iRefreshMode == 0 || m_iRefreshMode == 2 )
+				if ( m_iRefreshMode == (int)eRefreshModeType.REFRESH_MODE_DEFAULT || m_iRefreshMode == 2 )
 				{
 					// mark over refresh time
 					if ( IsOverRefreshTimeAnyThread ( param ) )
@@ -461,7 +458,7 @@ namespace DeviceDriver
 				CDeviceDriver.Assert (
 					m_DIComputeThread.IsMyThread ( Thread.CurrentThread ), "foreign thread", log ); // this operation is performed on computation thread only
 
-				if ( m_iRefreshMode == 0 )
+				if ( m_iRefreshMode == (int)eRefreshModeType.REFRESH_MODE_DEFAULT )
 				{
 					// mark over refresh time
 					int count;

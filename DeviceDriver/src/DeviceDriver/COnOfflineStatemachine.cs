@@ -53,15 +53,15 @@ namespace DeviceDriver
       IdentCheckDone_OK, IdentCheckDone_bad
     }
     //Alowed Succesor State of the Index state 
-    static private bool[][] _allowedSuccessorState = new bool[4][] {
+    static private bool[][] _allowedSuccessorState = new bool[(int)eOnOffStates._numEnum][] {
    //Offline,                     OnlineUnknownDevice,   OnlineKnownDevice,     OnlineWrongDevice   
-new bool[4] { false, true, false, false },
+new bool[(int)eOnOffStates._numEnum] { false, true, false, false },
    //OnlineUnknownDevice
-new bool[4] { true, false, true, true },
+new bool[(int)eOnOffStates._numEnum] { true, false, true, true },
    //OnlineKnownDevice
-new bool[4] { true, false, false, false },
+new bool[(int)eOnOffStates._numEnum] { true, false, false, false },
    //OnlineWrongDevice
-new bool[4] { true, false, false, false },
+new bool[(int)eOnOffStates._numEnum] { true, false, false, false },
       };
 
     public COnOfflineStatemachine(CDeviceDriver DeviceDriver, AttributeComputation.CProducerConsumer AttributeComputation)
@@ -74,13 +74,13 @@ new bool[4] { true, false, false, false },
 
       _TriggersDuringStateChange = new Queue();
 
-      // Four rows and columns match the four eOnOffStates values; the casts below rely on those
+      // The rows and columns match the eOnOffStates values; the casts below rely on those
       // values being 0 to 3.
-      _StateChangeHandlers = new dlgOnStateChange[4][];
-      _StateChangeHandlers[(int)eOnOffStates.Offline] = new dlgOnStateChange[4];
-      _StateChangeHandlers[(int)eOnOffStates.OnlineUnknownDevice] = new dlgOnStateChange[4];
-      _StateChangeHandlers[(int)eOnOffStates.OnlineKnownDevice] = new dlgOnStateChange[4];
-      _StateChangeHandlers[(int)eOnOffStates.OnlineWrongDevice] = new dlgOnStateChange[4];
+      _StateChangeHandlers = new dlgOnStateChange[(int)eOnOffStates._numEnum][];
+      _StateChangeHandlers[(int)eOnOffStates.Offline] = new dlgOnStateChange[(int)eOnOffStates._numEnum];
+      _StateChangeHandlers[(int)eOnOffStates.OnlineUnknownDevice] = new dlgOnStateChange[(int)eOnOffStates._numEnum];
+      _StateChangeHandlers[(int)eOnOffStates.OnlineKnownDevice] = new dlgOnStateChange[(int)eOnOffStates._numEnum];
+      _StateChangeHandlers[(int)eOnOffStates.OnlineWrongDevice] = new dlgOnStateChange[(int)eOnOffStates._numEnum];
 
       _StateChangeHandlers[(int)eOnOffStates.Offline][(int)eOnOffStates.OnlineUnknownDevice] = OnStateChange_OfflineToOnlineUnknownDevice;
       _StateChangeHandlers[(int)eOnOffStates.OnlineUnknownDevice][(int)eOnOffStates.OnlineKnownDevice] = OnStateChange_OnlineUnknownDeviceToOnlineKnownDevice;

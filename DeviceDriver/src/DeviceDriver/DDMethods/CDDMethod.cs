@@ -1274,7 +1274,7 @@ namespace DeviceDriver.DDMethods {
 				default :
 					if (MemberID < (uint)eUsedMemberIds.__ddc__OffsetMemberID) {
 						Index = (int)MemberID;
-						eAttributeIdx attribtueIndex = AttributeIdTable.CAttributeIdTable.GetTLOAttributeId((short)ItemID, 7); // 7:=DDLNames
+						eAttributeIdx attribtueIndex = AttributeIdTable.CAttributeIdTable.GetTLOAttributeId((short)ItemID, eTLOAttributeIdx.attr_Variable_value);
 						result = CAttributeIdx.ValueAttrIdx2ParamIdx(attribtueIndex);
 					} else {
 						CDeviceDriver.Fail("unknown MEMBERID", log);

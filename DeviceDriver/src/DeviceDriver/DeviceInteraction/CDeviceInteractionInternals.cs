@@ -85,7 +85,7 @@ namespace DeviceDriver.DeviceInteraction
             evDevParameterUpdate,
             evDevParameterValueUpdate,
             numEvents,  // dummy (number of all events, so far)
-            evWaitHandleTimeout = 258,
+            evWaitHandleTimeout = WaitHandle.WaitTimeout,
         }
         private WaitHandle[] m_eventArray;
         private int m_InstanceNo;
@@ -635,7 +635,7 @@ namespace DeviceDriver.DeviceInteraction
                         if (0 >= waittime) waittime = 1;
                         switch ((eventArrayIdx)WaitHandle.WaitAny(m_eventArray, waittime/*msec*/, false))
                         {
-                            // 258 is the value WaitAny returns on timeout; the refresh clock
+                            // WaitAny returns WaitTimeout on timeout; the refresh clock
                             // restarts only here.
                             case eventArrayIdx.evWaitHandleTimeout:
                                 {

@@ -48,7 +48,7 @@ namespace DeviceDriver.Types
         {
             // Index 0 is Offline and index 1 is Online, as given by eOnOfflineIdx. A null slot
             // means no observer is registered, so InformObservers skips it.
-            Observer = new tObserverCallBack[2];    // Offline, Online
+            Observer = new tObserverCallBack[(int)eOnOfflineIdx.numStati];    // Offline, Online
         }
 
         /// <summary>
@@ -121,17 +121,17 @@ namespace DeviceDriver.Types
         internal void InitFlags()
         {
             // Both sides start with no flags set.
-            flags = new tAttributeFlags[2]; 	// Offline, Online
-            flags[0] = tAttributeFlags.None;
-            flags[1] = tAttributeFlags.None;
+            flags = new tAttributeFlags[(int)eOnOfflineIdx.numStati]; 	// Offline, Online
+            flags[(int)eOnOfflineIdx.Offline] = tAttributeFlags.None;
+            flags[(int)eOnOfflineIdx.Online] = tAttributeFlags.None;
         }
 
         internal void InitNumAvailableRequired()
         {
             // The counts start at zero on both sides.
-            NumAvailableRequired = new short[2]; 	// Offline, Online
-            NumAvailableRequired[0] = 0;
-            NumAvailableRequired[1] = 0;
+            NumAvailableRequired = new short[(int)eOnOfflineIdx.numStati]; 	// Offline, Online
+            NumAvailableRequired[(int)eOnOfflineIdx.Offline] = 0;
+            NumAvailableRequired[(int)eOnOfflineIdx.Online] = 0;
         }
 
         internal short GetNumAvailableRequired(eOnOfflineIdx idx)
@@ -144,7 +144,7 @@ namespace DeviceDriver.Types
             // The array is created with the element type CAttributeValueBase. Storing an
             // IAttributeValueBase that is not a CAttributeValueBase through InitValue would throw
             // ArrayTypeMismatchException.
-            value = new CAttributeValueBase[2]; 		// Offline, Online
+            value = new CAttributeValueBase[(int)eOnOfflineIdx.numStati]; 		// Offline, Online
         }
 
         internal void InitValue(eOnOfflineIdx idx, IAttributeValueBase v)

@@ -44,177 +44,177 @@ namespace DeviceDriver.Types
 				// on a duplicate key, so each unit string may appear only once.
 				UnitLookupTable = new Hashtable(324,.5f);
 				//                                                      Factor                     Offset
-				UnitLookupTable.Add("degC",					0);			  // (unit-intervall)     0     	    
-				UnitLookupTable.Add("degF",					1);			  // 1.8                  17.7778     			
-				UnitLookupTable.Add("degR",					2);									  // 1.8                  255.372	
-				UnitLookupTable.Add("Kelvin",				3);									  // 1                    273.15			
-				UnitLookupTable.Add("Pa",					4);									  // (unit-intervall)     0      	
-				UnitLookupTable.Add("inH2O",				5);									  // 0.00401865           0          	
-				UnitLookupTable.Add("inHg",					6);									  // 2.95300000E-04       0          	
-				UnitLookupTable.Add("ftH2O",				7);									  // 0.00033488           0          	
-				UnitLookupTable.Add("mmH2O",				8);									  // 0.101970             0              
-				UnitLookupTable.Add("mmHg",					9);									  // 0.00750062           0              
-				UnitLookupTable.Add("psi",					10);									  // 1.45037760E-04       0              
-				UnitLookupTable.Add("bar",					11);									  // 0.00001              0              
-				UnitLookupTable.Add("mbar",					12);									  // 0.01                 0              
-				UnitLookupTable.Add("g/Sqcm",				13);									  // 0.0101971621         0              
-				UnitLookupTable.Add("g/cm²",				14);									  // 0.0101971621         0              
+				UnitLookupTable.Add("degC",					(int)eUnitTableIndex.degC);			  // (unit-intervall)     0     	    
+				UnitLookupTable.Add("degF",					(int)eUnitTableIndex.degF);			  // 1.8                  17.7778     			
+				UnitLookupTable.Add("degR",					(int)eUnitTableIndex.degR);									  // 1.8                  255.372	
+				UnitLookupTable.Add("Kelvin",				(int)eUnitTableIndex.Kelvin);									  // 1                    273.15			
+				UnitLookupTable.Add("Pa",					(int)eUnitTableIndex.Pa);									  // (unit-intervall)     0      	
+				UnitLookupTable.Add("inH2O",				(int)eUnitTableIndex.inH2O);									  // 0.00401865           0          	
+				UnitLookupTable.Add("inHg",					(int)eUnitTableIndex.inHg);									  // 2.95300000E-04       0          	
+				UnitLookupTable.Add("ftH2O",				(int)eUnitTableIndex.ftH2O);									  // 0.00033488           0          	
+				UnitLookupTable.Add("mmH2O",				(int)eUnitTableIndex.mmH2O);									  // 0.101970             0              
+				UnitLookupTable.Add("mmHg",					(int)eUnitTableIndex.mmHg);									  // 0.00750062           0              
+				UnitLookupTable.Add("psi",					(int)eUnitTableIndex.psi);									  // 1.45037760E-04       0              
+				UnitLookupTable.Add("bar",					(int)eUnitTableIndex.bar);									  // 0.00001              0              
+				UnitLookupTable.Add("mbar",					(int)eUnitTableIndex.mbar);									  // 0.01                 0              
+				UnitLookupTable.Add("g/Sqcm",				(int)eUnitTableIndex.gscm);									  // 0.0101971621         0              
+				UnitLookupTable.Add("g/cm²",				(int)eUnitTableIndex.gcm2);									  // 0.0101971621         0              
 				// These kg/cm² variants have no comment here; their factor is set in the switch
 				// below.
-				UnitLookupTable.Add("kg/Sqcm",				15);
-				UnitLookupTable.Add("kg/cm²",				16);
-				UnitLookupTable.Add("kPa",					17);									  // 0.0010000000         0              
-				UnitLookupTable.Add("GPa",					18);									  // 1.00000000E-09       0              
-				UnitLookupTable.Add("mPa",					19);									  // 1000                 0              
-				UnitLookupTable.Add("µPa",					20);									  // 1000000              0              
-				UnitLookupTable.Add("hPa",					21);									  // 0.01                 0              
-				UnitLookupTable.Add("torr",					22);									  // 0.00750062           0              
-				UnitLookupTable.Add("atm",					23);									  // 9.86923266716013E-06 0              
-				UnitLookupTable.Add("MPa",					24);									  // 0.000001             0              
+				UnitLookupTable.Add("kg/Sqcm",				(int)eUnitTableIndex.kgscm);
+				UnitLookupTable.Add("kg/cm²",				(int)eUnitTableIndex.kgcm2);
+				UnitLookupTable.Add("kPa",					(int)eUnitTableIndex.kPa);									  // 0.0010000000         0              
+				UnitLookupTable.Add("GPa",					(int)eUnitTableIndex.GPa);									  // 1.00000000E-09       0              
+				UnitLookupTable.Add("mPa",					(int)eUnitTableIndex.mPa);									  // 1000                 0              
+				UnitLookupTable.Add("µPa",					(int)eUnitTableIndex.microPa);									  // 1000000              0              
+				UnitLookupTable.Add("hPa",					(int)eUnitTableIndex.hPa);									  // 0.01                 0              
+				UnitLookupTable.Add("torr",					(int)eUnitTableIndex.torr);									  // 0.00750062           0              
+				UnitLookupTable.Add("atm",					(int)eUnitTableIndex.atm);									  // 9.86923266716013E-06 0              
+				UnitLookupTable.Add("MPa",					(int)eUnitTableIndex.MPa);									  // 0.000001             0              
 				// Several spellings of the same physical unit are separate keys. Each needs its
 				// own case, even where two cases carry identical factors.
-				UnitLookupTable.Add("inH2O @4DegC",			25);									  // 0.00401475           0              
-				UnitLookupTable.Add("inH2O (4°C)",			26);									  // 0.00401475           0              
-				UnitLookupTable.Add("mmH2O @4DegC",			27);									  // 0.101975             0              
-				UnitLookupTable.Add("inH2O (68°F)",			28);									  // 0.101975             0              
-				UnitLookupTable.Add("Cum/s",				29);									  // 1
-				UnitLookupTable.Add("Cuft/min",				30);									  // 2118.88
-				UnitLookupTable.Add("gal/min",				31);									  // 15850
-				UnitLookupTable.Add("L/min",				32);									  // 60000
-				UnitLookupTable.Add("Impgal/min",			33);									  // 13198
-				UnitLookupTable.Add("Cum/h",				34);									  // 3600
-				UnitLookupTable.Add("gal/s",				35);									  // 264.172
-				UnitLookupTable.Add("MMgal/d",				36);									  // 22824000000000
-				UnitLookupTable.Add("L/s",					37);									  // 1000
-				UnitLookupTable.Add("ML/d",					38);									  // 86.40
-				UnitLookupTable.Add("Cuft/s",				39);									  // 35.3147
-				UnitLookupTable.Add("Cuft/d",				40);									  // 5297.2
-				UnitLookupTable.Add("Cum/d",				41);									  // 86400
-				UnitLookupTable.Add("Impgal/h",				42);									  // 791890
-				UnitLookupTable.Add("Impgal/d",				43);									  // 19005300
-				UnitLookupTable.Add("NmlCum/h",				44);									  // 3600
-				UnitLookupTable.Add("NmlL/h",				45);									  // 3600000
-				UnitLookupTable.Add("StdCuft/min",			46);									  // 2118.88
-				UnitLookupTable.Add("Cuft/h",				47);									  // 127133
-				UnitLookupTable.Add("Cum/min",				48);									  // 60
-				UnitLookupTable.Add("bbl/s",				49);									  // 6.2898
-				UnitLookupTable.Add("bbl/min",				50);									  // 377.388
-				UnitLookupTable.Add("bbl/h",				51);									  // 22643.28
-				UnitLookupTable.Add("bbl/d",				52);									  // 543440
-				UnitLookupTable.Add("gal/h",				53);									  // 951019
-				UnitLookupTable.Add("Impgal/s",				54);									  // 219.969
-				UnitLookupTable.Add("L/h",					55);									  // 3600000
-				UnitLookupTable.Add("gal/d",				56);									  // 22824500
-				UnitLookupTable.Add("m/s",					57);									  // 1
-				UnitLookupTable.Add("ft/s",					58);									  // 3.28084
-				UnitLookupTable.Add("m/h",					59);									  // 3600
-				UnitLookupTable.Add("in/s",					60);									  // 39.3701
-				UnitLookupTable.Add("Cum",					61);									  // 1.00000000
-				UnitLookupTable.Add("gal",					62);									  // 264.172
-				UnitLookupTable.Add("L",					63);									  // 1000
-				UnitLookupTable.Add("Impgal",				64);									  // 219.969
-				UnitLookupTable.Add("bbl",					65);									  // 8.64849
-				UnitLookupTable.Add("bush",					66);									  // 28.3776
-				UnitLookupTable.Add("Cuyd",					67);									  // 1.30795
-				UnitLookupTable.Add("Cuft",					68);									  // 35.3157
-				UnitLookupTable.Add("Cuin",					69);									  // 61023.7
-				UnitLookupTable.Add("bbl(liq)",				70);									  // 8.38665
-				UnitLookupTable.Add("NmlCum",				71);									  // 1
-				UnitLookupTable.Add("NmlL",					72);									  // 1000
-				UnitLookupTable.Add("StdCuft",				73);									  // 35.3157
-				UnitLookupTable.Add("hL",					74);									  // 10
-				UnitLookupTable.Add("m",					75);									  // 1
-				UnitLookupTable.Add("ft",					76);									  // 3.28084
-				UnitLookupTable.Add("in",					77);									  // 39.3701
-				UnitLookupTable.Add("cm",					78);									  // 100
-				UnitLookupTable.Add("mm",					79);									  // 1000
-				UnitLookupTable.Add("s",					80);									  // 1
-				UnitLookupTable.Add("min",					81);									  // 0.01666666666
+				UnitLookupTable.Add("inH2O @4DegC",			(int)eUnitTableIndex.inh2o);									  // 0.00401475           0              
+				UnitLookupTable.Add("inH2O (4°C)",			(int)eUnitTableIndex.inWacl);									  // 0.00401475           0              
+				UnitLookupTable.Add("mmH2O @4DegC",			(int)eUnitTableIndex.mmh2oat4);									  // 0.101975             0              
+				UnitLookupTable.Add("inH2O (68°F)",			(int)eUnitTableIndex.mmwacl);									  // 0.101975             0              
+				UnitLookupTable.Add("Cum/s",				(int)eUnitTableIndex.cum_s);									  // 1
+				UnitLookupTable.Add("Cuft/min",				(int)eUnitTableIndex.cuftp_min);									  // 2118.88
+				UnitLookupTable.Add("gal/min",				(int)eUnitTableIndex.gal_min);									  // 15850
+				UnitLookupTable.Add("L/min",				(int)eUnitTableIndex.l_min);									  // 60000
+				UnitLookupTable.Add("Impgal/min",			(int)eUnitTableIndex.imperialgal_min);									  // 13198
+				UnitLookupTable.Add("Cum/h",				(int)eUnitTableIndex.cum_h);									  // 3600
+				UnitLookupTable.Add("gal/s",				(int)eUnitTableIndex.gal_s);									  // 264.172
+				UnitLookupTable.Add("MMgal/d",				(int)eUnitTableIndex.mgd);									  // 22824000000000
+				UnitLookupTable.Add("L/s",					(int)eUnitTableIndex.l_s);									  // 1000
+				UnitLookupTable.Add("ML/d",					(int)eUnitTableIndex.mld);									  // 86.40
+				UnitLookupTable.Add("Cuft/s",				(int)eUnitTableIndex.cuftp_s);									  // 35.3147
+				UnitLookupTable.Add("Cuft/d",				(int)eUnitTableIndex.cuftp_d);									  // 5297.2
+				UnitLookupTable.Add("Cum/d",				(int)eUnitTableIndex.cum_d);									  // 86400
+				UnitLookupTable.Add("Impgal/h",				(int)eUnitTableIndex.imperialgal_h);									  // 791890
+				UnitLookupTable.Add("Impgal/d",				(int)eUnitTableIndex.imperialgal_d);									  // 19005300
+				UnitLookupTable.Add("NmlCum/h",				(int)eUnitTableIndex.nmlcum_h);									  // 3600
+				UnitLookupTable.Add("NmlL/h",				(int)eUnitTableIndex.nml_h);									  // 3600000
+				UnitLookupTable.Add("StdCuft/min",			(int)eUnitTableIndex.stdcuft_min);									  // 2118.88
+				UnitLookupTable.Add("Cuft/h",				(int)eUnitTableIndex.cuftp_h);									  // 127133
+				UnitLookupTable.Add("Cum/min",				(int)eUnitTableIndex.cum_min);									  // 60
+				UnitLookupTable.Add("bbl/s",				(int)eUnitTableIndex.barl_s);									  // 6.2898
+				UnitLookupTable.Add("bbl/min",				(int)eUnitTableIndex.barl_min);									  // 377.388
+				UnitLookupTable.Add("bbl/h",				(int)eUnitTableIndex.barl_h);									  // 22643.28
+				UnitLookupTable.Add("bbl/d",				(int)eUnitTableIndex.barl_d);									  // 543440
+				UnitLookupTable.Add("gal/h",				(int)eUnitTableIndex.gal_h);									  // 951019
+				UnitLookupTable.Add("Impgal/s",				(int)eUnitTableIndex.imperialgal_s);									  // 219.969
+				UnitLookupTable.Add("L/h",					(int)eUnitTableIndex.l_h);									  // 3600000
+				UnitLookupTable.Add("gal/d",				(int)eUnitTableIndex.gal_d);									  // 22824500
+				UnitLookupTable.Add("m/s",					(int)eUnitTableIndex.meter_s);									  // 1
+				UnitLookupTable.Add("ft/s",					(int)eUnitTableIndex.feet_s);									  // 3.28084
+				UnitLookupTable.Add("m/h",					(int)eUnitTableIndex.meter_h);									  // 3600
+				UnitLookupTable.Add("in/s",					(int)eUnitTableIndex.inch_s);									  // 39.3701
+				UnitLookupTable.Add("Cum",					(int)eUnitTableIndex.cum);									  // 1.00000000
+				UnitLookupTable.Add("gal",					(int)eUnitTableIndex.gal);									  // 264.172
+				UnitLookupTable.Add("L",					(int)eUnitTableIndex.l);									  // 1000
+				UnitLookupTable.Add("Impgal",				(int)eUnitTableIndex.imperialgal);									  // 219.969
+				UnitLookupTable.Add("bbl",					(int)eUnitTableIndex.barl);									  // 8.64849
+				UnitLookupTable.Add("bush",					(int)eUnitTableIndex.bush);									  // 28.3776
+				UnitLookupTable.Add("Cuyd",					(int)eUnitTableIndex.cy);									  // 1.30795
+				UnitLookupTable.Add("Cuft",					(int)eUnitTableIndex.cuftp);									  // 35.3157
+				UnitLookupTable.Add("Cuin",					(int)eUnitTableIndex.cuin);									  // 61023.7
+				UnitLookupTable.Add("bbl(liq)",				(int)eUnitTableIndex.barl_liq);									  // 8.38665
+				UnitLookupTable.Add("NmlCum",				(int)eUnitTableIndex.nmlcum);									  // 1
+				UnitLookupTable.Add("NmlL",					(int)eUnitTableIndex.nml);									  // 1000
+				UnitLookupTable.Add("StdCuft",				(int)eUnitTableIndex.stdcuft);									  // 35.3157
+				UnitLookupTable.Add("hL",					(int)eUnitTableIndex.hl);									  // 10
+				UnitLookupTable.Add("m",					(int)eUnitTableIndex.meter);									  // 1
+				UnitLookupTable.Add("ft",					(int)eUnitTableIndex.feet);									  // 3.28084
+				UnitLookupTable.Add("in",					(int)eUnitTableIndex.inch);									  // 39.3701
+				UnitLookupTable.Add("cm",					(int)eUnitTableIndex.cm);									  // 100
+				UnitLookupTable.Add("mm",					(int)eUnitTableIndex.mm);									  // 1000
+				UnitLookupTable.Add("s",					(int)eUnitTableIndex.sec_);									  // 1
+				UnitLookupTable.Add("min",					(int)eUnitTableIndex.min_);									  // 0.01666666666
 				// Factor values below are a count of this unit per one base unit. For example,
 				// 0.01 mbar equals 1 Pa, and 1000 L equals 1 Cum.
-				UnitLookupTable.Add("h",					82);									  // 0.000277777777
-				UnitLookupTable.Add("d",					83);									  // 1.157407407e-5
-				UnitLookupTable.Add("kg",					84);									  // 1.00000000
-				UnitLookupTable.Add("g",					85);									  // 1000
-				UnitLookupTable.Add("MetTon",				86);									  // 0.001
-				UnitLookupTable.Add("lb",					87);									  // 2.20462
-				UnitLookupTable.Add("STon",					88);									  // 0.001102311311
-				UnitLookupTable.Add("LTon",					89);									  // 0.0009842073625
-				UnitLookupTable.Add("ounce",				90);									  // 35.27400045
-				UnitLookupTable.Add("kg/s",					91);									  // 1
-				UnitLookupTable.Add("g/s",					92);									  // 1000
-				UnitLookupTable.Add("g/min",				93);									  // 60000
-				UnitLookupTable.Add("g/h",					94);									  // 3600000
-				UnitLookupTable.Add("kg/min",				95);									  // 60
-				UnitLookupTable.Add("kg/h",					96);									  // 3600
-				UnitLookupTable.Add("kg/d",					97);									  // 86400
-				UnitLookupTable.Add("MetTon/min",			98);									  // 0.06
-				UnitLookupTable.Add("MetTon/h",				99);									  // 3.6
-				UnitLookupTable.Add("MetTon/d",				100);									  // 86.4
-				UnitLookupTable.Add("lb/s",					101);									  // 2.20462
-				UnitLookupTable.Add("lb/min",				102);									  // 132.277
-				UnitLookupTable.Add("lb/h",					103);									  // 7936.64
-				UnitLookupTable.Add("lb/d",					104);									  // 190479
-				UnitLookupTable.Add("STon/min",				105);									  // 0.0661387
-				UnitLookupTable.Add("STon/h",				106);									  // 3.96832
-				UnitLookupTable.Add("STon/d",				107);									  // 95.2397
-				UnitLookupTable.Add("LTon/h",				108);									  // 3.54315
-				UnitLookupTable.Add("LTon/d",				109);									  // 85.0355
-				UnitLookupTable.Add("kg/Cum",				110);									  // 1
-				UnitLookupTable.Add("g/Cucm",				111);									  // 0.001
-				UnitLookupTable.Add("lb/gal",				112);									  // 0.0083453791495
-				UnitLookupTable.Add("lb/Cuft",				113);									  // 0.06242796
-				UnitLookupTable.Add("g/mL",					114);				  // 0.001
-				UnitLookupTable.Add("kg/L",					115);				  // 0.001
-				UnitLookupTable.Add("g/L",					116);				  // 1
-				UnitLookupTable.Add("lb/Cuin",				117);				  // 000.0000361279895
-				UnitLookupTable.Add("STon/Cuyd",			118);				  // 0.0008427773860
+				UnitLookupTable.Add("h",					(int)eUnitTableIndex.hr_);									  // 0.000277777777
+				UnitLookupTable.Add("d",					(int)eUnitTableIndex.day_);									  // 1.157407407e-5
+				UnitLookupTable.Add("kg",					(int)eUnitTableIndex.kg);									  // 1.00000000
+				UnitLookupTable.Add("g",					(int)eUnitTableIndex.grams);									  // 1000
+				UnitLookupTable.Add("MetTon",				(int)eUnitTableIndex.metric_ton);									  // 0.001
+				UnitLookupTable.Add("lb",					(int)eUnitTableIndex.lb);									  // 2.20462
+				UnitLookupTable.Add("STon",					(int)eUnitTableIndex.stn);									  // 0.001102311311
+				UnitLookupTable.Add("LTon",					(int)eUnitTableIndex.ltn);									  // 0.0009842073625
+				UnitLookupTable.Add("ounce",				(int)eUnitTableIndex.ounce);									  // 35.27400045
+				UnitLookupTable.Add("kg/s",					(int)eUnitTableIndex.kg_s);									  // 1
+				UnitLookupTable.Add("g/s",					(int)eUnitTableIndex.g_s);									  // 1000
+				UnitLookupTable.Add("g/min",				(int)eUnitTableIndex.g_min);									  // 60000
+				UnitLookupTable.Add("g/h",					(int)eUnitTableIndex.g_h);									  // 3600000
+				UnitLookupTable.Add("kg/min",				(int)eUnitTableIndex.kg_min);									  // 60
+				UnitLookupTable.Add("kg/h",					(int)eUnitTableIndex.kg_h);									  // 3600
+				UnitLookupTable.Add("kg/d",					(int)eUnitTableIndex.kg_d);									  // 86400
+				UnitLookupTable.Add("MetTon/min",			(int)eUnitTableIndex.mt_min);									  // 0.06
+				UnitLookupTable.Add("MetTon/h",				(int)eUnitTableIndex.mt_h);									  // 3.6
+				UnitLookupTable.Add("MetTon/d",				(int)eUnitTableIndex.mt_d);									  // 86.4
+				UnitLookupTable.Add("lb/s",					(int)eUnitTableIndex.lb_s);									  // 2.20462
+				UnitLookupTable.Add("lb/min",				(int)eUnitTableIndex.lb_min);									  // 132.277
+				UnitLookupTable.Add("lb/h",					(int)eUnitTableIndex.lb_h);									  // 7936.64
+				UnitLookupTable.Add("lb/d",					(int)eUnitTableIndex.lb_d);									  // 190479
+				UnitLookupTable.Add("STon/min",				(int)eUnitTableIndex.stn_min);									  // 0.0661387
+				UnitLookupTable.Add("STon/h",				(int)eUnitTableIndex.stn_h);									  // 3.96832
+				UnitLookupTable.Add("STon/d",				(int)eUnitTableIndex.stn_d);									  // 95.2397
+				UnitLookupTable.Add("LTon/h",				(int)eUnitTableIndex.ltn_h);									  // 3.54315
+				UnitLookupTable.Add("LTon/d",				(int)eUnitTableIndex.ltn_d);									  // 85.0355
+				UnitLookupTable.Add("kg/Cum",				(int)eUnitTableIndex.kg_cum);									  // 1
+				UnitLookupTable.Add("g/Cucm",				(int)eUnitTableIndex.g_cucm);									  // 0.001
+				UnitLookupTable.Add("lb/gal",				(int)eUnitTableIndex.lb_gal);									  // 0.0083453791495
+				UnitLookupTable.Add("lb/Cuft",				(int)eUnitTableIndex.lb_cuft);									  // 0.06242796
+				UnitLookupTable.Add("g/mL",					(int)eUnitTableIndex.g_ml);				  // 0.001
+				UnitLookupTable.Add("kg/L",					(int)eUnitTableIndex.kg_l);				  // 0.001
+				UnitLookupTable.Add("g/L",					(int)eUnitTableIndex.g_l);				  // 1
+				UnitLookupTable.Add("lb/Cuin",				(int)eUnitTableIndex.lb_cuin);				  // 000.0000361279895
+				UnitLookupTable.Add("STon/Cuyd",			(int)eUnitTableIndex.stn_cuyd);				  // 0.0008427773860
 				// These entries are marked unit-dependent; the switch gives them factor 0 rather
 				// than a fixed ratio.
-				UnitLookupTable.Add("SGU",					119);				  // (unit-dependent)
-				UnitLookupTable.Add("degTwad",				120);				  // (unit-dependent)
-				UnitLookupTable.Add("degBaum hv",			121);				  // (unit-dependent)
-				UnitLookupTable.Add("degBaum lt",			122);				  // (unit-dependent)
-				UnitLookupTable.Add("degAPI",				123);				  // (unit-dependent)
-				UnitLookupTable.Add("cSt",					124);				  // 1.00000000
-				UnitLookupTable.Add("cP",					125);				  // 1
-				UnitLookupTable.Add("V",					126);				  // 1
-				UnitLookupTable.Add("mV",					127);				  // 1000
-				UnitLookupTable.Add("mA",					128);				  // 1
-				UnitLookupTable.Add("ohm",					129);				  // 1.0
-				UnitLookupTable.Add("kO",					130);				  // 0.001
-				UnitLookupTable.Add("kWh",					131);				  // 0.001
+				UnitLookupTable.Add("SGU",					(int)eUnitTableIndex.sgu);				  // (unit-dependent)
+				UnitLookupTable.Add("degTwad",				(int)eUnitTableIndex.twddeg);				  // (unit-dependent)
+				UnitLookupTable.Add("degBaum hv",			(int)eUnitTableIndex.bhv);				  // (unit-dependent)
+				UnitLookupTable.Add("degBaum lt",			(int)eUnitTableIndex.blt);				  // (unit-dependent)
+				UnitLookupTable.Add("degAPI",				(int)eUnitTableIndex.degapi);				  // (unit-dependent)
+				UnitLookupTable.Add("cSt",					(int)eUnitTableIndex.cst);				  // 1.00000000
+				UnitLookupTable.Add("cP",					(int)eUnitTableIndex.cp);				  // 1
+				UnitLookupTable.Add("V",					(int)eUnitTableIndex.volt);				  // 1
+				UnitLookupTable.Add("mV",					(int)eUnitTableIndex.mvolt);				  // 1000
+				UnitLookupTable.Add("mA",					(int)eUnitTableIndex.ampmilli);				  // 1
+				UnitLookupTable.Add("ohm",					(int)eUnitTableIndex.ohm);				  // 1.0
+				UnitLookupTable.Add("kO",					(int)eUnitTableIndex.kohm);				  // 0.001
+				UnitLookupTable.Add("kWh",					(int)eUnitTableIndex.kwh);				  // 0.001
 				// The energy entries from here on have no comment; their factors are only set in
 				// the switch.
-				UnitLookupTable.Add("datherm",				132);
-				UnitLookupTable.Add("ft lbf",				133);
-				UnitLookupTable.Add("MJ",					134);
-				UnitLookupTable.Add("Btu",					135);
-				UnitLookupTable.Add("Mcal",					136);
-				UnitLookupTable.Add("kW",					137);				  // 1.00E-03
-				UnitLookupTable.Add("hp",					138);
-				UnitLookupTable.Add("Mcal/h",				139);				  // 0.0008598452548
-				UnitLookupTable.Add("MJ/h",					140);				  // 0.0036
-				UnitLookupTable.Add("Btu/h",				141);				  // 3.414428686
-				UnitLookupTable.Add("Hz",					142);
-				UnitLookupTable.Add("uMho",					143);
-				UnitLookupTable.Add("%",					144);
-				UnitLookupTable.Add("pH",					145);
-				UnitLookupTable.Add("mS/cm",				146);
-				UnitLookupTable.Add("uS/cm",				147);
-				UnitLookupTable.Add("degBrix",				148);
-				UnitLookupTable.Add("% sol-wt",				149);
-				UnitLookupTable.Add("% sol-vol",			150);
-				UnitLookupTable.Add("degBall",				151);
-				UnitLookupTable.Add("proof/vol",			152);
-				UnitLookupTable.Add("proof/mass",			153);
-				UnitLookupTable.Add("ppm",					154);
-				UnitLookupTable.Add("ppb",					155);
-				UnitLookupTable.Add("% Stm Qual",			156);
-				UnitLookupTable.Add("ft.in16",				157);
-				UnitLookupTable.Add("Cuft/lb",				158);
-				UnitLookupTable.Add("pF",					159);
-				UnitLookupTable.Add("% plato",				160);
+				UnitLookupTable.Add("datherm",				(int)eUnitTableIndex.dtherm);
+				UnitLookupTable.Add("ft lbf",				(int)eUnitTableIndex.ftlbf);
+				UnitLookupTable.Add("MJ",					(int)eUnitTableIndex.mj);
+				UnitLookupTable.Add("Btu",					(int)eUnitTableIndex.btu);
+				UnitLookupTable.Add("Mcal",					(int)eUnitTableIndex.mcal);
+				UnitLookupTable.Add("kW",					(int)eUnitTableIndex.kw);				  // 1.00E-03
+				UnitLookupTable.Add("hp",					(int)eUnitTableIndex.hp);
+				UnitLookupTable.Add("Mcal/h",				(int)eUnitTableIndex.mcal_h);				  // 0.0008598452548
+				UnitLookupTable.Add("MJ/h",					(int)eUnitTableIndex.mj_h);				  // 0.0036
+				UnitLookupTable.Add("Btu/h",				(int)eUnitTableIndex.btu_h);				  // 3.414428686
+				UnitLookupTable.Add("Hz",					(int)eUnitTableIndex.hz);
+				UnitLookupTable.Add("uMho",					(int)eUnitTableIndex.umho);
+				UnitLookupTable.Add("%",					(int)eUnitTableIndex.percent);
+				UnitLookupTable.Add("pH",					(int)eUnitTableIndex.ph);
+				UnitLookupTable.Add("mS/cm",				(int)eUnitTableIndex.mscm);
+				UnitLookupTable.Add("uS/cm",				(int)eUnitTableIndex.uscm);
+				UnitLookupTable.Add("degBrix",				(int)eUnitTableIndex.bx_);
+				UnitLookupTable.Add("% sol-wt",				(int)eUnitTableIndex.dbtetwtpc);
+				UnitLookupTable.Add("% sol-vol",			(int)eUnitTableIndex.dbteavlpc);
+				UnitLookupTable.Add("degBall",				(int)eUnitTableIndex.dgualbll);
+				UnitLookupTable.Add("proof/vol",			(int)eUnitTableIndex.pfvlpcvl_);
+				UnitLookupTable.Add("proof/mass",			(int)eUnitTableIndex.pfmspcms);
+				UnitLookupTable.Add("ppm",					(int)eUnitTableIndex.ppm);
+				UnitLookupTable.Add("ppb",					(int)eUnitTableIndex.ppb);
+				UnitLookupTable.Add("% Stm Qual",			(int)eUnitTableIndex.prst);
+				UnitLookupTable.Add("ft.in16",				(int)eUnitTableIndex.stndvct);
+				UnitLookupTable.Add("Cuft/lb",				(int)eUnitTableIndex.rstlbsk);
+				UnitLookupTable.Add("pF",					(int)eUnitTableIndex.faraph);
+				UnitLookupTable.Add("% plato",				(int)eUnitTableIndex.pln_);
 			}
 			// This stays true for every recognised unit. Only the default branch sets it to false.
 			bool bRetVal = true;

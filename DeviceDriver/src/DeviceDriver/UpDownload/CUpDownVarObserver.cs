@@ -30,10 +30,10 @@ namespace DeviceDriver.UpDownload
 			evFinished_Error,
 			numEvents,
 			/// <summary>
-			/// 258 is the value WaitHandle.WaitAny returns on timeout (WaitTimeout), so the cast
+			/// WaitHandle.WaitAny returns WaitTimeout on timeout, so the cast
 			/// result of WaitAny can be switched on directly.
 			/// </summary>
-			evWaitHandleTimeout = 258
+			evWaitHandleTimeout = WaitHandle.WaitTimeout
 		} //End: enum evActArrayActionFinished
 
 		private enum evActArrayValidityIdx
@@ -42,7 +42,7 @@ namespace DeviceDriver.UpDownload
 			evValidity_True,
 			evValidity_False,
 			numEvents,
-			evWaitHandleTimeout = 258
+			evWaitHandleTimeout = WaitHandle.WaitTimeout
 		} //End: enum evActArrayValidity
 
 		private enum evActArrayHandlingIdx
@@ -52,7 +52,7 @@ namespace DeviceDriver.UpDownload
 			evHandling_WriteOnly,
 			evHandling_ReadWrite,
 			numEvents,
-			evWaitHandleTimeout = 258
+			evWaitHandleTimeout = WaitHandle.WaitTimeout
 		} //End: enum evActArrayHandling
 
 		#endregion enums

@@ -87,9 +87,9 @@ namespace DeviceDriver.UpDownload
                        int Attr,
                        eOnOfflineIdx Status)
         {
-            // The event is signalled only when flag bit 32 is set and the change belongs to the
+            // The event is signalled only when the change is attribute related and belongs to the
             // dataset modified value attribute.
-            if (((int)attrflags & 32) != 0 && Attr == (int)__DDC_DATASETMODIFIED_ValueAttr)
+            if ((attrflags & tAttributeFlags.IsAttributeRelated) != 0 && Attr == (int)__DDC_DATASETMODIFIED_ValueAttr)
                 _eventDataSetModified.Set();
         }
 		/// <summary>
@@ -167,17 +167,17 @@ namespace DeviceDriver.UpDownload
                         }
                         eParamIdx paramIdx = CAttributeIdx.ValueAttrIdx2ParamIdx(attrIdx);
                         short TLOId = m_DeviceInteraction.DevParameterGetTLOId(paramIdx);
-                        // Attributes are triggered in a fixed order of TLO attribute ids: 8, 3, 5,
-                        // 6, 4, 0, 1, 2, 11.
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 8), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 3), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 5), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 6), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 4), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 0), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 1), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 2), true);
-                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, 11), true);
+                        // Attributes are triggered in a fixed order of TLO attributes: enums,
+                        // validity, unit, type, range, label, help, handling, label reference.
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_enums), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_validity), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_unit), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_type), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_range), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_label), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_help), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_handling), true);
+                        this.ComputeAttr(CAttributeIdTable.GetTLOAttributeId(TLOId, eTLOAttributeIdx.attr_Variable_labelref), true);
                     }
                 }
             }
@@ -233,9 +233,9 @@ namespace DeviceDriver.UpDownload
                                                         bOnline ? eOnOfflineIdx.Online : eOnOfflineIdx.Offline, 
                                                         out attrflags, out paramflags);
 
-                  // The attribute is queued for computation only when flag bit 1 is clear and it
+                  // The attribute is queued for computation only when it is not constant and it
                   // is not a unit relation.
-                  if ( (((int)attrflags & 1) == 0)  &&
+                  if ( ((attrflags & tAttributeFlags.IsConstant) == 0)  &&
                         (!CAttributeIdx.IsUnitRelation(attr)) )
                     m_AttributeComputation.AttributeAddToComputationQueueWithoutCheck(  attr,
                                                                                         bOnline ? eOnOfflineIdx.Online : eOnOfflineIdx.Offline);
@@ -294,11 +294,11 @@ namespace DeviceDriver.UpDownload
 			// starts.
 			this.m_FinishedEvent.WaitOne();
 
-			// Attribute 7 of the resource block MANUFAC_ID variable is observed while the download
+			// The value attribute of the resource block MANUFAC_ID variable is observed while the download
 			// runs and released right after it.
 			eAttributeIdx refreshAttr = (eAttributeIdx)this.m_DeviceDriver.IAttributeIDTable.GetTLOAttributeId(
 										this.m_DeviceDriver.IAttributeIDTable.GetTLOId(STDVAR_NAME_RB_MANUFAC_ID),
-										(short)7);
+										eTLOAttributeIdx.attr_Variable_value);
 
 			tAttributeFlags attrFlags;
 			tParamFlags paramFlags;
