@@ -353,10 +353,10 @@ namespace ConfigurationWizard
             startReadTransaction(ciRawPort2);
             startReadTransaction(ciPRESSURE_UNITS);
             startReadTransaction(ciPRESSURE_STATUS);
-            // Observers 3 and 4 watch the port 1 and port 2 pressure values, so they update
-            // without further reads.
-            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE, 3, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
-            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE, 4, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
+            // The PressurePort1 and PressurePort2 observers watch the port 1 and port 2 pressure
+            // values, so they update without further reads.
+            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_1_PRESSURE, (int)eIndex.PressurePort1, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
+            observers.Add(new Observer(this, _SDKManager, c_sVarPORT_2_PRESSURE, (int)eIndex.PressurePort2, enumSDKStdAttributeObserver.memoStdAttributeObserverValue, enumSDKAccessType.enumSDKAccessOnline));
         }
 
         /// <summary>
@@ -545,10 +545,10 @@ namespace ConfigurationWizard
         /// each case defines the offsets within the block used by the index mapping, so reordering
         /// or inserting items shifts every stored model number after it.
         /// </summary>
-        private void setActuatorSizeCombo(int ActModel)
+        private void setActuatorSizeCombo(int SelectedManufacturer)
         {
             comboBoxActModel.Items.Clear();
-            switch (ActModel)
+            switch (SelectedManufacturer)
             {
                 case 0:
                     comboBoxActModel.Items.Add("Valtek Piston 25");
@@ -760,7 +760,7 @@ namespace ConfigurationWizard
                     TheVar = 6;
                     break;
                 default:
-                    TheVar = 99;
+                    TheVar = ciGeneric;
                     break;
             }
             WriteInt16Value(ciActManuf, TheVar, "XDTB_MAIN.0.ACT_MAN_ID");
@@ -925,7 +925,7 @@ namespace ConfigurationWizard
                     TheVar = (short) (ActModel + 82);
                     break;
                 case 7:
-                case 99:
+                case ciGeneric:
                     TheVar = 105;
                     break;
                 // Any other manufacturer value leaves 0 to be written.
@@ -946,23 +946,23 @@ namespace ConfigurationWizard
             switch (comboBoxActPressUnits.SelectedIndex)
             {
                 case 0:
-                    TheVar = 6;
+                    TheVar = ciPSI;
                     StrokeLengthUnits = "in";
                     break;
                 case 1:
-                    TheVar = 7;
+                    TheVar = ciBAR;
                     StrokeLengthUnits = "mm";
                     break;
                 case 2:
-                    TheVar = 10;
+                    TheVar = ciKGF;
                     StrokeLengthUnits = "mm";
                     break;
                 case 3:
-                    TheVar = 12;
+                    TheVar = ciKpa;
                     StrokeLengthUnits = "mm";
                     break;
                 default:
-                    TheVar = 6;
+                    TheVar = ciPSI;
                     StrokeLengthUnits = "in";
                     break;
             }

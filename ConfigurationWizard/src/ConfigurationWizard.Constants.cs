@@ -12,7 +12,7 @@ namespace ConfigurationWizard
         private const uint ciPort1 = 2022;                  // MAIN PRESSURE_PORT_A (PORT_B follows)
         private const uint ciCALIBRATE = 2025;              // MAIN CALIBRATE (reads the calibration state)
         private const uint ciP_GAIN = 2028;                 // MAIN P_GAIN
-        private const uint ciRogue_I_GAIN = 2029;           // MAIN I_GAIN
+        private const uint ciI_GAIN = 2029;           // MAIN I_GAIN
         private const uint ciD_GAIN = 2030;                 // MAIN D_GAIN
         private const uint ciFINAL_VALUE_CUTOFF_HI = 2033;
         private const uint ciFINAL_VALUE_CUTOFF_LO = 2034;
@@ -60,7 +60,7 @@ namespace ConfigurationWizard
         private const uint ciPRESSURE_STATUS = 2171;        // TECH PRESSURE_STATUS
         private const uint ciUserInterfaceInstant = 2183;   // TECH USER_INTERFACE_INSTANT
         private const uint ciUserInterfaceActive = 2184;    // TECH USER_INTERFACE_ACTIVE
-        private const uint ciRogue_P_GAIN_MULT = 2186;      // TECH P_GAIN_MULT
+        private const uint ciP_GAIN_MULT = 2186;      // TECH P_GAIN_MULT
         private const uint ciHALL_OFFSET = 2202;            // TECH HALL_NULL
         private const uint ciRawPositionLow = 2203;         // TECH FB_ZERO
         private const uint ciRawPositionHigh = 2204;        // TECH FB_OPEN

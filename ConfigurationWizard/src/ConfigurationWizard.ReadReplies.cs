@@ -33,7 +33,7 @@ namespace ConfigurationWizard
 				registerIndex = readObject.Index;
 				byte[] rdatacorrectendian;
 				byte setb, Controlb, bodySizeb, displayUnitsb, springDirb, connb, classRatingb, leakClassb, materialb, trimCharb, trimTypeb, trimSizeb, packingb, recharin;
-				string date;
+				string text;
 				byte[] computed_Cycles;
 				byte[] bytesCalBy;
 				byte[] rdatacorrectendian2;
@@ -48,7 +48,7 @@ namespace ConfigurationWizard
 				byte[] tunDeadBand;
 				byte tunSpeed, tunActMinPI;
 
-				byte[] HasHallOffset;
+				byte[] reversedBytes;
 				byte[] Has_P_GAIN;
 				byte[] Has_D_GAIN;
 				byte[] Has_I_GAIN;
@@ -64,8 +64,7 @@ namespace ConfigurationWizard
 					{
 						// Every single-byte case reads data[0], so an empty reply throws
 						// IndexOutOfRangeException. That exception is caught and logged.
-						byte localStatus = data[ 0 ];
-						ShowTheState( localStatus ) ;
+						ShowTheState( data[ 0 ] ) ;
 						// The status poll timer is restarted at 500 ms only while the Calibration
 						// tab is showing. On other tabs the timer keeps whatever schedule it
 						// already had.
@@ -82,8 +81,8 @@ namespace ConfigurationWizard
 						this.axiSwitch_On_Off.Active = ( ( local_Control_Config & ciIsActive) == ciIsActive ) ;
 						
 						//Setup B Status
-						ciIsCPSActive = ( ( local_Control_Config & ciIsHighResFeedbackActive) == ciIsHighResFeedbackActive ) ;
-						ciIsPressureControlEnabled = ( ( local_Control_Config & ciIsPressureControlActive) == ciIsPressureControlActive ) ;
+						isCPSActive = ( ( local_Control_Config & ciIsHighResFeedbackActive) == ciIsHighResFeedbackActive ) ;
+						isPressureControlEnabled = ( ( local_Control_Config & ciIsPressureControlActive) == ciIsPressureControlActive ) ;
 					
                         // initial value
                         Initial_ControlConfig = SetBitOrder( data[ 0 ] );
@@ -153,10 +152,10 @@ namespace ConfigurationWizard
 						}
 						break;
 					}
-					// This reply uses comboBoxManufacturer.SelectedIndex, so the ciManufacturer
+					// This reply uses comboBoxManufacturer.SelectedIndex, so the ciActManuf
 					// reply must be handled before it. Otherwise the size and model lists are
 					// built for whichever manufacturer was selected earlier.
-					case 2094:
+					case ciActModel:
 					{
                         // The size list is rebuilt before the model is chosen, so
                         // setActuatorModelCombo picks from the list matching the current
@@ -352,20 +351,20 @@ namespace ConfigurationWizard
 						rdatacorrectendian = (byte[])data.Clone();
 						// windows-1252 maps each byte to exactly one character, so the string has
 						// the reply's length, including any padding bytes.
-						date = System.Text.Encoding.GetEncoding("windows-1252").GetString(rdatacorrectendian);
-						this.textBoxLastDate.Text =date;
+						text = System.Text.Encoding.GetEncoding("windows-1252").GetString(rdatacorrectendian);
+						this.textBoxLastDate.Text =text;
 						break;
 					}
 					case ciCalWho:
 					{
 
 						rdatacorrectendian = (byte[])data.Clone();
-						date = System.Text.Encoding.GetEncoding("windows-1252").GetString(rdatacorrectendian);
+						text = System.Text.Encoding.GetEncoding("windows-1252").GetString(rdatacorrectendian);
 						
 						// textBoxLastCalBy gets the untrimmed string and textBoxCaliBy gets the
 						// trimmed one. Code that compares the two must allow for padding.
-						this.textBoxLastCalBy.Text = date;
-                        this.textBoxCaliBy.Text = date.Trim();
+						this.textBoxLastCalBy.Text = text;
+                        this.textBoxCaliBy.Text = text.Trim();
 						break;
 					}
 					case ciCalPress:
@@ -422,9 +421,9 @@ namespace ConfigurationWizard
 					case ciValveSN:
 					{
                         rdatacorrectendianSN = (byte[])data.Clone();
-                        date = System.Text.Encoding.GetEncoding("windows-1252").GetString(rdatacorrectendianSN);
+                        text = System.Text.Encoding.GetEncoding("windows-1252").GetString(rdatacorrectendianSN);
 
-                        this.textBoxSerialNumber.Text = date.Trim();
+                        this.textBoxSerialNumber.Text = text.Trim();
 
 						break;
 					}
@@ -1249,9 +1248,9 @@ namespace ConfigurationWizard
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						Int16 hho = BitConverter.ToInt16( HasHallOffset, 0 );
-						sHALL_OFFSET = ((decimal)BitConverter.ToSingle(HasHallOffset, 0 )).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						Int16 hallOffset = BitConverter.ToInt16( reversedBytes, 0 );
+						sHALL_OFFSET = ((decimal)BitConverter.ToSingle(reversedBytes, 0 )).ToString() ; 
 						break;
 					}
 					case ciP_GAIN:
@@ -1266,23 +1265,23 @@ namespace ConfigurationWizard
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						Int16 hgggo = BitConverter.ToInt16( rdatacorrectendian, 0 );
+						reversedBytes = rdatacorrectendian;
+						Int16 dGain = BitConverter.ToInt16( rdatacorrectendian, 0 );
 						// The signed 16-bit value is shown with two fixed decimals. For example,
 						// 42 becomes "42.00" and -3 becomes "-3.00".
-						sD_GAIN = ((double)hgggo).ToString("0.00") ; 
+						sD_GAIN = ((double)dGain).ToString("0.00") ; 
 						break;
 					}
-					case ciRogue_I_GAIN:
+					case ciI_GAIN:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						Int16 hgggoff = BitConverter.ToInt16( rdatacorrectendian, 0 );
-						sI_GAIN = ((double)hgggoff).ToString("0.00") ; 
+						reversedBytes = rdatacorrectendian;
+						Int16 iGain = BitConverter.ToInt16( rdatacorrectendian, 0 );
+						sI_GAIN = ((double)iGain).ToString("0.00") ; 
 						break;
 					}
-					case ciRogue_P_GAIN_MULT:
+					case ciP_GAIN_MULT:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
@@ -1294,77 +1293,77 @@ namespace ConfigurationWizard
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
+						reversedBytes = rdatacorrectendian;
 						// The raw signed 16-bit reading is stored as an integer string, for
 						// example 01 F4 becomes "500".
-						sciRawPositionLow = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						sciRawPositionLow = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPositionHigh:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPositionHigh = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPositionHigh = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPositionRange:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPositionRange = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPositionRange = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPort1Low:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPort1Low = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPort1Low = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPort1High:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPort1High = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPort1High = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPort1Range:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPort1Range = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPort1Range = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPort2Low:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPort2Low = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPort2Low = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPort2High:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPort2High = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPort2High = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
 					case ciRawPort2Range:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
-						HasHallOffset = rdatacorrectendian;
-						sciRawPort2Range = ((double)BitConverter.ToInt16(HasHallOffset, 0)).ToString() ; 
+						reversedBytes = rdatacorrectendian;
+						sciRawPort2Range = ((double)BitConverter.ToInt16(reversedBytes, 0)).ToString() ; 
 						break;
 					}
-					case 2316:
+					case ciTRAVEL_ACCUM:
 					{
 						computed_Travel = (byte[]) data.Clone();
 						Array.Reverse( computed_Travel );
@@ -1372,14 +1371,14 @@ namespace ConfigurationWizard
 						this.textBoxTravel.Text = BitConverter.ToSingle(computed_Travel, 0).ToString("0.0");
 						break;
 					}
-					case 2318:
+					case ciTRAVEL_ACCUM_LIM:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
 						this.numericTravelLimit.Value = (decimal)BitConverter.ToSingle(rdatacorrectendian, 0);
 						break;
 					}
-					case 2320:
+					case ciCYCLE_CNTR:
 					{
 						// The cycle count is an unsigned 32-bit big-endian value. For example, 00
 						// 00 01 00 reads as 256.
@@ -1388,7 +1387,7 @@ namespace ConfigurationWizard
 						this.textBoxCycle.Text = BitConverter.ToUInt32(computed_Cycles, 0).ToString("0.0");
 						break;
 					}
-					case 2322:
+					case ciCYCLE_CNTR_LIM:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );
@@ -1397,7 +1396,7 @@ namespace ConfigurationWizard
 						this.numericCycleLimit.Value = (decimal)BitConverter.ToUInt32(rdatacorrectendian, 0);
 						break;
 					}
-					case 2372:
+					case FRICTION_STARTING:
 					{
 						rdatacorrectendian = (byte[]) data.Clone();
 						Array.Reverse( rdatacorrectendian );

@@ -200,7 +200,7 @@ namespace ConfigurationWizard
             c1Report1.Fields["CSTLbl"].Text = GetLanguageVersion("IDC_STATICCST") + ":";
             // The CST value comes from a stored flag, not from a form control, so it reflects
             // whatever that flag held when printing started.
-            if (ciIsCPSActive)
+            if (isCPSActive)
             {
                 c1Report1.Fields["CSTValue"].Text = GetLanguageVersion("EDT_ALM_INL8");					// Yes
             }
@@ -260,7 +260,7 @@ namespace ConfigurationWizard
             }
             //Pressure Control
             c1Report1.Fields["PressCtrlLbl"].Text = GetLanguageVersion("PressCtrlLbl");
-            if (ciIsPressureControlEnabled)
+            if (isPressureControlEnabled)
             {
                 c1Report1.Fields["PressCtrlValue"].Text = GetLanguageVersion("EDT_ALM_INL8");				// Yes
             }
@@ -373,11 +373,11 @@ namespace ConfigurationWizard
             // fields keep their earlier text.
             this.startReadTransaction(ciHALL_OFFSET);
             this.startReadTransaction(ciP_GAIN);
-            // The two bare numbers here and below are requested like the named parameters. Keep
-            // them in this list if the report fields that depend on them are kept.
-            this.startReadTransaction(2029);
+            // The integral gain and gain multiplier reads feed report fields; keep them in this
+            // list while those fields are kept.
+            this.startReadTransaction(ciI_GAIN);
             this.startReadTransaction(ciD_GAIN);
-            this.startReadTransaction(2186);
+            this.startReadTransaction(ciP_GAIN_MULT);
             this.startReadTransaction(FRICTION_STARTING);
             this.startReadTransaction(ciRawPositionLow);
             this.startReadTransaction(ciRawPositionHigh);

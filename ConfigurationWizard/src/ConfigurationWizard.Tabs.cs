@@ -197,7 +197,7 @@ namespace ConfigurationWizard
     private uint local_DipSaved = 0x0;
     private uint local_Control_Config = 0x0;
     private uint Initial_ControlConfig = 0x0;
-    private double c_ActSize = 0;
+    private double actArea = 0;
 
     private string sSOFTWARE_VER_MAJOR = "";
     private string sSOFTWARE_VER_MINOR = "";
@@ -205,8 +205,8 @@ namespace ConfigurationWizard
 
     private bool ReadyToPrint = false;
 
-    private bool ciIsCPSActive = false;
-    private bool ciIsPressureControlEnabled = false;
+    private bool isCPSActive = false;
+    private bool isPressureControlEnabled = false;
     private bool _aborted = false;
 
     //ProgressBar

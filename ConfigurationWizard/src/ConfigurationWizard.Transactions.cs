@@ -262,19 +262,19 @@ namespace ConfigurationWizard
             // updateGenericParamUI_Saved, which shows Active = !bit. When the UI state equals the
             // bit, the bit is out of step and gets flipped. Bits 0x1 to 0x20 are handled the same
             // way; other bits keep their value.
-            bool iswhatitisnow = ((local_DipSaved & 0x1) != 0);
-            if (this.softwareAirAction.Active == iswhatitisnow)
+            bool isAirAction = ((local_DipSaved & 0x1) != 0);
+            if (this.softwareAirAction.Active == isAirAction)
             {
                 if (this.softwareAirAction.Active == true)
                 {
                     // Subtracting only clears the bit because the enclosing test proved it is set;
                     // without that test the subtraction would borrow into higher bits or wrap the
                     // uint.
-                    local_DipSaved = (uint)(local_DipSaved - 1);
+                    local_DipSaved = local_DipSaved - 1;
                 }
                 else
                 {
-                    local_DipSaved = (uint)(local_DipSaved | 0x1);
+                    local_DipSaved = local_DipSaved | 0x1;
                 }
             }
 
@@ -283,11 +283,11 @@ namespace ConfigurationWizard
             {
                 if (this.softwareCharSet.Active == true)
                 {
-                    local_DipSaved = (uint)(local_DipSaved - 2);
+                    local_DipSaved = local_DipSaved - 2;
                 }
                 else
                 {
-                    local_DipSaved = (uint)(local_DipSaved | 0x2);
+                    local_DipSaved = local_DipSaved | 0x2;
                 }
             }
 
@@ -296,11 +296,11 @@ namespace ConfigurationWizard
             {
                 if (this.softwareAutoTune.Active == true)
                 {
-                    local_DipSaved = (uint)(local_DipSaved - 4);
+                    local_DipSaved = local_DipSaved - 4;
                 }
                 else
                 {
-                    local_DipSaved = (uint)(local_DipSaved | 0x4);
+                    local_DipSaved = local_DipSaved | 0x4;
                 }
             }
 
@@ -309,11 +309,11 @@ namespace ConfigurationWizard
             {
                 if (this.softwareStability.Active == true)
                 {
-                    local_DipSaved = (uint)(local_DipSaved - 8);
+                    local_DipSaved = local_DipSaved - 8;
                 }
                 else
                 {
-                    local_DipSaved = (uint)(local_DipSaved | 0x8);
+                    local_DipSaved = local_DipSaved | 0x8;
                 }
             }
             bool isQuickCall = ((local_DipSaved & 0x10) != 0);
@@ -321,11 +321,11 @@ namespace ConfigurationWizard
             {
                 if (this.softwareQuickCal.Active == true)
                 {
-                    local_DipSaved = (uint)(local_DipSaved - 0x10);
+                    local_DipSaved = local_DipSaved - 0x10;
                 }
                 else
                 {
-                    local_DipSaved = (uint)(local_DipSaved | 0x10);
+                    local_DipSaved = local_DipSaved | 0x10;
                 }
             }
             bool isSpare = ((local_DipSaved & 0x20) != 0);
@@ -333,11 +333,11 @@ namespace ConfigurationWizard
             {
                 if (this.softwareSpare.Active == true)
                 {
-                    local_DipSaved = (uint)(local_DipSaved - 0x20);
+                    local_DipSaved = local_DipSaved - 0x20;
                 }
                 else
                 {
-                    local_DipSaved = (uint)(local_DipSaved | 0x20);
+                    local_DipSaved = local_DipSaved | 0x20;
                 }
             }
         }
@@ -354,12 +354,12 @@ namespace ConfigurationWizard
                 {
                     // Only reached when bit 0x1 is clear, so adding 1 sets just that bit without
                     // carrying into others.
-                    local_Control_Config = (uint)(local_Control_Config + 1);
+                    local_Control_Config = local_Control_Config + 1;
                 }
                 else
                 {
                     // Only reached when bit 0x1 is set, so subtracting 1 clears just that bit.
-                    local_Control_Config = (uint)(local_Control_Config - 1);
+                    local_Control_Config = local_Control_Config - 1;
                 }
                 WriteUInt32Value(ciControlConfig, local_Control_Config, c_sVarCONTROL_CONFIG);
             }
@@ -469,7 +469,7 @@ namespace ConfigurationWizard
                 else
                 {
                     // Reached only when bit 0x1 is set, so subtracting 1 clears just that bit.
-                    local_Control_Config = (uint)(local_Control_Config - 1);
+                    local_Control_Config = local_Control_Config - 1;
                 }
                 // Write bitstream
                 WriteUInt32Value(ciControlConfig, local_Control_Config, c_sVarCONTROL_CONFIG);

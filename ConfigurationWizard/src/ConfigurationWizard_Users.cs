@@ -18,11 +18,11 @@ namespace ConfigurationWizard
             switch (comboBoxTemperatureUnits.SelectedIndex)
             {
                 case 0:
-                    DesiredValue = 33;// 33 = Fahrenheit
+                    DesiredValue = degF;
                     break;
                 case 1:
                 default:
-                    DesiredValue = 32;// 32 = Celsius
+                    DesiredValue = degC;
                     break;
             }
             WriteInt16Value(ciINTERNAL_TEMP_UNITS, DesiredValue, "XDTB_MAIN.0.INTERNAL_TEMP_UNITS");
@@ -35,409 +35,408 @@ namespace ConfigurationWizard
         {
             // This looks up the area in cm^2 that the nominal size refers to.
 
-            this.c_ActSize = 23.8;		//If no size is found
+            this.actArea = 23.8;		//If no size is found
 
             // sizes here match the values of the the combobox index of act_size
             // and any changes in the choice of index values in the combobox will require
             // minor changes to this function to match the same values of the combobox which indexes are not consecutive.
 
-            int index = Act_Size;
-            switch (index)
+            switch (Act_Size)
             {
                 case 0:
-                    this.c_ActSize = 23.8;	//SIZE 23.8 
+                    this.actArea = 23.8;	//SIZE 23.8 
                     break;
 
                 case 1:
-                    this.c_ActSize = 47.2;	//SIZE 47.2	
+                    this.actArea = 47.2;	//SIZE 47.2	
                     break;
 
                 case 2:
-                    this.c_ActSize = 95.0;	//SIZE 95
+                    this.actArea = 95.0;	//SIZE 95
                     break;
 
                 case 3:
-                    this.c_ActSize = 113.0;//SIZE 113	
+                    this.actArea = 113.0;//SIZE 113	
                     break;
 
                 case 4:
-                    this.c_ActSize = 154.0;//SIZE 154	
+                    this.actArea = 154.0;//SIZE 154	
                     break;
 
                 case 5:
-                    this.c_ActSize = 188.7;	//SIZE 188.7	
+                    this.actArea = 188.7;	//SIZE 188.7	
                     break;
 
                 case 6:
-                    this.c_ActSize = 201.0;//SIZE 201	
+                    this.actArea = 201.0;//SIZE 201	
                     break;
 
                 case 7:
-                    this.c_ActSize = 298.6;//SIZE 298.6	
+                    this.actArea = 298.6;//SIZE 298.6	
                     break;
 
                 case 8:
-                    this.c_ActSize = 371.5;//SIZE 371.5	
+                    this.actArea = 371.5;//SIZE 371.5	
                     break;  
 
                 case 9:
-                    this.c_ActSize = 500.7;//SIZE 500.7	
+                    this.actArea = 500.7;//SIZE 500.7	
                     break;
 
                 case 10:
-                    this.c_ActSize = 590.2;//SIZE 590.2	
+                    this.actArea = 590.2;//SIZE 590.2	
                     break;
 
                 // Two indices can share one area. 12 and 16 both give 12.4, and the same pattern
                 // holds for the pairs below.
                 case 12:
                 case 16:
-                    this.c_ActSize = 12.4;//SIZE 12.4		
+                    this.actArea = 12.4;//SIZE 12.4		
                     break;
 
                 case 13:
                 case 17:
-                    this.c_ActSize = 31.0;	//SIZE 31		
+                    this.actArea = 31.0;	//SIZE 31		
                     break;
 
                 case 14:
                 case 18:
-                    this.c_ActSize = 77.5;	//SIZE 77.5		
+                    this.actArea = 77.5;	//SIZE 77.5		
                     break;
 
                 case 15:
                 case 19:
-                    this.c_ActSize = 155.0;	//SIZE 155		
+                    this.actArea = 155.0;	//SIZE 155		
                     break;
 
                 case 20:
-                    this.c_ActSize = 4.0;	//SIZE  4		
+                    this.actArea = 4.0;	//SIZE  4		
                     break;
 
                 case 21:
-                    this.c_ActSize = 12.4;//SIZE 12.4		
+                    this.actArea = 12.4;//SIZE 12.4		
                     break;
 
                 case 22:
-                    this.c_ActSize = 18.6;//SIZE 18.6		
+                    this.actArea = 18.6;//SIZE 18.6		
                     break;
 
                 case 23:
-                    this.c_ActSize = 46.5;//SIZE 46.5		
+                    this.actArea = 46.5;//SIZE 46.5		
                     break;
 
                 case 24:
-                    this.c_ActSize = 93.0;	//SIZE 93		
+                    this.actArea = 93.0;	//SIZE 93		
                     break;
 
                 case 25:
-                    this.c_ActSize = 186.0;	//SIZE 186		
+                    this.actArea = 186.0;	//SIZE 186		
                     break;
 
                 case 26:
-                    this.c_ActSize = 263.5;//SIZE 263.5		
+                    this.actArea = 263.5;//SIZE 263.5		
                     break;
 
                 case 27:
-                    this.c_ActSize = 496.0;	//SIZE 496		
+                    this.actArea = 496.0;	//SIZE 496		
                     break;
 
 // Note: Piston Actuator Section.
  
                 case 29:
-                    this.c_ActSize = 17.0;	//SIZE 17		
+                    this.actArea = 17.0;	//SIZE 17		
                     break;
 
                 case 30:
-                    this.c_ActSize = 54.3;	//SIZE 54.3		
+                    this.actArea = 54.3;	//SIZE 54.3		
                     break;
 
                 case 31:
-                    this.c_ActSize = 116.3;//SIZE 116.3		
+                    this.actArea = 116.3;//SIZE 116.3		
                     break;
 
                 case 32:
-                    this.c_ActSize = 2.3;	//SIZE 2.3		
+                    this.actArea = 2.3;	//SIZE 2.3		
                     break;
 
                 case 33:
-                    this.c_ActSize = 3.6;	//SIZE 3.6		
+                    this.actArea = 3.6;	//SIZE 3.6		
                     break;
 
                 case 34:
-                    this.c_ActSize = 6.6;	//SIZE 6.6		
+                    this.actArea = 6.6;	//SIZE 6.6		
                     break;
 
                 case 35:
-                    this.c_ActSize = 9.0;	//SIZE 9		
+                    this.actArea = 9.0;	//SIZE 9		
                     break;
 
                 case 36:
-                    this.c_ActSize = 12.0;	//SIZE 12		
+                    this.actArea = 12.0;	//SIZE 12		
                     break;
 
                 case 37:
-                    this.c_ActSize = 14.2;	//SIZE 14.2		
+                    this.actArea = 14.2;	//SIZE 14.2		
                     break;
 
                 case 38:
-                    this.c_ActSize = 20.4;	//SIZE 20.4		
+                    this.actArea = 20.4;	//SIZE 20.4		
                     break;
 
                 case 39:
-                    this.c_ActSize = 27.8;	//SIZE 27.8		
+                    this.actArea = 27.8;	//SIZE 27.8		
                     break;
 
                 case 40:
-                    this.c_ActSize = 36.3;	//SIZE 36.3		
+                    this.actArea = 36.3;	//SIZE 36.3		
                     break;
 
                 case 41:
-                    this.c_ActSize = 56.7;	//SIZE 56.7		
+                    this.actArea = 56.7;	//SIZE 56.7		
                     break;
 
                 case 42:
-                    this.c_ActSize = 81.7;	//SIZE 81.7		
+                    this.actArea = 81.7;	//SIZE 81.7		
                     break;
 
                 case 43:
-                    this.c_ActSize = 19.6;	//SIZE 19.6		
+                    this.actArea = 19.6;	//SIZE 19.6		
                     break;
 
                 case 44:
-                    this.c_ActSize = 28.3;	//SIZE 28.3		
+                    this.actArea = 28.3;	//SIZE 28.3		
                     break;
 
                 case 45:
-                    this.c_ActSize = 38.5;	//SIZE 38.5		
+                    this.actArea = 38.5;	//SIZE 38.5		
                     break;
 
                 case 46:
-                    this.c_ActSize = 50.2;	//SIZE 50.2		
+                    this.actArea = 50.2;	//SIZE 50.2		
                     break;
 
                 case 47:
-                    this.c_ActSize = 78.5;	//SIZE 78.5		
+                    this.actArea = 78.5;	//SIZE 78.5		
                     break;
 
                 case 48:
-                    this.c_ActSize = 113.0;	//SIZE 113		
+                    this.actArea = 113.0;	//SIZE 113		
                     break;
 
                 case 49:
-                    this.c_ActSize = 153.9;//SIZE 153.9		
+                    this.actArea = 153.9;//SIZE 153.9		
                     break;
 
                 case 50:
-                    this.c_ActSize = 201.0;	//SIZE 201		
+                    this.actArea = 201.0;	//SIZE 201		
                     break;
 
                 case 51:
-                    this.c_ActSize = 153.9;//SIZE 153.9		
+                    this.actArea = 153.9;//SIZE 153.9		
                     break;
 
                 case 52:
-                    this.c_ActSize = 201.0;	//SIZE 201		
+                    this.actArea = 201.0;	//SIZE 201		
                     break;
 
                 case 53:
-                    this.c_ActSize = 254.3;//SIZE 254.3		
+                    this.actArea = 254.3;//SIZE 254.3		
                     break;
 
                 case 54:
-                    this.c_ActSize = 254.3;//SIZE 254.3		
+                    this.actArea = 254.3;//SIZE 254.3		
                     break;
 
                 case 55:
-                    this.c_ActSize = 379.9;//SIZE 379.9		
+                    this.actArea = 379.9;//SIZE 379.9		
                     break;
 
                 case 56:
-                    this.c_ActSize = 153.9;//SIZE 153.9		
+                    this.actArea = 153.9;//SIZE 153.9		
                     break;
 
                 case 57:
-                    this.c_ActSize = 201.0;	//SIZE 201		
+                    this.actArea = 201.0;	//SIZE 201		
                     break;
 
                 case 58:
-                    this.c_ActSize = 254.3;//SIZE 254.3		
+                    this.actArea = 254.3;//SIZE 254.3		
                     break;
 
                 case 59:
-                    this.c_ActSize = 254.3;//SIZE 254.3		
+                    this.actArea = 254.3;//SIZE 254.3		
                     break;
 
                 case 60:
-                    this.c_ActSize = 379.9;//SIZE 379.9		
+                    this.actArea = 379.9;//SIZE 379.9		
                     break;
 
                 case 61:
-                    this.c_ActSize = 452.2;//SIZE 452.2		
+                    this.actArea = 452.2;//SIZE 452.2		
                     break;
 
                 case 63:
-                    this.c_ActSize = 2.3;	//SIZE 2.3		
+                    this.actArea = 2.3;	//SIZE 2.3		
                     break;
 
                 case 64:
-                    this.c_ActSize = 3.6;	//SIZE 3.6		
+                    this.actArea = 3.6;	//SIZE 3.6		
                     break;
 
                 case 65:
-                    this.c_ActSize = 7.2;	//SIZE 7.2		
+                    this.actArea = 7.2;	//SIZE 7.2		
                     break;
 
                 case 66:
-                    this.c_ActSize = 9.1;	//SIZE 9.1		
+                    this.actArea = 9.1;	//SIZE 9.1		
                     break;
 
                 case 67:
-                    this.c_ActSize = 18.1;	//SIZE 18.1		
+                    this.actArea = 18.1;	//SIZE 18.1		
                     break;
 
                 case 68:
-                    this.c_ActSize = 23.2;	//SIZE 23.2		
+                    this.actArea = 23.2;	//SIZE 23.2		
                     break;
 
                 case 69:
-                    this.c_ActSize = 46.5;	//SIZE 46.5		
+                    this.actArea = 46.5;	//SIZE 46.5		
                     break;
 
                 case 70:
-                    this.c_ActSize = 36.3;	//SIZE 36.3		
+                    this.actArea = 36.3;	//SIZE 36.3		
                     break;
 
                 case 71:
-                    this.c_ActSize = 72.6;	//SIZE 72.6		
+                    this.actArea = 72.6;	//SIZE 72.6		
                     break;
 
                 case 72:
-                    this.c_ActSize = 92.9;	//SIZE 92.9		
+                    this.actArea = 92.9;	//SIZE 92.9		
                     break;
 
                 case 73:
-                    this.c_ActSize = 185.8;//SIZE 185.8		
+                    this.actArea = 185.8;//SIZE 185.8		
                     break;
 
                 case 75:
-                    this.c_ActSize = 19.4;	//SIZE 19.4		
+                    this.actArea = 19.4;	//SIZE 19.4		
                     break;
 
                 case 76:
-                    this.c_ActSize = 38.8;	//SIZE 38.8		
+                    this.actArea = 38.8;	//SIZE 38.8		
                     break;
 
                 case 77:
-                    this.c_ActSize = 77.5;	//SIZE 77.5		
+                    this.actArea = 77.5;	//SIZE 77.5		
                     break;
 
                 case 78:
-                    this.c_ActSize = 109.0;	//SIZE 109		
+                    this.actArea = 109.0;	//SIZE 109		
                     break;
 
                 case 79:
-                    this.c_ActSize = 233.0;	//SIZE 233		
+                    this.actArea = 233.0;	//SIZE 233		
                     break;
 
                 case 80:
-                    this.c_ActSize = 465.0;	//SIZE 465		
+                    this.actArea = 465.0;	//SIZE 465		
                     break;
 
 // Note: Fisher Scotch Yoke Section						
  
                 case 82:
-                    this.c_ActSize = 46.0;	//SIZE 46		
+                    this.actArea = 46.0;	//SIZE 46		
                     break;
 
                 case 83:
-                    this.c_ActSize = 69.0;	//SIZE 69		
+                    this.actArea = 69.0;	//SIZE 69		
                     break;
 
                 case 84:
-                    this.c_ActSize = 69.0;	//SIZE 69		
+                    this.actArea = 69.0;	//SIZE 69		
                     break;
 
                 case 85:
-                    this.c_ActSize = 105.0;	//SIZE 105		
+                    this.actArea = 105.0;	//SIZE 105		
                     break;
 
                 case 86:
-                    this.c_ActSize = 156.0; 	//SIZE 156		
+                    this.actArea = 156.0; 	//SIZE 156		
                     break;
 
                 case 87:
-                    this.c_ActSize = 105.0; 	//SIZE 105		
+                    this.actArea = 105.0; 	//SIZE 105		
                     break;
 
                 case 88:
-                    this.c_ActSize = 156.0; 	//SIZE 156		
+                    this.actArea = 156.0; 	//SIZE 156		
                     break;
 
                 case 89:
-                    this.c_ActSize = 220.0; 	//SIZE 220		
+                    this.actArea = 220.0; 	//SIZE 220		
                     break;
 
                 case 90:
-                    this.c_ActSize = 273.0; 	//SIZE 273		
+                    this.actArea = 273.0; 	//SIZE 273		
                     break;
 
                 case 91:
-                    this.c_ActSize = 220.9;//SIZE 220.9		
+                    this.actArea = 220.9;//SIZE 220.9		
                     break;
 
                 case 92:
-                    this.c_ActSize = 450.0; 	//SIZE 450		
+                    this.actArea = 450.0; 	//SIZE 450		
                     break;
 
                 case 93:
-                    this.c_ActSize = 46.0;	//SIZE 46		
+                    this.actArea = 46.0;	//SIZE 46		
                     break;
 
                 case 94:
-                    this.c_ActSize = 69.0;	//SIZE 69		
+                    this.actArea = 69.0;	//SIZE 69		
                     break;
 
                 case 95:
-                    this.c_ActSize = 69.0;	//SIZE 69		
+                    this.actArea = 69.0;	//SIZE 69		
                     break;
 
                 case 96:
-                    this.c_ActSize = 105.0;	//SIZE 105		
+                    this.actArea = 105.0;	//SIZE 105		
                     break;
 
                 case 97:
-                    this.c_ActSize = 156.0; 	//SIZE 156		
+                    this.actArea = 156.0; 	//SIZE 156		
                     break;
 
                 case 98:
-                    this.c_ActSize = 105.0; 	//SIZE 105		
+                    this.actArea = 105.0; 	//SIZE 105		
                     break;
 
                 case 99:
-                    this.c_ActSize = 156.0; 	//SIZE 156		
+                    this.actArea = 156.0; 	//SIZE 156		
                     break;
 
                 case 100:
-                    this.c_ActSize = 220.0; 	//SIZE 220		
+                    this.actArea = 220.0; 	//SIZE 220		
                     break;
 
                 case 101:
-                    this.c_ActSize = 273.0; 	//SIZE 273		
+                    this.actArea = 273.0; 	//SIZE 273		
                     break;
 
                 case 102:
-                    this.c_ActSize = 220.0; 	//SIZE 220		
+                    this.actArea = 220.0; 	//SIZE 220		
                     break;
 
                 case 103:
-                    this.c_ActSize = 450.0; 	//SIZE 450		
+                    this.actArea = 450.0; 	//SIZE 450		
                     break;
  
 // Note: GE-Solreria Section						
 
                 case 105:
-                    this.c_ActSize = 23.8;	//SIZE 23.8		
+                    this.actArea = 23.8;	//SIZE 23.8		
                     break;
 
                 // These indices get no area of their own and keep the 23.8 set before the switch.
@@ -452,14 +451,14 @@ namespace ConfigurationWizard
                 // Any index not listed, including -1 when nothing is selected, gives 0.0 rather
                 // than the 23.8 fallback.
                 default:
-                    this.c_ActSize = 0.0; //UNKNOWN		
+                    this.actArea = 0.0; //UNKNOWN		
                     break;
             }
 
             // Setting NumericUpDown.Value outside the control's Minimum or Maximum throws
             // ArgumentOutOfRangeException. Every area in the table, and 0.0, has to fit the range
             // of numericUpDownSize.
-            numericUpDownSize.Value = (decimal)this.c_ActSize;
+            numericUpDownSize.Value = (decimal)this.actArea;
         }
         /// <summary>
         /// Changing the manufacturer rebuilds the size list, so the size index handed to
@@ -500,9 +499,7 @@ namespace ConfigurationWizard
         }
         private void readValveTrimPackingInfo()
         {
-            // 2047 is passed as a literal here and again in the counter read and both stroke
-            // length writes. All four places must change together.
-            startReadTransaction(2047u); //Stroke Length
+            startReadTransaction(ciStrokeLength); //Stroke Length
             startReadTransaction(ciVALVE_TRIMMAT); //Trim Material
             startReadTransaction(ciVALVE_TRIMCHAR);  //Trim Characterization
             startReadTransaction(ciVALVE_TRIMTYPE);  //Trim Type
@@ -532,11 +529,9 @@ namespace ConfigurationWizard
                 setValvePressureClass();
                 setValveLeakClass();
 
-                // This variable holds the serial number text, trimmed of surrounding blanks before
-                // it is written to VALVE_SN.
-                string strValveModel = textBoxSerialNumber.Text.Trim();
-                
-                this.WriteStringValue(ciValveSN, strValveModel, "XDTB_MAIN.0.VALVE_SN");
+                // The serial number text is trimmed of surrounding blanks before it is written to
+                // VALVE_SN.
+                this.WriteStringValue(ciValveSN, textBoxSerialNumber.Text.Trim(), "XDTB_MAIN.0.VALVE_SN");
             }
 
             catch (Exception exception)
@@ -563,7 +558,7 @@ namespace ConfigurationWizard
                     break;
                 case 3:// case SDK_VALVE_MAN_UNKNOW:
                 default:
-                    Valve_Man_ID = 99;
+                    Valve_Man_ID = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciValveManID, Valve_Man_ID, "XDTB_MAIN.0.VALVE_MAN_ID");
@@ -674,10 +669,10 @@ namespace ConfigurationWizard
                     break;
                 case 32://SDK_VALVE_TYPE_OTHER:
                 case 33://SDK_VALVE_TYPE_NONE_OR_UNKNOW:
-                    Valve_Type = 99;
+                    Valve_Type = ciGeneric;
                     break;
                 default:
-                    Valve_Type = 99;
+                    Valve_Type = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciValveModel, Valve_Type, "XDTB_MAIN.0.VALVE_TYPE");
@@ -765,7 +760,7 @@ namespace ConfigurationWizard
                     break;
                 case 24:// case "SDK_VALVE_SIZE_NOT_APPLICABLE":  //SDK_VALVE_SIZE_NOT_APPLICABLE:
                 default:
-                    Valve_Size = 99;
+                    Valve_Size = ciGenericSize;
                     break;
             }
 
@@ -816,7 +811,7 @@ namespace ConfigurationWizard
                     break;
                 case 12:// case "NA":  //SDK_VALVE_BODY_MATERIAL_NA:
                 default:
-                    BodyMaterial = 99;
+                    BodyMaterial = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciBodyMaterial, BodyMaterial, "XDTB_MAIN.0.VALVE_BODYMAT");
@@ -846,7 +841,7 @@ namespace ConfigurationWizard
                     break;
                 case 5:	// case "NA":  //SDK_VALVE_FLOW_NA:
                 default:
-                    FlowDirection = 99;
+                    FlowDirection = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciValveDirection, FlowDirection, "XDTB_MAIN.0.VALVE_FLAGS");
@@ -878,7 +873,7 @@ namespace ConfigurationWizard
                     break;
                 case 6:// case "NA":  //  //SDK_VALVE_END_NA:
                 default:
-                    EndConn = 99;
+                    EndConn = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciValveConnections, EndConn, "XDTB_MAIN.0.VALVE_ENDCON");
@@ -944,7 +939,7 @@ namespace ConfigurationWizard
                     break;
                 case 17:// case "-N/A-":  //SDK_VALVE_PCR_NotApplicable:
                 default:
-                    Pressure = 99;
+                    Pressure = ciGenericClass;
                     break;
             }
 
@@ -976,7 +971,7 @@ namespace ConfigurationWizard
                     break;
                 case 6:// case "-N/A-":  //SDK_VALVE_LEAK_NA:
                 default:
-                    Leak = 99;
+                    Leak = ciGeneric;
                     break;
             }
 
@@ -1006,7 +1001,7 @@ namespace ConfigurationWizard
                     break;
                 case 5:// case "NA":  //SDK_VALVE_TRIM_MAT_NA:
                 default:
-                    Trim = 99;
+                    Trim = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciVALVE_TRIMMAT, Trim, "XDTB_MAIN.0.VALVE_TRIMMAT");
@@ -1032,7 +1027,7 @@ namespace ConfigurationWizard
                     break;
                 case 4:// case "NA":  //SDK_VALVE_TRIM_CHAR_NA:
                 default:
-                    CharType = 99;
+                    CharType = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciVALVE_TRIMCHAR, CharType, "XDTB_MAIN.0.VALVE_TRIMCHAR");
@@ -1088,7 +1083,7 @@ namespace ConfigurationWizard
                     break;
                 case 14:
                 default:
-                    TrimType = 99;
+                    TrimType = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciVALVE_TRIMTYPE, TrimType, "XDTB_MAIN.0.VALVE_TRIMTYPE");
@@ -1184,7 +1179,7 @@ namespace ConfigurationWizard
                     break;
                 case 27:// case "NA":  //SDK_VALVE_TRIM_NA:
                 default:
-                    TrimSize = 99;
+                    TrimSize = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciVALVE_TRIMNO, TrimSize, "XDTB_MAIN.0.VALVE_TRIMNO");
@@ -1212,7 +1207,7 @@ namespace ConfigurationWizard
                     break;
                 case 5:// case "NONE/NA":  //SDK_VALVE_PACKING_NONE_NA:
                 default:
-                    Packing = 99;
+                    Packing = ciGeneric;
                     break;
             }
             this.WriteInt16Value(ciVALVE_PACKTYPE, Packing, "XDTB_MAIN.0.VALVE_PACKTYPE");
@@ -1236,7 +1231,7 @@ namespace ConfigurationWizard
             // The decimal spinner values are narrowed to float for the device, so very fine
             // decimal fractions may not round-trip exactly.
             float Length = (float)numericUpDownStrokeLength.Value;
-            this.WriteFloatValue(2047u, Length, "XDTB_MAIN.0.STROKE_LENGTH");
+            this.WriteFloatValue(ciStrokeLength, Length, "XDTB_MAIN.0.STROKE_LENGTH");
 
             float StemDia = (float)numericUpDownStemDia.Value;
             this.WriteFloatValue(ciSTEM_DIAM, StemDia, "XDTB_MAIN.0.STEM_DIAM");
@@ -1257,7 +1252,7 @@ namespace ConfigurationWizard
             startReadTransaction(ciTRAVEL_ACCUM);
             startReadTransaction(ciTRAVEL_ACCUM_LIM);
             startReadTransaction(ciTRAVEL_ACCUM_DEADBAND);
-            startReadTransaction(2047u); //Stroke Length
+            startReadTransaction(ciStrokeLength); //Stroke Length
         }
         private void buttonRetrieveCounters_Click(object sender, System.EventArgs e)
         {
@@ -1293,7 +1288,7 @@ namespace ConfigurationWizard
                 // through numericUpDownStrokeLength. Whichever page applies last wins on the
                 // device.
                 float Length = (float)numericLength.Value;
-                this.WriteFloatValue(2047u, Length, "XDTB_MAIN.0.STROKE_LENGTH");
+                this.WriteFloatValue(ciStrokeLength, Length, "XDTB_MAIN.0.STROKE_LENGTH");
 
                 float TravelLimit = (float)numericTravelLimit.Value;
                 // The travel limit goes to the alert high end in XDTB_MD, and the start point
@@ -1327,16 +1322,14 @@ namespace ConfigurationWizard
         {
             // Zero is written to the device first, and the text box is then set to 0 without a
             // read-back.
-            uint Value = 0;
-            this.WriteUInt32Value(ciCYCLE_CNTR, Value, "XDTB_MAIN.0.CYCLE_CNTR");
+            this.WriteUInt32Value(ciCYCLE_CNTR, 0, "XDTB_MAIN.0.CYCLE_CNTR");
             textBoxCycle.Text = "0";
         }
         private void button_ResetTravelAcc_Click(object sender, System.EventArgs e)
         {
             // Zero is written to the device first, and the text box is then set to 0 without a
             // read-back.
-            uint Value = 0;
-            this.WriteUInt32Value(ciTRAVEL_ACCUM, Value, "XDTB_MAIN.0.TRAVEL_ACCUM");
+            this.WriteUInt32Value(ciTRAVEL_ACCUM, 0, "XDTB_MAIN.0.TRAVEL_ACCUM");
             textBoxTravel.Text = "0";
         }
         private void retrieve_SoftLimits_Click(object sender, System.EventArgs e)
@@ -1532,7 +1525,7 @@ namespace ConfigurationWizard
                 c1Report1.Render();
                 // The rendered report document is handed to the preview dialog's Document, and
                 // Print sends it straight to the printer without showing the preview.
-                printPreviewDialog1.Document = (System.Drawing.Printing.PrintDocument)this.c1Report1.Document;
+                printPreviewDialog1.Document = this.c1Report1.Document;
                 printPreviewDialog1.Document.Print();
                 // The flag and the button are reset here when the whole sequence succeeds, and in
                 // the catch below when the sequence throws.
