@@ -18,7 +18,7 @@ namespace Tests
             {
                 Write(d, 2313, 0, 1);          // LD_MD_MODE advanced: pressures shown
                 Write(d, 2169, 0, 0x81);       // pressure sensor (bit 0 in either bit order the pages read)
-                Write(d, 2005, 2, 0x80);       // transducer block actual mode OOS: command open
+                Write(d, 2005, 2, ValveSightModules.Mode.MODE_OOS);       // transducer block actual mode OOS: command open
                 Write(d, 2184, 0, 0, 0x03);    // DIP switches active: air to open, linear
                 Write(d, 2183, 0, 0, 0x01);    // DIP switches instant: characterization differs
             }))
@@ -49,10 +49,10 @@ namespace Tests
         [Fact]
         public void DashboardCommandClosesWhenTransducerLeavesOutOfService()
         {
-            using (var h = new PageHost("Dashboard", true, d => Write(d, 2005, 2, 0x80)))
+            using (var h = new PageHost("Dashboard", true, d => Write(d, 2005, 2, ValveSightModules.Mode.MODE_OOS)))
             {
                 Assert.True(h.WaitFor(() => Value(h, "axiAnalogDisplayXPosition") == "50" && Value(h, "axiEditXXducerMode") == "OOS"));
-                Write(h.Fixture.Device, 2005, 2, 0x08);
+                Write(h.Fixture.Device, 2005, 2, ValveSightModules.Mode.MODE_AUTO);
                 Assert.True(h.WaitFor(() => Value(h, "axiEditXXducerMode") == "Auto"));
                 Enter(h, "30");
                 h.WaitFor(() => false, 1000);

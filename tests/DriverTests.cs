@@ -135,9 +135,9 @@ namespace Tests
                 Set(f, gui + "CHOICESRESULT", eOnOfflineIdx.Online, 1);
                 Set(f, gui + "DIALOGBUTTON1_ENUM", eOnOfflineIdx.Online, (byte)2); // activated
                 Assert.True(end.WaitOne(20000));
-                Assert.Equal(0x80, Device(f, 1005, 1)[0]); // resource block target OOS
+                Assert.Equal(ValveSightModules.Mode.MODE_OOS, Device(f, 1005, 1)[0]); // resource block target OOS
                 Assert.True(Run(f, "__DDC_ADDONS.0.METHOD.__DDC__METHOD_DOWNLOAD_SET_DEVICE_OUT_OF_SERVICE", ends).WaitOne(20000));
-                Assert.Equal(0x80, Device(f, 2005, 1)[0]); // XDTB_MAIN target OOS
+                Assert.Equal(ValveSightModules.Mode.MODE_OOS, Device(f, 2005, 1)[0]); // XDTB_MAIN target OOS
                 Assert.Equal(new[] { eMethodExecStatus.TerminateNormal, eMethodExecStatus.TerminateNormal }, ends.ToArray());
             }
         }
@@ -157,7 +157,7 @@ namespace Tests
                 Assert.True(f.Driver.PerformDownloadToDevice());
                 Assert.Equal(Bus(12.5f), Device(f, 2049));
                 foreach (uint block in new uint[] { 400, 500, 1000, 2000, 2150, 2300 })
-                    Assert.True(Device(f, block + 5, 1)[0] == 0x08, "mode of block " + block);
+                    Assert.True(Device(f, block + 5, 1)[0] == ValveSightModules.Mode.MODE_AUTO, "mode of block " + block);
                 Assert.Contains(audit, x => x.Contains("Download finished (success)"));
             }
         }

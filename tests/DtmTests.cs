@@ -18,14 +18,14 @@ namespace Tests
             var dtm = new DDFDTFrameWorkMain();
             string dfo = Path.Combine(dtm.DtmDataPath, "Devices.dfo");
             File.Delete(dfo);
-            string shortName = Directory.CreateDirectory(Path.Combine(dtm.DtmDataPath, "X")).FullName; // shorter than "DT"
+            string shortFolder = Directory.CreateDirectory(Path.Combine(dtm.DtmDataPath, "X")).FullName; // shorter than "DT"
             try
             {
                 Assert.Contains("name=\"" + DtmFixture.DeviceType + "\"", dtm.GetInformation());
             }
             finally
             {
-                Directory.Delete(shortName);
+                Directory.Delete(shortFolder);
             }
             Assert.Contains("name=\"" + DtmFixture.DeviceType + "\" assembly=\"DTDeviceDriver.dll\"", File.ReadAllText(dfo));
         }
@@ -103,16 +103,16 @@ namespace Tests
             using (var f = new DtmFixture())
             {
                 const string mask = "XDTB_MAIN.0.POSITIONER_MASKING"; // FMS index 2019
-                byte[] device;
-                new FFH1.FFH1Device().Read(2019, 0, out device);
-                Assert.NotEqual(device[0].ToString(), f.Value(mask, Types.eOnOfflineIdx.Offline));
+                byte[] shipped;
+                new FFH1.FFH1Device().Read(2019, 0, out shipped);
+                Assert.NotEqual(shipped[0].ToString(), f.Value(mask, Types.eOnOfflineIdx.Offline));
                 var finished = new ManualResetEvent(false);
                 bool ok = false;
                 f.Dtm.Events.UploadFinished += (id, b) => { ok = b; finished.Set(); };
                 Assert.True(f.OnlineBehindLicenceCheck());
                 Assert.True(f.Dtm.CommModule.RequestUpload("up"));
                 Assert.True(finished.WaitOne(60000) && ok);
-                Assert.Equal(device[0].ToString(), f.Value(mask, Types.eOnOfflineIdx.Offline));
+                Assert.Equal(shipped[0].ToString(), f.Value(mask, Types.eOnOfflineIdx.Offline));
             }
         }
 
@@ -158,7 +158,7 @@ namespace Tests
                 Assert.True(f.Dtm.InvokeFunctionRequest("print", 7003, ""));
                 Assert.Equal(4, printed);
                 Assert.True(finished);
-                Assert.Equal("CWGC7SIMPLE.CWGC7SimpleCtrl.1", f.Dtm.GetActiveXProgId(20002, ""));
+                Assert.Equal("CWGC7SIMPLE.CWGC7SimpleCtrl.1", f.Dtm.GetActiveXProgId(LocalDefinitions.ABoutBox_FunctionID, ""));
             }
         }
     }

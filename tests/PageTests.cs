@@ -123,12 +123,12 @@ namespace Tests
         [Fact]
         public void DiagnosticsShowsModeAndNvramCyclesAndSwitchesMode()
         {
-            using (var h = new PageHost("DiagnosticsMainPage", true, d => { d.Write(2005, 1, new byte[] { 0x80 }); d.Write(2005, 2, new byte[] { 0x80 }); }))
+            using (var h = new PageHost("DiagnosticsMainPage", true, d => { d.Write(2005, 1, new byte[] { ValveSightModules.Mode.MODE_OOS }); d.Write(2005, 2, new byte[] { ValveSightModules.Mode.MODE_OOS }); }))
             {
                 Assert.True(h.WaitFor(() => h.Find<TextBox>("ModeBlockTextBox").Text == "Out Of Service"));
                 Assert.True(h.WaitFor(() => h.Find<TextBox>("NVRAMWriteCyclesTextBox").Text == "100"));
                 h.Find<Button>("buttonSwitchTransducerBlockMode").PerformClick();
-                Assert.True(h.WaitFor(() => DeviceByte(h, 2005, 1) == 0x08));
+                Assert.True(h.WaitFor(() => DeviceByte(h, 2005, 1) == ValveSightModules.Mode.MODE_AUTO));
             }
         }
     }

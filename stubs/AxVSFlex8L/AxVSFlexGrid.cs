@@ -181,9 +181,9 @@ namespace AxVSFlex8L
             {
                 if (row < _fixedRows || row >= _cells.Count) return;
                 bool add = (ModifierKeys & Keys.Control) != 0;
-                bool was = _selected.Contains(row);
+                bool wasSelected = _selected.Contains(row);
                 if (!add) _selected.Clear();
-                if (!(add && was)) _selected.Add(row); else _selected.Remove(row);
+                if (!(add && wasSelected)) _selected.Add(row); else _selected.Remove(row);
                 _selected.Sort();
                 _row = row;
             }

@@ -23,10 +23,6 @@ namespace CWGenericBase
 
     public class CWDDBusinessObject : BaseComponent
     {
-        // The TLO attribute that holds a variable's value (as the SDK manager writes values through it).
-        private const short c_sValueAttribute = 7;
-        // Data sets of the driver (Types.eOnOfflineIdx): 0 offline, 1 online.
-        private const int c_iOffline = 0, c_iOnline = 1;
 
         private readonly Func<IDeviceDriver> _deviceDriver;
 
@@ -84,11 +80,11 @@ namespace CWGenericBase
             short tlo = driver.GetTLOId(strVarId);
             if (tlo == 0)
                 return "";
-            int attr = driver.GetTLOAttributeId(tlo, c_sValueAttribute);
+            int attr = driver.GetTLOAttributeId(tlo, Types.eTLOAttributeIdx.attr_Variable_value);
             Types.tAttributeFlags attrFlags;
             Types.tParamFlags paramFlags;
             Types.IAttributeValueBase value = ((ISimpleObserve)driver).TriggerObserve(attr,
-                (Types.eOnOfflineIdx)(dataSet == DATASET.DATASET_FLASH ? c_iOffline : c_iOnline), out attrFlags, out paramFlags);
+                dataSet == DATASET.DATASET_FLASH ? Types.eOnOfflineIdx.Offline : Types.eOnOfflineIdx.Online, out attrFlags, out paramFlags);
             Types.IAttrValueSingleValueBase single = value as Types.IAttrValueSingleValueBase;
             return single != null ? single.GetValueString() : (value != null ? value.ToString() : "");
         }

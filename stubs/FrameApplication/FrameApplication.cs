@@ -83,7 +83,7 @@ class FrameApplication : ISTDGUIModuleNavigateCB
                 bWait = dtm.DownloadRequest("download");
                 break;
             case "doc-offline":
-                Console.WriteLine(dtm.GetDocumentation(4, ""));
+                Console.WriteLine(dtm.GetDocumentation(FunctionIdOffline, ""));
                 break;
             case "doc-online":
                 Console.WriteLine(dtm.GetDocumentation(2, ""));
@@ -97,7 +97,7 @@ class FrameApplication : ISTDGUIModuleNavigateCB
             case "about":
                 foreach (var f in dtm.GetFunctions().Entries)
                     Console.WriteLine("function " + f.FunctionId + " '" + f.Name + "' " + f.Status);
-                Console.WriteLine("about: " + dtm.GetActiveXProgId(20002, "") + " {" + dtm.GetActiveXGuid(20002, "") + "}");
+                Console.WriteLine("about: " + dtm.GetActiveXProgId(LocalDefinitions.ABoutBox_FunctionID, "") + " {" + dtm.GetActiveXGuid(LocalDefinitions.ABoutBox_FunctionID, "") + "}");
                 Console.WriteLine("GUI container: " + dtm.GetActiveXProgId(FunctionIdOffline, "") + " {" + dtm.GetActiveXGuid(FunctionIdOffline, "") + "}");
                 break;
             case "page":
