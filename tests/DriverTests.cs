@@ -162,6 +162,26 @@ namespace Tests
             }
         }
 
+        // A download cancelled while one of its DD methods runs ends; an upload asked for while it
+        // runs is refused and leaves no transfer marked as running, so a unit change afterwards
+        // still converts the offline values.
+        [Fact]
+        public void CancelledDownloadEndsAndRefusedUploadLeavesNoTransferRunning()
+        {
+            using (var f = Online())
+            {
+                bool result = true;
+                var download = new Thread(() => result = f.Driver.PerformDownloadToDevice());
+                download.Start();
+                Assert.True(Wait(() => Device(f, 1005, 1)[0] == ValveSightModules.Mode.MODE_OOS)); // resource block target OOS
+                Assert.False(f.Driver.PerformUploadFromDevice());
+                f.Driver.CancelUpDownload();
+                Assert.True(download.Join(20000));
+                Assert.False(result);
+                UnitChangeConverts(f);
+            }
+        }
+
         // The on/offline state machine checks the identity of the device that comes online; a
         // device of another type is refused (3: the device type differs) and the DTM says so.
         [Fact]
@@ -181,21 +201,39 @@ namespace Tests
         public void UnitChangeConvertsValue()
         {
             using (var f = new DtmFixture())
+                UnitChangeConverts(f);
+        }
+
+        // The driver's unit conversion (new unit, value, old unit; units by their DD string ids):
+        // units with an offset convert by it (0 degC is 32 degF); a unit with no fixed factor (%)
+        // is left as it is.
+        [Fact]
+        public void UnitConversionAppliesOffsetAndKeepsUnitDependentUnit()
+        {
+            using (var f = new DtmFixture())
             {
-                // the unit of OUT shown (observed), as a page shows it beside the value
-                string shown = null;
-                tObserverCallBack unit = (v, a, flags, attr, s) => shown = ((IAttrValueStringId)v).GetValue();
-                tAttributeFlags attrFlags;
-                tParamFlags paramFlags;
-                ((ISimpleObserve)f.Driver).StartObserve(f.Driver.GetTLOAttributeId(f.Driver.GetTLOId("__ANALOG_OUTPUT_BLOCK.0.OUT.VALUE"),
-                    eTLOAttributeIdx.attr_Variable_unit), eOnOfflineIdx.Offline, unit, out attrFlags, out paramFlags);
-                Set(f, "__ANALOG_OUTPUT_BLOCK.0.XD_SCALE.UNITS_INDEX", eOnOfflineIdx.Offline, (ushort)1137);
-                Assert.True(Wait(() => shown == "bar"));
-                Set(f, "__ANALOG_OUTPUT_BLOCK.0.OUT.VALUE", eOnOfflineIdx.Offline, 2.0f);
-                Set(f, "__ANALOG_OUTPUT_BLOCK.0.XD_SCALE.UNITS_INDEX", eOnOfflineIdx.Offline, (ushort)1133);
-                Assert.True(Wait(() => shown == "kPa"));
-                Assert.True(Wait(() => Math.Abs((float)Get(f, "__ANALOG_OUTPUT_BLOCK.0.OUT.VALUE", eOnOfflineIdx.Offline) - 200f) < 0.01f, 5000));
+                var conversion = f.Driver.GetType().Assembly.GetType("DeviceDriver.Types.CUnitConversion").GetMethod("UnitConversion");
+                Func<ushort, double, ushort, double> convert = (n, v, o) => (double)conversion.Invoke(null, new object[] { n, v, o });
+                Assert.Equal(32.0, convert(11, 0.0, 10), 3); // degF, degC
+                Assert.Equal(50.0, convert(6, 50.0, 6)); // %
             }
+        }
+
+        static void UnitChangeConverts(DtmFixture f)
+        {
+            // the unit of OUT shown (observed), as a page shows it beside the value
+            string shown = null;
+            tObserverCallBack unit = (v, a, flags, attr, s) => shown = ((IAttrValueStringId)v).GetValue();
+            tAttributeFlags attrFlags;
+            tParamFlags paramFlags;
+            ((ISimpleObserve)f.Driver).StartObserve(f.Driver.GetTLOAttributeId(f.Driver.GetTLOId("__ANALOG_OUTPUT_BLOCK.0.OUT.VALUE"),
+                eTLOAttributeIdx.attr_Variable_unit), eOnOfflineIdx.Offline, unit, out attrFlags, out paramFlags);
+            Set(f, "__ANALOG_OUTPUT_BLOCK.0.XD_SCALE.UNITS_INDEX", eOnOfflineIdx.Offline, (ushort)1137);
+            Assert.True(Wait(() => shown == "bar"));
+            Set(f, "__ANALOG_OUTPUT_BLOCK.0.OUT.VALUE", eOnOfflineIdx.Offline, 2.0f);
+            Set(f, "__ANALOG_OUTPUT_BLOCK.0.XD_SCALE.UNITS_INDEX", eOnOfflineIdx.Offline, (ushort)1133);
+            Assert.True(Wait(() => shown == "kPa"));
+            Assert.True(Wait(() => Math.Abs((float)Get(f, "__ANALOG_OUTPUT_BLOCK.0.OUT.VALUE", eOnOfflineIdx.Offline) - 200f) < 0.01f, 5000));
         }
     }
 }

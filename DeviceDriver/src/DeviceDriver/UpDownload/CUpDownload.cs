@@ -101,14 +101,13 @@ namespace DeviceDriver.UpDownload
 		/// <returns>true, if the ACTION_MENU was executed successfully, false otherwise</returns>
 		internal bool PerformUploadFromDevice(bool CopyToOffline)
 		{
-			// This flag is set before the busy check, and the early return below leaves it true.
-			m_DeviceInteraction.UpDownloadActive = true;
-            m_UploadMode_CopyToOffline = CopyToOffline;
-
 			// Only one transfer at a time is allowed, so a second call returns false while an
-			// action exists.
+			// action exists, and leaves the running transfer's flag and mode as they are.
 			if (m_UpDownloadAction != null)
 				return false;
+
+			m_DeviceInteraction.UpDownloadActive = true;
+            m_UploadMode_CopyToOffline = CopyToOffline;
 
 			m_UpDownloadAction = new CUpDownloadAction(	m_DeviceDriver,
 														m_DeviceInteraction, 

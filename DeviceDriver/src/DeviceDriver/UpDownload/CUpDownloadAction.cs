@@ -40,7 +40,9 @@ namespace DeviceDriver.UpDownload
         private AutoResetEvent m_ActActionFinished_Success = null;
         private AutoResetEvent m_ActActionFinished_Error = null;
         private WaitHandle[] m_ActActionFinishedEvents = null;
-        private AutoResetEvent m_ActionAbortedByUser = null;
+        // The abort stays signalled once set, so every later wait of the action (the exit scope
+        // too) wakes on it, not only the wait that runs when the user cancels.
+        private ManualResetEvent m_ActionAbortedByUser = null;
 
         public enum enActionFinished
         {
@@ -67,7 +69,7 @@ namespace DeviceDriver.UpDownload
 
             m_strActionMenuName = string.Empty;
             m_bActionCanceled = false;
-            m_ActionAbortedByUser = new AutoResetEvent(false);
+            m_ActionAbortedByUser = new ManualResetEvent(false);
             m_ActActionFinished_Success = new AutoResetEvent(false);
             m_ActActionFinished_Error = new AutoResetEvent(false);
             // The array is sized by numEvents and filled by index, so each slot matches its
@@ -532,7 +534,7 @@ namespace DeviceDriver.UpDownload
             // sub-action.
             OnCancelAction += new DelegateOnCancelAction(SubAction.OnCancelActionProc);
             CUpDownloadAction.enActionFinished Result =
-                SubAction.StartDownloadAction(string.Empty, m_minActionProcentProgress, m_maxActionProcentProgress);
+                SubAction.StartDownloadAction(CAttributeIdTable.GetNameOfAttribute((int)itemValueAttr), m_minActionProcentProgress, m_maxActionProcentProgress);
             OnCancelAction -= new DelegateOnCancelAction(SubAction.OnCancelActionProc);
 
             return (Result == CUpDownloadAction.enActionFinished.enActFinishedSuccess);
