@@ -46,7 +46,7 @@ namespace DeviceDriver.Types
 				//                                                      Factor                     Offset
 				UnitLookupTable.Add("degC",					(int)eUnitTableIndex.degC);			  // (unit-intervall)     0     	    
 				UnitLookupTable.Add("degF",					(int)eUnitTableIndex.degF);			  // 1.8                  17.7778     			
-				UnitLookupTable.Add("degR",					(int)eUnitTableIndex.degR);									  // 1.8                  255.372	
+				UnitLookupTable.Add("degR",					(int)eUnitTableIndex.degR);									  // 1.8                  273.15	
 				UnitLookupTable.Add("Kelvin",				(int)eUnitTableIndex.Kelvin);									  // 1                    273.15			
 				UnitLookupTable.Add("Pa",					(int)eUnitTableIndex.Pa);									  // (unit-intervall)     0      	
 				UnitLookupTable.Add("inH2O",				(int)eUnitTableIndex.inH2O);									  // 0.00401865           0          	
@@ -76,7 +76,7 @@ namespace DeviceDriver.Types
 				UnitLookupTable.Add("inH2O @4DegC",			(int)eUnitTableIndex.inh2o);									  // 0.00401475           0              
 				UnitLookupTable.Add("inH2O (4°C)",			(int)eUnitTableIndex.inWacl);									  // 0.00401475           0              
 				UnitLookupTable.Add("mmH2O @4DegC",			(int)eUnitTableIndex.mmh2oat4);									  // 0.101975             0              
-				UnitLookupTable.Add("inH2O (68°F)",			(int)eUnitTableIndex.mmwacl);									  // 0.101975             0              
+				UnitLookupTable.Add("inH2O (68°F)",			(int)eUnitTableIndex.mmwacl);									  // 0.00401865            0              
 				UnitLookupTable.Add("Cum/s",				(int)eUnitTableIndex.cum_s);									  // 1
 				UnitLookupTable.Add("Cuft/min",				(int)eUnitTableIndex.cuftp_min);									  // 2118.88
 				UnitLookupTable.Add("gal/min",				(int)eUnitTableIndex.gal_min);									  // 15850
@@ -84,11 +84,11 @@ namespace DeviceDriver.Types
 				UnitLookupTable.Add("Impgal/min",			(int)eUnitTableIndex.imperialgal_min);									  // 13198
 				UnitLookupTable.Add("Cum/h",				(int)eUnitTableIndex.cum_h);									  // 3600
 				UnitLookupTable.Add("gal/s",				(int)eUnitTableIndex.gal_s);									  // 264.172
-				UnitLookupTable.Add("MMgal/d",				(int)eUnitTableIndex.mgd);									  // 22824000000000
+				UnitLookupTable.Add("MMgal/d",				(int)eUnitTableIndex.mgd);									  // 22.8245
 				UnitLookupTable.Add("L/s",					(int)eUnitTableIndex.l_s);									  // 1000
 				UnitLookupTable.Add("ML/d",					(int)eUnitTableIndex.mld);									  // 86.40
 				UnitLookupTable.Add("Cuft/s",				(int)eUnitTableIndex.cuftp_s);									  // 35.3147
-				UnitLookupTable.Add("Cuft/d",				(int)eUnitTableIndex.cuftp_d);									  // 5297.2
+				UnitLookupTable.Add("Cuft/d",				(int)eUnitTableIndex.cuftp_d);									  // 3051190
 				UnitLookupTable.Add("Cum/d",				(int)eUnitTableIndex.cum_d);									  // 86400
 				UnitLookupTable.Add("Impgal/h",				(int)eUnitTableIndex.imperialgal_h);									  // 791890
 				UnitLookupTable.Add("Impgal/d",				(int)eUnitTableIndex.imperialgal_d);									  // 19005300
@@ -234,8 +234,8 @@ namespace DeviceDriver.Types
 					Factor=1;			Offset=0.0;				BaseUnit="degC";							break ;
 				case (int)eUnitTableIndex.degF		:	//DEGF		, "degF"		,			 1.8	,			17.7778						
 					Factor=1.8;			Offset=17.7778;			BaseUnit="degC";							break ;
-				case (int)eUnitTableIndex.degR		:	//DEGR		, "degR"		,			 1.8	,			255.372					
-					Factor=1.8;			Offset=255.372;			BaseUnit="degC";							break ;
+				case (int)eUnitTableIndex.degR		:	//DEGR		, "degR"		,			 1.8	,			273.15					
+					Factor=1.8;			Offset=273.15;			BaseUnit="degC";							break ;
 				case (int)eUnitTableIndex.Kelvin	:	//KELVIN 	,"Kelvin"		,			 1		,			273.15					
 					Factor=1;			Offset=273.15;			BaseUnit="degC";							break ;
 				// The pressure entries all share base "Pa" with offset 0, so any two of them
@@ -292,9 +292,9 @@ namespace DeviceDriver.Types
 					Factor=0.00401475;	Offset=0.0;				BaseUnit="Pa";								break ;
 				case (int)eUnitTableIndex.mmh2oat4:		//MMH2OAT4       ,"mmH2O @4DegC"	,0.10197502825433766 	,	0				
 					Factor=0.101975;	Offset=0.0;				BaseUnit="Pa";								break ;
-				// This key shares its factor with the mmH2O @4DegC case, not with the inH2O cases.
-				case (int)eUnitTableIndex.mmwacl:		//MMWACL20       ,"inH2O (68°F)"	,0.10197502825433766 	,	0				
-					Factor=0.101975;	Offset=0.0;				BaseUnit="Pa";								break ;
+				// This key shares its factor with the plain inH2O case.
+				case (int)eUnitTableIndex.mmwacl:		//MMWACL20       ,"inH2O (68°F)"	,0.00401864658508787 	,	0				
+					Factor=0.00401865;	Offset=0.0;				BaseUnit="Pa";								break ;
 				// flow
 				case (int)eUnitTableIndex.cum_s:		//CUM_S       ,"Cum/s"		  ,1							,			0							
 					// internal base unit
@@ -311,10 +311,8 @@ namespace DeviceDriver.Types
 					Factor=3600.00;							Offset=0.0;				BaseUnit="Cum/s";							break ;
 				case (int)eUnitTableIndex.gal_s:		//GAL_S       ,"gal/s"	      ,264.172053861194243		,			0							
 					Factor=264.172;							Offset=0.0;				BaseUnit="Cum/s";							break ;
-				// This is the largest factor in the table. A conversion into this unit multiplies
-				// the value by about 2.28e13.
-				case (int)eUnitTableIndex.mgd:			//MGD         ,"MMgal/d"	  ,22824455000000			,			0							
-					Factor=22824000000000;					Offset=0.0;				BaseUnit="Cum/s";							break ;
+				case (int)eUnitTableIndex.mgd:			//MGD         ,"MMgal/d"	  ,22.824465227				,			0							
+					Factor=22.8245;							Offset=0.0;				BaseUnit="Cum/s";							break ;
 				case (int)eUnitTableIndex.l_s:			//L_S         ,"L/s"		  ,1000						    ,			0							
 					Factor=1000.00;							Offset=0.0;				BaseUnit="Cum/s";							break ;
 				case (int)eUnitTableIndex.mld:			//MLD         ,"ML/d"
@@ -322,7 +320,7 @@ namespace DeviceDriver.Types
 				case (int)eUnitTableIndex.cuftp_s:		//CUFTP_S     ,"Cuft/s"	  ,35.3147004092482987		,			0							
 					Factor=35.3147;							Offset=0.0;				BaseUnit="Cum/s";							break ;
 				case (int)eUnitTableIndex.cuftp_d:		//CUFTP_D     ,"Cuft/d"
-					Factor=5297.2;							Offset=0.0;				BaseUnit="Cum/s";							break ;
+					Factor=3051190;							Offset=0.0;				BaseUnit="Cum/s";							break ;
 				case (int)eUnitTableIndex.cum_d:		//CUM_D       ,"Cum/d"		  ,86400					    ,			0							
 					Factor=86400.00;						Offset=0.0;				BaseUnit="Cum/s";							break ;
 				case (int)eUnitTableIndex.imperialgal_h://IMPERIALGAL_H,"Impgal/h"	  ,791888.72704688934205	,			0							
@@ -643,15 +641,15 @@ namespace DeviceDriver.Types
 				if (bRetVal)
 				{
 					// Units of different quantities, such as Pa and Cum, report different base
-					// strings and are never converted.
-					if (firstBaseUnit == newBaseUnit)
+					// strings and are never converted, nor are unit-dependent units (factor 0).
+					if (firstBaseUnit == newBaseUnit && firstFactor != 0 && newFactor != 0)
 					{
 						// Worked example, 2 bar to kPa: alpha = 0.00001 / 0.001 = 0.01 and delta =
 						// 0, so the result is 2 / 0.01 = 200 kPa.
 						double alpha         = firstFactor / newFactor;//Umrechnung der Basiseinheiten
 						// The offset difference is scaled by the new unit's factor. It is zero for
-						// every unit whose offset is 0.
-						double delta         = (firstOffset - newOffset) / newFactor;//Umrechnung des Offset
+						// every unit whose offset is 0; 0 degC to degF gives 0 * 1.8 + 32 = 32.
+						double delta         = (firstOffset - newOffset) * newFactor;//Umrechnung des Offset
 						// This equals oldUnitValue * newFactor / firstFactor, minus the scaled
 						// offset difference.
 						retval  = oldUnitValue / alpha - delta;
