@@ -388,10 +388,10 @@ namespace DeviceDriver.DeviceInteraction
                         case CTransactionInfo.eTransactionResultStatus.eTRS_error:
                             DevParameterSetFlags(paramIdx, tParamFlags.is_CommErrorOccured);
                             break;
-                        // For a single parameter a cancel clears the invalid flag, while for a
-                        // variable read it sets it.
+                        // A cancel leaves no value, so the parameter is marked invalid, as the
+                        // members of a cancelled variable read are.
                         case CTransactionInfo.eTransactionResultStatus.eTRS_cancelled:
-                            DevParameterDelFlags(paramIdx, tParamFlags.is_CommErrorOccured);
+                            DevParameterSetFlags(paramIdx, tParamFlags.is_CommErrorOccured);
                             break;
                         default:
                             CDeviceDriver.Assert(false, "Unknown state in TInfo.status: " + TInfo.status.ToString(), log);
