@@ -24,7 +24,7 @@ namespace DDFDTFrameWork
 		/// Shared by both the upload and download workers and by cancel, so only one of these
 		/// actions should run at a time.
 		/// </summary>
-		private bool _ActionCanceled = false;
+		private volatile bool _ActionCanceled = false;
 
 		public DDFDTFrameWorkComm() : base()
 		{
@@ -177,8 +177,9 @@ namespace DDFDTFrameWork
 
 			if (retVal || bTransactionInProcess)
 			{
-				((DeviceDriverAccess.IDriverManagement)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).CancelUpDownload();
+				// Set before the driver is told, so the worker that the cancel ends already sees it.
 				_ActionCanceled = true;
+				((DeviceDriverAccess.IDriverManagement)((CWGenericBase.DDDeviceDTM)DTMModule).DeviceDriver).CancelUpDownload();
 			}
 
 			return retVal;

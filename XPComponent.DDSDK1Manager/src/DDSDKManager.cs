@@ -349,8 +349,9 @@ namespace XPComponent.DDSDK1Manager
                     ddModule.Initialize(c_strDeviceDriverModuleName, 0, strInitString, new SDKManagerProxy4DeviceDriver(DTMModule, this, _DDCDeviceDriver, CommModule.TransactionManager));
 
                     // This inner catch handles failures during start, persistent data load and
-                    // locale setup. The driver reference is cleared so later code does not use a
-                    // half-started driver, while the outer catch stays for registration errors.
+                    // locale setup. The driver is stopped and its reference cleared so later code
+                    // does not use a half-started driver, while the outer catch stays for
+                    // registration errors.
                     try 
                     {
                         ((DeviceDriverAccess.IDriverManagement)_DDCDeviceDriver).StartDeviceDriver();
@@ -380,6 +381,7 @@ namespace XPComponent.DDSDK1Manager
                     catch(System.Exception e)
                     {
                         Tracer.Exception(CodeWrights.Tracer.TRACE_MODULE.DT_DIALOG, "[StartDeviceDriver failed]", e);
+                        ((DeviceDriverAccess.IDriverManagement)_DDCDeviceDriver).StopDeviceDriver();
                         _DDCDeviceDriver = null;
                     }
                 }
@@ -440,13 +442,14 @@ namespace XPComponent.DDSDK1Manager
                     StartDeviceDriver();
                     break;
                 case FDT_STATE.FDT_STATE_DEVICE_REAL_DB_INITIALIZED:
-                    // The enhanced setup runs only on the direct step from DB_INITIALIZED, which
-                    // ensures the driver was started just before. Reaching REAL_DB_INITIALIZED
-                    // from any other state does nothing.
+                    // The enhanced setup runs only on the direct step from DB_INITIALIZED, and only
+                    // when the driver started there. Reaching REAL_DB_INITIALIZED from any other
+                    // state does nothing.
                     if (oldState == FDT_STATE.FDT_STATE_DEVICE_DB_INITIALIZED)
                     {
                         // connection established to real device
-                        StartEnhancedSDKEnvironment();
+                        if (_DDCDeviceDriver != null)
+                            StartEnhancedSDKEnvironment();
 
                         // connect to SDKTestTool, if it is running
                         IntPtr windowHandle = BaseFunctions.FindWindow(null, "CWTestTool");
