@@ -76,7 +76,7 @@ namespace DeviceDriver.Types
 				UnitLookupTable.Add("inH2O @4DegC",			(int)eUnitTableIndex.inh2o);									  // 0.00401475           0              
 				UnitLookupTable.Add("inH2O (4°C)",			(int)eUnitTableIndex.inWacl);									  // 0.00401475           0              
 				UnitLookupTable.Add("mmH2O @4DegC",			(int)eUnitTableIndex.mmh2oat4);									  // 0.101975             0              
-				UnitLookupTable.Add("inH2O (68°F)",			(int)eUnitTableIndex.mmwacl);									  // 0.00401865            0              
+				UnitLookupTable.Add("inH2O (68°F)",			(int)eUnitTableIndex.mmwacl);									  // 0.00401865           0              
 				UnitLookupTable.Add("Cum/s",				(int)eUnitTableIndex.cum_s);									  // 1
 				UnitLookupTable.Add("Cuft/min",				(int)eUnitTableIndex.cuftp_min);									  // 2118.88
 				UnitLookupTable.Add("gal/min",				(int)eUnitTableIndex.gal_min);									  // 15850
